@@ -15,7 +15,6 @@ namespace VB2010_MPC_Monitor
 {
 	public partial class Form1 : System.Windows.Forms.Form
 	{
-		internal virtual System.Windows.Forms.Timer Timer_Telnet { get; set; }
 
 		/// <summary>
 		/// Runs one poll per tick for the selected tab. The timer is disabled on entry and re-armed

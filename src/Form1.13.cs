@@ -5,7 +5,6 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace VB2010_MPC_Monitor
 {
-    [DesignerGenerated]
     public partial class Form1 : Form
     {
         internal virtual RadioButton RadioButton_PlistDec

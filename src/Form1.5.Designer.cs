@@ -2,7 +2,6 @@ using System.Runtime.CompilerServices;
 using Microsoft.VisualBasic.CompilerServices;
 
 namespace VB2010_MPC_Monitor{
-	[global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
 	public partial class Form1 : System.Windows.Forms.Form
 	{
 		internal virtual System.Windows.Forms.TabPage TabPage7 {

@@ -185,6 +185,7 @@ namespace VB2010_MPC_Monitor
 			string answer_code = "\n#";
 			int line_count = 0;
 			string pr_buff = string.Empty;
+			string j = "";
 			var sb = new System.Text.StringBuilder();
 			OpenFileDialog1.Title = "プログラム読込";
 			OpenFileDialog1.FileName = Program_Name;
@@ -537,18 +538,18 @@ namespace VB2010_MPC_Monitor
 			string pr_buff = string.Empty;
 			var sb = new System.Text.StringBuilder();
 			OpenFileDialog1.Title = "点データ読込";
-			OpenFileDialog1.FileName = n;
+			OpenFileDialog1.FileName = PointData_Name;
 			OpenFileDialog1.Filter = "P2K File|*.P2K";
 
 			if (OpenFileDialog1.ShowDialog() == DialogResult.OK)
 			{
 				Application.DoEvents();
-				n = OpenFileDialog1.FileName;
+				PointData_Name = OpenFileDialog1.FileName;
 				try
 				{
-					var sr = new System.IO.StreamReader(n, System.Text.Encoding.GetEncoding("shift_jis"));
+					var sr = new System.IO.StreamReader(PointData_Name, System.Text.Encoding.GetEncoding("shift_jis"));
 					RichTextBox_print.Clear();
-					RichTextBox_print.AppendText("/*** Loading... " + System.IO.Path.GetFileName(n) + " ***/\r\n");
+					RichTextBox_print.AppendText("/*** Loading... " + System.IO.Path.GetFileName(PointData_Name) + " ***/\r\n");
 					Application.DoEvents();
 
 					// Break MPC 
@@ -621,16 +622,16 @@ namespace VB2010_MPC_Monitor
 			int line_count = 0;
 			string point_data = "";
 			SaveFileDialog1.Title = "点データ保存";
-			SaveFileDialog1.FileName = q;
+			SaveFileDialog1.FileName = PointData_Name;
 			SaveFileDialog1.Filter = "P2K File|*.P2K";
 			if (SaveFileDialog1.ShowDialog() == DialogResult.OK)
 			{
 				Application.DoEvents();
-				q = SaveFileDialog1.FileName;
+				PointData_Name = SaveFileDialog1.FileName;
 				try
 				{
 					RichTextBox_print.Clear();
-					RichTextBox_print.AppendText("/*** Saving... " + System.IO.Path.GetFileName(q) + " ***/\r\n");
+					RichTextBox_print.AppendText("/*** Saving... " + System.IO.Path.GetFileName(PointData_Name) + " ***/\r\n");
 					Application.DoEvents();
 					process_abort = false;
 
@@ -681,7 +682,7 @@ namespace VB2010_MPC_Monitor
 						RichTextBox_print.AppendText(ex.Message + "\r\n#");
 					else
 					{
-						var outf = new System.IO.StreamWriter(q, false, System.Text.Encoding.GetEncoding("shift_jis"));
+						var outf = new System.IO.StreamWriter(PointData_Name, false, System.Text.Encoding.GetEncoding("shift_jis"));
 						outf.Write(savedata);
 						outf.Close();
 						if (process_abort)

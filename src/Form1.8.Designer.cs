@@ -6,7 +6,6 @@ namespace VB2010_MPC_Monitor
     using System.Windows.Forms;
     
     
-    [Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
     public partial class Form1 : System.Windows.Forms.Form
     {
         

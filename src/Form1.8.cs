@@ -14,7 +14,6 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace VB2010_MPC_Monitor
 {
-    [DesignerGenerated()]
     public partial class Form1 : Form
     {
         private string my_mbk_file = "";

@@ -31,7 +31,7 @@ namespace VB2010_MPC_Monitor
 		public bool Timer_Telnet_Runable = false;
 		public NetworkStream MyStreamA = null;
 		public string MyStreamA_Name = null;
-		public clientSocketParameters clntSockParams = null;
+		public clientSocketParameters clntSockParams;
 		public System.Timers.Timer UserTimeoutTime;
 		public TcpClient clientSocket = null;
 		public bool BKP_Mode = false;
@@ -124,6 +124,13 @@ namespace VB2010_MPC_Monitor
 		private int vari_check_cont = 0;
 		private Graphics formg;
 		public SizeF sizef;
+		private int aa = 0;
+		private int ac = 0;
+		private bool ae = false;
+		private int prev_tabno;
+		private StaticLocalInitFlag StaticVariablesInitFlag;
+		private Form3 Global_Form3 => My.MyProject.Forms.Form3;
+		private Dialog2 Global_Dialog2 => My.MyProject.Forms.Dialog2;
 
 		private System.ComponentModel.IContainer components;
 
