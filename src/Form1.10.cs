@@ -60,17 +60,17 @@ namespace VB2010_MPC_Monitor
                 MessageBox.Show("Not Numeric", Application.ProductName);
             else
             {
-                SerialPort1.Write("BKP " + y[0] + "\r");
+                Telnet.StreamWrite("BKP " + y[0] + "\r");
                 // The second, bare BKP makes the controller print the list, so the result of the
                 // set shows at once.
-                SerialPort1.Write("BKP\r");
+                Telnet.StreamWrite("BKP\r");
                 RichTextBox_print.Focus();
             }
         }
 
         private void MethodBKP_List(object sender, EventArgs e)
         {
-            SerialPort1.Write("BKP\r");
+            Telnet.StreamWrite("BKP\r");
             RichTextBox_print.Focus();
         }
 
@@ -94,7 +94,7 @@ namespace VB2010_MPC_Monitor
             else
                 text = "BKP 0";
 
-            SerialPort1.Write(text + "\r");
+            Telnet.StreamWrite(text + "\r");
             RichTextBox_print.Focus();
         }
 
@@ -106,7 +106,7 @@ namespace VB2010_MPC_Monitor
         {
             BKP_Mode = false;
             ToolStripStatusLabel6.Text = "";
-            SerialPort1.Write("n\r");
+            Telnet.StreamWrite("n\r");
             RichTextBox_print.Focus();
         }
 
@@ -118,7 +118,7 @@ namespace VB2010_MPC_Monitor
         {
             BKP_Mode = false;
             ToolStripStatusLabel6.Text = "";
-            SerialPort1.Write("t\r");
+            Telnet.StreamWrite("t\r");
             RichTextBox_print.Focus();
         }
 

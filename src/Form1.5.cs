@@ -209,6 +209,58 @@ namespace VB2010_MPC_Monitor
             return true;
         }
 
+        // Telnet twin of check_mpc_ver: version and model through Telnet, then the point maximum
+        // and the status bar as Start_Stop sets them. 20130 (Ver 2.01.30) gives major 201, minor 30.
+        private bool check_mpc_ver1()
+        {
+            string str = "";
+            int num = 0;
+            if (this.no_version_check)
+            {
+                return true;
+            }
+            try
+            {
+                while (true)
+                {
+                    if ((Telnet.StreamWriteRead1("PR MBK(8053)\r", ref str) != 0) && Versioned.IsNumeric(str))
+                    {
+                        break;
+                    }
+                    num = checked(num + 1);
+                    if (num > 2)
+                    {
+                        throw new Exception(this.english ? "Retry failed" : "リトライ失敗");
+                    }
+                }
+                this.mpc_ver = Conversions.ToInteger(str);
+                str = "";
+                Telnet.StreamWriteRead1("PR MBK(8054)\r", ref str);
+                this.mpc_type = Conversions.ToInteger(str);
+            }
+            catch (Exception exception)
+            {
+                ProjectData.SetProjectError(exception);
+                string text = exception.Message + (this.english ? "\r\nThe MPC version could not be checked.\r\nIs the MPC running?" : "\r\nMPC のバージョン確認ができませんでした。\r\nMPC は動作していますか。");
+                MessageBox.Show(text, "MPC Monitor");
+                Application.DoEvents();
+                ProjectData.ClearProjectError();
+                return false;
+            }
+            this.mpc_major_ver = this.mpc_ver / 100;
+            this.mpc_minor_ver = this.mpc_ver % 100;
+            if (!(this.mpc_type == 0x3e8 | this.mpc_type == 0x7d0 | this.mpc_type == 0x898))
+            {
+                this.mpc_type = 0;
+            }
+            int pntmax = (this.mpc_type == 0x898) ? 0x7d00 : ((this.mpc_type == 0x7d0) ? 0x4e20 : 0x1b58);
+            this.TextBox_pntmax.Text = Conversions.ToString(pntmax);
+            this.Label_pntmax.Text = "(Max " + Conversions.ToString(pntmax) + ")";
+            this.VScrollBar_pnt.Maximum = checked((int) Math.Round((double) (Conversion.Val(this.TextBox_pntmax.Text) + 2d)));
+            this.ToolStripStatusLabel2.Text = "Connect to MPC-" + Conversions.ToString(this.mpc_type) + " Ver" + Conversions.ToString(this.mpc_ver);
+            return true;
+        }
+
         private void get_pgio_status()
         {
             string str;

@@ -53,10 +53,12 @@ namespace VB2010_MPC_Monitor.My
             get { return System.Windows.Forms.Application.CommonAppDataPath; }
         }
 
+        private ReadOnlyCollection<string> _CommandLineArgs = new ReadOnlyCollection<string>(Environment.GetCommandLineArgs().Skip(1).ToArray());
+
         /// <summary>The arguments without the program's name.</summary>
         public ReadOnlyCollection<string> CommandLineArgs
         {
-            get { return new ReadOnlyCollection<string>(Environment.GetCommandLineArgs().Skip(1).ToArray()); }
+            get { return _CommandLineArgs; }
         }
 
         public MyAssemblyInfo Info { get; } = new MyAssemblyInfo();
