@@ -102,7 +102,7 @@ namespace MPC_Monitor.Tests
             string message = Ui(() => string.Join("\n", All(f).OfType<Label>().Select(c => c.Text).Concat(new[] { f.Text,
                 (string)f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(f) })));
             Ui(() => All(f).OfType<Button>().First(b => Caption(b) == text).PerformClick());
-            WaitUntil(() => !f.Visible);
+            WaitUntil(() => !f.Visible && !f.Modal);
             return message;
         }
 
@@ -115,7 +115,7 @@ namespace MPC_Monitor.Tests
                 All(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                 All(f).OfType<Button>().First(b => Caption(b) == "Open" || Caption(b) == "Save").PerformClick();
             });
-            WaitUntil(() => !f.Visible);
+            WaitUntil(() => !f.Visible && !f.Modal);
         }
 
         public static string Caption(Control c) => c.Text.Replace("&", "");
