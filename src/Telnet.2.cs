@@ -294,6 +294,9 @@ namespace VB2010_MPC_Monitor
 				f.process_abort = false;
 				if (!Break_MPC())
 					throw new Exception("/*** Aborted ***/");
+				// Receive buffer clear
+				while (f.MyStreamA.DataAvailable)
+					f.MyStreamA.ReadByte();
 				StreamWrite(cmd + "\r");
 				string rx = Read_Prompt(Conversions.ToInteger(f.Serial_WriteReadDelay), false, md == 2);
 				if (rx == null)
@@ -341,9 +344,9 @@ namespace VB2010_MPC_Monitor
 		}
 
 		/// <summary>
-		/// While the controller runs a program (TASK(0) reads 0, 255 when done), Dialog3 asks: Abort (OK) gives
-		/// false and the transfer ends with "/*** Aborted ***/"; "Program stop and retry" stops
-		/// it with 0x01 and looks again.
+		/// While the controller runs a program (TASK(0) reads 0; 255 when done), Dialog3 asks:
+		/// Abort (OK) gives false and the caller ends with "/*** Aborted ***/"; "Program stop and
+		/// retry" stops it with 0x01 and looks again.
 		/// </summary>
 		private static bool Not_Busy()
 		{
@@ -354,7 +357,7 @@ namespace VB2010_MPC_Monitor
 			{
 				if (My.MyProject.Forms.Dialog3.ShowDialog(f) == DialogResult.OK)
 					return false;
-				Command("\x01");
+				Break();
 			}
 			return true;
 		}
@@ -364,9 +367,17 @@ namespace VB2010_MPC_Monitor
 		{
 			if (!Not_Busy())
 				return false;
-			Command("\x01");
+			Break();
 			Thread.Sleep(500);
 			return true;
+		}
+
+		// The break byte alone (no "\r"), answered by the prompt.
+		private static void Break()
+		{
+			string ans = "";
+			if (StreamWriteRead("\x01", ref ans) == WRS.ERROR)
+				throw new Exception("TIME OUT (Break)");
 		}
 
 		/// <summary>
@@ -380,7 +391,7 @@ namespace VB2010_MPC_Monitor
 		private static string Read_Prompt(int tmout, bool show, bool pager)
 		{
 			Form1 f = My.MyProject.Forms.Form1;
-			Decoder dec = Encoding.Default.GetDecoder();
+			Decoder dec = Enc.GetDecoder();
 			var sb = new StringBuilder();
 			byte[] buf = new byte[8192];
 			char[] cbuf = new char[8192];

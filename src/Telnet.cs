@@ -30,14 +30,15 @@ namespace VB2010_MPC_Monitor
 		// The other reads give up after one read timeout of silence.
 		private const int Read_Retry = 3;
 
+		// The controller talks Shift_JIS, as the serial port is set to.
+		internal static readonly Encoding Enc = Encoding.GetEncoding("shift_jis");
+
 		/// <summary>
 		/// Write only. Whatever comes back is left for the terminal reader of the file tab.
 		/// </summary>
 		public static void StreamWrite(string text)
 		{
-			// Encoding.Default is also what the readers decode with (Shift_JIS on a Japanese
-			// Windows).
-			byte[] data = Encoding.Default.GetBytes(text);
+			byte[] data = Enc.GetBytes(text);
 			My.MyProject.Forms.Form1.MyStreamA.Write(data, 0, data.Length);
 		}
 
@@ -167,7 +168,7 @@ namespace VB2010_MPC_Monitor
 						miss++;
 						if (miss >= tries)
 						{
-							raw = Encoding.Default.GetString(rx.ToArray());
+							raw = Enc.GetString(rx.ToArray());
 							return WRS.ERROR;
 						}
 						continue;
@@ -182,11 +183,11 @@ namespace VB2010_MPC_Monitor
 			catch (Exception ex) when (LinkFailed(ex))
 			{
 				f.Button_Start.Text = "Start";
-				raw = Encoding.Default.GetString(rx.ToArray());
+				raw = Enc.GetString(rx.ToArray());
 				return WRS.ERROR;
 			}
 
-			raw = Encoding.Default.GetString(rx.ToArray());
+			raw = Enc.GetString(rx.ToArray());
 			if (sw.ElapsedMilliseconds > f.ResponseTime)
 				f.ResponseTime = (int)sw.ElapsedMilliseconds;
 			return 1;

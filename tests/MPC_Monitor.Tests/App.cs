@@ -109,7 +109,7 @@ namespace MPC_Monitor.Tests
         /// <summary>Types a path into the open file dialog and accepts it.</summary>
         public void AnswerFile(string path)
         {
-            var f = WaitForm(f2 => f2.GetType().FullName.Contains("FileDialog"));
+            var f = WaitForm(f2 => f2.GetType().FullName.Contains("CommonDialog"));
             Ui(() =>
             {
                 All(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
