@@ -3816,7 +3816,10 @@ namespace VB2010_MPC_Monitor
             Label_proc.Size = new Size(8, 12);
             // Panel_file
             Panel_file.Controls.Add(GroupBox_MPC_Program);
-            Panel_file.Controls.Add(GroupBox_MPC_RunQuit);
+            // Run/Quit sit on the tab page over Panel_file, not in it: File_Control_Disable greys
+            // Panel_file out and the run re-enables Quit, which a disabled parent would block.
+            TabPage8.Controls.Add(GroupBox_MPC_RunQuit);
+            GroupBox_MPC_RunQuit.BringToFront();
             Panel_file.Controls.Add(GroupBox_MPC_Point);
             Panel_file.Controls.Add(GroupBox_MPC_mbk);
             Panel_file.Dock = DockStyle.Bottom;
@@ -3851,7 +3854,8 @@ namespace VB2010_MPC_Monitor
             // GroupBox_MPC_RunQuit
             GroupBox_MPC_RunQuit.Controls.Add(Button_prg_run);
             GroupBox_MPC_RunQuit.Controls.Add(Button_prg_quit);
-            GroupBox_MPC_RunQuit.Location = new Point(236, 0);
+            GroupBox_MPC_RunQuit.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            GroupBox_MPC_RunQuit.Location = new Point(239, 477);
             GroupBox_MPC_RunQuit.Name = "GroupBox_MPC_RunQuit";
             GroupBox_MPC_RunQuit.Size = new Size(158, 50);
             GroupBox_MPC_RunQuit.Text = "Run";

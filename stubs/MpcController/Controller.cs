@@ -410,7 +410,7 @@ namespace MpcController
                 case "WAIT":
                     {
                         var until = DateTime.Now.AddMilliseconds(IArgs(a, 1)[0]);
-                        while (!abort && DateTime.Now < until)
+                        while (!(c.InProgram ? abort : stopping) && DateTime.Now < until)   // a typed WAIT: abort is left set by a break
                             Monitor.Wait(Sync, Math.Max(1, (int)(until - DateTime.Now).TotalMilliseconds));
                         break;
                     }
