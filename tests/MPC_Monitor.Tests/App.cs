@@ -26,6 +26,8 @@ namespace MPC_Monitor.Tests
             ThreadPool.SetMinThreads(16, 16);
             // The program's own command line: none (the test host's arguments are not the program's).
             SetCommandLine();
+            // A first start: no settings file left by an earlier run.
+            System.IO.File.Delete(VB2010_MPC_Monitor.My.MyApplication.CommonAppDataPath + "/MPC_Monitor_Settings.txt");
             Mpc.Start(0);
             Port = Mpc.Port;
             var ready = new ManualResetEventSlim();
