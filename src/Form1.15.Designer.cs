@@ -501,7 +501,7 @@ namespace VB2010_MPC_Monitor
             ComboBox_file_edit = new ComboBox();
             Button_file_edit = new Button();
             Button_file_enter = new Button();
-            RichTextBox_print = new RichTextBox();
+            RichTextBox_print = new PrintRichTextBox();
             GroupBox_BKP = new GroupBox();
             Button_BKP_BKP = new Button();
             Button_BKP_Clr = new Button();

@@ -18,7 +18,9 @@ namespace MPC_Monitor.Tests
             Assert.True(a.WaitUntil(() => c.All(a.Cmds().Contains)), "sent " + string.Join("|", a.Cmds()));
         public static string Print(this App a) => a.Ui(() => a.Form.RichTextBox_print.Text);
         public static void Shows(this App a, string s) =>
-            Assert.True(a.WaitUntil(() => a.Form.RichTextBox_print.Text.Contains(s)), "print: " + a.Print());
+            Assert.True(a.WaitUntil(() => a.Form.RichTextBox_print.Text.Contains(Lf(s))), "print: " + a.Print());
+        // The print box breaks lines at a lone "\r", and its text reads "\n" there.
+        public static string Lf(string s) => Regex.Replace(s, "\r(?!\n)", "\n");
         // Raises a control's own event path (OnXxx), for events that have no PerformClick.
         public static void Raise(this Control c, string on, EventArgs e) =>
             c.GetType().GetMethod(on, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(c, new object[] { e });
@@ -207,8 +209,8 @@ namespace MPC_Monitor.Tests
             Term.Idle();
             app.Ui(() => f.Button_file_next.PerformClick());
             app.Sent("LIST");
-            // (The lone "#" before it is not removed under mono, whose RichTextBox breaks no line at a bare CR.)
-            Assert.EndsWith("\tA=10\r#120\tA=11\r#", app.Print());
+            // The lone "#" prompt before it is removed.
+            Assert.EndsWith("\tA=10\n120\tA=11\n#", app.Print());
         }
 
         [Fact]
@@ -266,7 +268,7 @@ namespace MPC_Monitor.Tests
             app.Mark();
             app.Ui(() => f.Button_PrintMon.PerformClick());
             Assert.Equal(new[] { "CMD$", "MON", "CMD$ 0" }, app.Cmds());
-            Assert.Matches(@"\r\tT0\[\d+\]\r#", app.Print());
+            Assert.Matches(@"\n\tT0\[\d+\]\n#", app.Print());
         }
 
         [Fact]
@@ -290,7 +292,7 @@ namespace MPC_Monitor.Tests
             app.Ui(() => f.Button_MonList.PerformClick());
             Assert.Equal("MON", app.Cmds()[1]);
             Assert.Matches(@"^LIST \d+ 1$", app.Cmds()[2]);
-            Assert.Matches(@"\rT0\t\d+\t(WAIT 50|GOTO \*L|\*L)\r#", app.Print());
+            Assert.Matches(@"\nT0\t\d+\t(WAIT 50|GOTO \*L|\*L)\n#", app.Print());
             Assert.Equal("CMD$ 0", app.Cmds().Last());
         }
 

@@ -161,13 +161,13 @@ namespace MPC_Monitor.Tests
             Prog("PR 1", "PR \"two\"", "PR 3");
             System.Threading.Thread.Sleep(100);
             app.Ui(() => { f.CheckBox_print.Checked = false; f.Button_prg_run.PerformClick(); });
-            Assert.EndsWith("\r1\rtwo\r3\r#", Print());
+            Assert.EndsWith(Term.Lf("\r1\rtwo\r3\r#"), Print());
             Assert.True(app.Ui(() => f.CheckBox_print.Checked && f.Button_prg_run.Enabled));
             lock (mpc.Sync) mpc.Breakpoints.Add(20);
             System.Threading.Thread.Sleep(100);
             app.Ui(() => f.Button_prg_run.PerformClick());
             Assert.True(app.Ui(() => f.BKP_Mode));
-            Assert.EndsWith("\r1\r\u001b[7m20\u001b[0m\tPR \"two\"\r#?", Print());
+            Assert.EndsWith(Term.Lf("\r1\r\u001b[7m20\u001b[0m\tPR \"two\"\r#?"), Print());
             System.Threading.Thread.Sleep(100);
             app.Post(() => f.Button_prg_run.PerformClick());
             Assert.Contains("Break Point で停止中", app.Answer("OK"));
@@ -180,10 +180,10 @@ namespace MPC_Monitor.Tests
             Prog("*L", "PR 1", "WAIT 100", "GOTO *L");
             System.Threading.Thread.Sleep(100);
             app.Post(() => f.Button_prg_run.PerformClick());
-            Assert.True(app.WaitUntil(() => Running() && f.RichTextBox_print.Text.Contains("\r1\r1")));
+            Assert.True(app.WaitUntil(() => Running() && f.RichTextBox_print.Text.Contains("\n1\n1")));
             Assert.True(app.Ui(() => !f.Button_prg_run.Enabled && f.Button_prg_quit.Enabled));
             app.Ui(() => f.Button_prg_quit.PerformClick());
-            Assert.True(app.WaitUntil(() => !Running() && f.Button_prg_run.Enabled && f.RichTextBox_print.Text.EndsWith("\r#")));
+            Assert.True(app.WaitUntil(() => !Running() && f.Button_prg_run.Enabled && f.RichTextBox_print.Text.EndsWith("\n#")));
             // A program started elsewhere: Quit sends the break itself.
             StartLoop();
             Mark();
