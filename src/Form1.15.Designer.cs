@@ -488,7 +488,7 @@ namespace VB2010_MPC_Monitor
             Panel_file_upper = new Panel();
             GroupBox4 = new GroupBox();
             Label53 = new Label();
-            ComboBox_file_command = new ComboBox();
+            ComboBox_file_command = new CommandComboBox();
             Button_file_command_exec = new Button();
             Button_0x0D = new Button();
             Button_Q = new Button();

@@ -83,7 +83,7 @@ namespace MPC_Monitor.Tests
                     Assert.True(app.WaitUntil(() => app.Form.ToolStripStatusLabel4.Text == mode));
                 }
                 System.Threading.Thread.Sleep(300);
-                app.Ui(() => { app.Form.ComboBox_file_command.SelectedIndex = -1; app.Form.ComboBox_file_command.Text = "WAIT 1500"; app.Form.Button_file_command_exec.PerformClick(); });
+                app.Ui(() => { app.Form.ComboBox_file_command.Text = "WAIT 1500"; app.Form.Button_file_command_exec.PerformClick(); });
                 Assert.True(Stopped());
                 Assert.Equal("Timeout (Terminal)", app.Ui(() => app.Form.ToolStripStatusLabel3.Text));
             }
@@ -145,8 +145,7 @@ namespace MPC_Monitor.Tests
             Assert.Equal(app.Ui(() => app.Form.TextBox_hwd.Handle.ToInt32().ToString()), File.ReadAllText(HwdFile, Encoding.GetEncoding("shift_jis")));
             string f2k = Path.Combine(Path.GetTempPath(), "J6.F2K");
             File.WriteAllText(f2k, "J6V=7\r\nEND\r\n");
-            // No history entry selected (under Mono setting Text keeps it, and exec would send it).
-            app.Ui(() => { app.Form.TabControl1.SelectedIndex = 0; app.Form.ComboBox_file_command.SelectedIndex = -1; });
+            app.Ui(() => app.Form.TabControl1.SelectedIndex = 0);
             app.Ui(() => app.Form.TextBox_hwd.Text = "/P J6V");
             Assert.Equal(6, app.Ui(() => app.Form.TabControl1.SelectedIndex));
             Assert.True(app.WaitUntil(() => Sent("PR  J6V : PRX J6V") && app.Form.TextBox_hwd.Text == ""), "/P");

@@ -26,11 +26,11 @@ namespace MPC_Monitor.Tests
             c.GetType().GetMethod(on, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(c, new object[] { e });
         // Lets the click guard (IsEventProcessing) clear: it is reset only when the UI goes idle.
         public static void Idle() => System.Threading.Thread.Sleep(100);
-        // Types a command (typing clears the combo's selected history entry) and presses Exec.
+        // Types a command and presses Exec.
         public static void Exec(this App a, string cmd, bool post = false)
         {
             Idle();
-            Action act = () => { var c = a.Form.ComboBox_file_command; c.SelectedIndex = -1; c.Text = cmd; a.Form.Button_file_command_exec.PerformClick(); };
+            Action act = () => { var c = a.Form.ComboBox_file_command; c.Text = cmd; a.Form.Button_file_command_exec.PerformClick(); };
             if (post) a.Post(act); else a.Ui(act);
         }
         public static ToolStripItem Item(this ContextMenuStrip m, string text) => m.Items.Cast<ToolStripItem>().First(i => i.Text == text);
@@ -173,9 +173,8 @@ namespace MPC_Monitor.Tests
             app.Mark();
             app.Exec("PR 0");
             Term.Idle();
-            // Mono keeps the combo's selected history entry when the code sets Text (Windows
-            // clears it), and Exec prefers that entry, so it is cleared first.
-            app.Ui(() => { f.ComboBox_file_command.SelectedIndex = -1; f.RichTextBox_print.Text = "PV"; f.RichTextBox_print.SelectAll(); f.ContextMenuStrip1.Item("PRINT").PerformClick(); });
+            // The history entry that Exec left selected is not what is sent.
+            app.Ui(() => { f.RichTextBox_print.Text = "PV"; f.RichTextBox_print.SelectAll(); f.ContextMenuStrip1.Item("PRINT").PerformClick(); });
             app.Sent("PR  PV : PRX PV");
             app.Shows("\r26\r1A\r#");
         }
@@ -403,7 +402,7 @@ namespace MPC_Monitor.Tests
         public void J80_Run_in_the_label_list_runs_the_program_from_the_label()
         {
             app.Prog("PR 1", "*GO", "PR 77");
-            app.Ui(() => { f.ComboBox_file_command.SelectedIndex = -1; F2.ListView_label_list.Items.Clear(); F2.ListView_label_list.Items.Add("GO").Selected = true; });
+            app.Ui(() => { F2.ListView_label_list.Items.Clear(); F2.ListView_label_list.Items.Add("GO").Selected = true; });
             app.Mark();
             app.Post(() => f.Button_file_label.PerformClick());
             app.WaitForm(x => x is Form2);
