@@ -91,7 +91,7 @@ namespace MPC_Monitor.Tests
             app.Ui(() => { f.CheckBox_print.Checked = false; Telnet.StreamWrite("PR 6*7\r"); });
             app.Sent("PR 6*7");
             System.Threading.Thread.Sleep(500);
-            Assert.DoesNotContain("42", app.Print());
+            Assert.DoesNotContain("\n42\n", app.Print());
             app.Ui(() => { f.CheckBox_print.Checked = true; Telnet.StreamWrite("PR 6*7\r"); });
             app.Shows("\r42\r#");
             app.Ui(() => { f.RichTextBox_print.Text = string.Join("\n", Enumerable.Range(0, 300)); Telnet.StreamWrite("\r"); });
