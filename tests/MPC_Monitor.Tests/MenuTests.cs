@@ -79,6 +79,9 @@ namespace MPC_Monitor.Tests
             string msg = Menu(app.Form.VersionToolStripMenuItem);
             Assert.Contains("MPC Monitor Telnet Ver 1.16", msg);
             Assert.Contains(Application.CommonAppDataPath, msg);
+            // The data folder is named by the version alone, not by the commit it was built from.
+            Assert.DoesNotContain("+", typeof(Form1).Assembly.GetCustomAttributes(typeof(System.Reflection.AssemblyInformationalVersionAttribute), false)
+                .Cast<System.Reflection.AssemblyInformationalVersionAttribute>().Single().InformationalVersion);
         }
 
         [Fact]
