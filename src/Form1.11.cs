@@ -256,7 +256,7 @@ namespace VB2010_MPC_Monitor
 					{
 						Global_Stopwatch.Reset();
 						int ReadCount = MyStreamA.Read(ReceiveString_Byte, 0, ReceiveString_Byte.Length);
-						ReceiveString = Encoding.Default.GetString(ReceiveString_Byte, 0, ReadCount);
+						ReceiveString = Telnet.Decode(ReceiveString_Byte, ReadCount);
 						ReceiveString_Rep = ReceiveString.Replace("\n", "");
 						if (CheckBox_print.Checked == true)
 						{

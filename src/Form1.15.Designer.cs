@@ -3684,6 +3684,7 @@ namespace VB2010_MPC_Monitor
             RichTextBox_print.HideSelection = false;
             RichTextBox_print.Location = new Point(0, 0);
             RichTextBox_print.Name = "RichTextBox_print";
+            RichTextBox_print.ReadOnly = true;
             RichTextBox_print.Size = new Size(586, 346);
             RichTextBox_print.TabIndex = 0;
             // GroupBox_BKP

@@ -2,7 +2,7 @@ namespace VB2010_MPC_Monitor
 {
     public partial class Form1 : global::System.Windows.Forms.Form
     {
-        internal virtual global::System.Windows.Forms.RichTextBox RichTextBox_print { get { return this._RichTextBox_print; } [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        internal virtual global::VB2010_MPC_Monitor.PrintRichTextBox RichTextBox_print { get { return this._RichTextBox_print; } [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         set
         {
             global::System.Windows.Forms.KeyEventHandler  value2 = new global::System.Windows.Forms.KeyEventHandler(RichTextBox_print_KeyDown);

@@ -109,7 +109,7 @@ namespace VB2010_MPC_Monitor
 						{
 							byte[] read_bytes = new byte[clientSocket.Available];
 							MyStreamA.Read(read_bytes, 0, read_bytes.GetLength(0));
-							ReadString = System.Text.Encoding.Default.GetString(read_bytes, 0, read_bytes.GetLength(0));
+							ReadString = Telnet.Decode(read_bytes, read_bytes.GetLength(0));
 							RichTextBox_print.AppendText(ReadString);
 							RichTextBox_print.ScrollToCaret();
 							Application.DoEvents();

@@ -479,7 +479,7 @@ namespace VB2010_MPC_Monitor
 		private Label _Label_flick;
 		private ToolStripStatusLabel _ToolStripStatusLabel1;
 		private TabPage _TabPage8;
-		private RichTextBox _RichTextBox_print;
+		private PrintRichTextBox _RichTextBox_print;
 		private ToolStripStatusLabel _ToolStripStatusLabel4;
 		private CheckBox _CheckBox_print;
 		private Button _Button_printclear;

@@ -613,10 +613,11 @@ namespace VB2010_MPC_Monitor
 					str2 = "\r\n";
 					for (int i = 0; i <= (buf2.Length - 1); i++)
 					{
-						string temp = string.Format("{0:X2}", Strings.Asc(buf2[i]));
-						// Asc can return a negative value for a double-byte character, which
-						// formats as 8 hex digits. Substring(4) keeps the last four, giving for
-						// example {82A0}.
+						// The Shift_JIS code, as Asc gives it on a Shift_JIS system: negative for a
+						// double-byte character, which formats as 8 hex digits. Substring(4) keeps
+						// the last four, giving for example {82A0}.
+						byte[] code = Telnet.Enc.GetBytes(buf2.Substring(i, 1));
+						string temp = string.Format("{0:X2}", code.Length == 1 ? code[0] : (int)(short)(code[0] << 8 | code[1]));
 						if (temp.Length == 2)
 							str2 = str2 + "{" + temp + "}";
 						else

@@ -1,4 +1,4 @@
-using System;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace VB2010_MPC_Monitor
@@ -6,36 +6,28 @@ namespace VB2010_MPC_Monitor
     /// <summary>
     /// The print box. Its text is built with a lone carriage return as the line end (the terminal
     /// reader drops the line feeds), which a Windows RichTextBox shows as a line break. Mono's does
-    /// not, so each lone "\r" that arrives is turned into the line break that Windows makes of it.
+    /// not, and lays out the unbroken line slowly, so each lone "\r" is turned into the line break
+    /// that Windows makes of it before the text goes in.
     /// </summary>
     public class PrintRichTextBox : RichTextBox
     {
-        private bool fixing = false;
+        private static readonly Regex LoneCR = new Regex("\r(?!\n)");
 
-        protected override void OnTextChanged(EventArgs e)
+        public new void AppendText(string text)
         {
-            if (fixing)
-                return;
-            string text = Text;
-            int i = text.IndexOf('\r');
-            if (i >= 0)
-            {
-                fixing = true;
-                int start = SelectionStart, length = SelectionLength;
-                bool read_only = ReadOnly;
-                ReadOnly = false;
-                for (; i >= 0; i = text.IndexOf('\r', i + 1))
-                {
-                    if (i + 1 < text.Length && text[i + 1] == '\n')
-                        continue;
-                    Select(i, 1);
-                    SelectedText = "\n";
-                }
-                Select(start, length);
-                ReadOnly = read_only;
-                fixing = false;
-            }
-            base.OnTextChanged(e);
+            base.AppendText(LoneCR.Replace(text, "\n"));
+        }
+
+        public override string Text
+        {
+            get { return base.Text; }
+            set { base.Text = LoneCR.Replace(value, "\n"); }
+        }
+
+        public override string SelectedText
+        {
+            get { return base.SelectedText; }
+            set { base.SelectedText = LoneCR.Replace(value, "\n"); }
         }
     }
 }

@@ -33,6 +33,16 @@ namespace VB2010_MPC_Monitor
 		// The controller talks Shift_JIS, as the serial port is set to.
 		internal static readonly Encoding Enc = Encoding.GetEncoding("shift_jis");
 
+		// The terminal and MMC-load readers decode through one decoder, kept across reads, so that
+		// a character split between two reads survives.
+		private static readonly Decoder Dec = Enc.GetDecoder();
+
+		internal static string Decode(byte[] data, int count)
+		{
+			char[] chars = new char[Enc.GetMaxCharCount(count)];
+			return new string(chars, 0, Dec.GetChars(data, 0, count, chars, 0));
+		}
+
 		/// <summary>
 		/// Write only. Whatever comes back is left for the terminal reader of the file tab.
 		/// </summary>

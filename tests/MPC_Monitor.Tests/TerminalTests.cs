@@ -94,6 +94,15 @@ namespace MPC_Monitor.Tests
             Assert.DoesNotContain("\n42\n", app.Print());
             app.Ui(() => { f.CheckBox_print.Checked = true; Telnet.StreamWrite("PR 6*7\r"); });
             app.Shows("\r42\r#");
+            app.Ui(() => Telnet.StreamWrite("PR \"日本語テスト\"\r"));
+            app.Shows("\r日本語テスト\r#");
+            // A program that prints with no pause: the window stays usable and the output flows.
+            app.Prog("N=0", "*L", "N=N+1", "PR N", "GOTO *L");
+            app.Run();
+            System.Threading.Thread.Sleep(1000);
+            Assert.True(f.BeginInvoke(new Action(() => { })).AsyncWaitHandle.WaitOne(1000), "the window froze");
+            Assert.True(app.WaitUntil(() => Regex.IsMatch(f.RichTextBox_print.Text, @"\n\d{4}\n")));
+            app.Break();
             app.Ui(() => { f.RichTextBox_print.Text = string.Join("\n", Enumerable.Range(0, 300)); Telnet.StreamWrite("\r"); });
             Assert.True(app.WaitUntil(() => f.RichTextBox_print.Lines.Length <= 202 && f.RichTextBox_print.Text.EndsWith("#")));
             Assert.StartsWith("100\n", app.Print());
@@ -133,6 +142,10 @@ namespace MPC_Monitor.Tests
             Assert.Equal(0, app.Ui(() => f.RichTextBox_print.SelectionLength));
             app.Ui(() => f.ContextMenuStrip1.Item("全コピー").PerformClick());
             Assert.Equal("alpha beta", app.Ui(() => Clipboard.GetText()));
+            // A typed key (WM_CHAR) changes nothing.
+            app.Ui(() => typeof(RichTextBox).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(f.RichTextBox_print, new object[] { Message.Create(f.RichTextBox_print.Handle, 0x0102, (IntPtr)'x', IntPtr.Zero) }));
+            Assert.Equal("alpha beta", app.Print());
             app.Ui(() => f.RichTextBox_print.Raise("OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Apps)));
             Assert.True(app.Ui(() => f.ContextMenuStrip1.Visible));
             app.Ui(() => f.ContextMenuStrip1.Close());

@@ -41,9 +41,9 @@ namespace MPC_Monitor.Tests
             }
         }
 
-        private static string Tmp(string ext, string text = null)
+        private static string Tmp(string ext, string text = null, string prefix = "t")
         {
-            string p = Path.Combine(Path.GetTempPath(), "t" + Guid.NewGuid().ToString("N").Substring(0, 8) + "." + ext);
+            string p = Path.Combine(Path.GetTempPath(), prefix + Guid.NewGuid().ToString("N").Substring(0, 8) + "." + ext);
             if (text != null) File.WriteAllText(p, text, Sjis);
             return p;
         }
@@ -98,7 +98,7 @@ namespace MPC_Monitor.Tests
         [Fact]
         public void J66_Load_puts_the_file_in_MMC_storage_and_loads_it_with_its_labels()
         {
-            string file = Tmp("F2K", "*START\r\n\tPR \"ラベル\" /* note\r\n#bad\r\n\r\nGOTO *START\r\nEND_OF_LOAD\r\n*AFTER\r\n");
+            string file = Tmp("F2K", "*START\r\n\tPR \"ラベル\" /* note\r\n#bad\r\n\r\nGOTO *START\r\nEND_OF_LOAD\r\n*AFTER\r\n", "ロード");
             string name = Path.GetFileName(file);
             app.Ui(() => F2.ListView_label_list.Items.Add("OLD"));
             Mark();
@@ -108,6 +108,7 @@ namespace MPC_Monitor.Tests
             lock (mpc.Sync) Assert.Equal(new[] { "*START", "PR \"ラベル\"", "GOTO *START" }, mpc.Mmc[name]);
             Assert.Equal(new[] { "10 *START", "20 PR \"ラベル\"", "30 GOTO *START" }, Listing());
             Assert.Contains("#bad\r\n\tSyntax Error", Print());
+            Assert.Contains("MMC_LOAD " + name + "\r\n", Print());
             Assert.Contains("Load end (3 lines)", Print());
             // The label list is refilled from the file's *labels up to END_OF_LOAD.
             Assert.Equal(new[] { "START" }, app.Ui(() => F2.ListView_label_list.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray()));

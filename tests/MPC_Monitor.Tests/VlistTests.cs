@@ -20,7 +20,7 @@ namespace MPC_Monitor.Tests
             this.app = app; f = app.Form;
             lock (app.Mpc.Sync)
             {
-                app.Mpc.Vars["QVA"] = 5; app.Mpc.Strs["QS$"] = "ab"; app.Mpc.Arrays["QARR"] = new int[10];
+                app.Mpc.Vars["QVA"] = 5; app.Mpc.Strs["QS$"] = "aア"; app.Mpc.Arrays["QARR"] = new int[10];
                 app.Mpc.Locals["QL_"] = new int[64];
             }
             app.Tab(2);
@@ -82,7 +82,7 @@ namespace MPC_Monitor.Tests
             Pick(V.ListView_Valiables, "QS$");
             Assert.True(app.Ui(() => V.ReadValue()));
             app.Sent("PRINT QS$", "PRINT LEN(QS$)");
-            Assert.Equal("PRINT QS$\r\nab\r\n\r\n{61}{62}\r\n\r\nLEN=2", app.Ui(() => D.TextBox1.Text));
+            Assert.Equal("PRINT QS$\r\naア\r\n\r\n{61}{8341}\r\n\r\nLEN=3", app.Ui(() => D.TextBox1.Text));
             Pick(V.ListView_Valiables, "QL_");
             Assert.True(app.Ui(() => V.ReadValue()));
             Assert.StartsWith("PRA QL_\r\n    TASK 0- 7: 0 0 0 0 0 0 0 0", app.Ui(() => D.TextBox1.Text));
