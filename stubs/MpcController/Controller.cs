@@ -7,6 +7,8 @@
 // Framing: greeting "MPC stand-in\r\nLogin    :", then "\r\nPassword :",
 // then "\r\n#" (any ID and password). A line ends in CR, LF or CRLF. Reply to each line, in one write:
 // "\r\n" + each output line + "\r\n" + prompt; the prompt is "#", or "#?" while stopped at a breakpoint.
+// RUN, N, T and U (in terminal mode, CMD$ 0) send the opening "\r\n" at once; the run's output lines
+// ("\r\n" + line each) and its prompt ("\r\n#", or "\r\n" + the line + "\r\n#?" at a breakpoint) follow.
 // No echo. 0x01 (bare) is the break: it ends a run, the pager, MMC capture and program entry, and is
 // answered "\r\n#". Unknown commands answer "Syntax error". Text is Shift_JIS.
 //
@@ -217,6 +219,7 @@ namespace MpcController
                     else Mmc[CaptureFile].Add(line);
                 }
                 else Command(line, c);
+                if (c.NoReply) Send("\r\n");   // before the run's first output, which waits for Sync
             }
             if (c.NoReply) return;
             if (c.Paged) { pending = new Queue<string>(c.Out); SendPage(true); return; }

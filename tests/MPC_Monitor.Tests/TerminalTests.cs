@@ -355,7 +355,7 @@ namespace MPC_Monitor.Tests
             Assert.True(app.WaitUntil(() => Line() == 30 && f.Button_BKP_T.Enabled));
             app.Ui(() => f.Button_BKP_T.PerformClick());
             Assert.True(app.WaitUntil(() => Line() == 40 && f.Button_BKP_U.Enabled));
-            app.Shows("30\tA=3\r40\tPR A\r#?");
+            app.Shows("T\r\n#\r30\tA=3\r40\tPR A\r#?");
             app.Ui(() => f.Button_BKP_U.PerformClick());
             app.Shows("\r3\r#");
             Assert.True(app.WaitUntil(() => !f.Button_BKP_N.Enabled && !app.Running()));
@@ -401,7 +401,8 @@ namespace MPC_Monitor.Tests
         [Fact]
         public void J80_Run_in_the_label_list_runs_the_program_from_the_label()
         {
-            app.Prog("PR 1", "*GO", "PR 77");
+            // Quiet for longer than the terminal timeout (3 s) before its output.
+            app.Prog("PR 1", "*GO", "WAIT 3500", "PR 77");
             app.Ui(() => { F2.ListView_label_list.Items.Clear(); F2.ListView_label_list.Items.Add("GO").Selected = true; });
             app.Mark();
             app.Post(() => f.Button_file_label.PerformClick());
