@@ -10,7 +10,8 @@ namespace VB2010_MPC_Monitor
     /// <summary>
     /// The question a program transfer asks when the controller is still running a program:
     /// OK_Button (Abort) returns OK, Cancel_Button (stop the program and retry) returns Cancel.
-    /// No code in this project shows it; Change_Text only sets the button texts.
+    /// Telnet's Not_Busy shows it before each program, point and MBK transfer and Run; Change_Text
+    /// only sets the button texts.
     /// </summary>
     [DesignerGenerated()]
     public class Dialog3 : Form

@@ -344,22 +344,39 @@ namespace VB2010_MPC_Monitor
 		}
 
 		/// <summary>
-		/// While the controller runs a program (TASK(0) reads 0; 255 when done), Dialog3 asks:
-		/// Abort (OK) gives false and the caller ends with "/*** Aborted ***/"; "Program stop and
-		/// retry" stops it with 0x01 and looks again.
+		/// While the controller runs a program (MON lists a task entry "name[statement]"; TASK(0)
+		/// always reads 0), Dialog3 asks: Abort (OK) gives false and the caller ends with
+		/// "/*** Aborted ***/"; "Program stop and retry" stops it with 0x01 and looks again.
 		/// </summary>
 		private static bool Not_Busy()
 		{
 			Form1 f = My.MyProject.Forms.Form1;
-			string ans = "";
-			// The answer's last line: program output may come before it.
-			while (StreamWriteRead("PR TASK(0)\r", ref ans) != WRS.ERROR && ans.Substring(ans.LastIndexOf('\n') + 1) == "0")
+			while (Task_Running())
 			{
 				if (My.MyProject.Forms.Dialog3.ShowDialog(f) == DialogResult.OK)
 					return false;
 				Break();
 			}
 			return true;
+		}
+
+		// MON between CMD$ and CMD$ 0, its entries read as mon_list reads them: the pieces up to
+		// "]" until an empty one, an entry being one with "[". No answer in time: not running.
+		private static bool Task_Running()
+		{
+			string ans = "";
+			bool mon = StreamWriteRead("CMD$\r", ref ans) != WRS.ERROR && StreamWriteRead("MON\r", ref ans) != WRS.ERROR;
+			Command("CMD$ 0");
+			if (!mon)
+				return false;
+			foreach (string s in ans.Replace("\n", "").Replace("\r", "").Replace("\t", " ").Split(']'))
+			{
+				if (s == "")
+					break;
+				if (s.IndexOf('[') >= 0)
+					return true;
+			}
+			return false;
 		}
 
 		// Break MPC, as the serial routines begin: 0x01, its prompt, then half a second.

@@ -77,7 +77,7 @@ namespace MpcController
         public readonly SortedSet<int> Breakpoints = new SortedSet<int>();
         public readonly Dictionary<string, List<string>> Mmc = new Dictionary<string, List<string>>(StringComparer.OrdinalIgnoreCase);
         public readonly List<string> LastCommands = new List<string>();
-        public readonly int[] TaskStatus = Enumerable.Repeat(255, 64).ToArray();
+        public readonly int[] TaskStatus = Enumerable.Range(0, 64).Select(n => n == 0 ? 0 : 255).ToArray();   // TASK(0) always reads 0
         public bool TerminalMode = true, EntryMode, Running, Stopped;
         public string CaptureFile;
         public TimeSpan ClockOffset;
@@ -399,7 +399,7 @@ namespace MpcController
                         NotRunning();
                         int start = a.Length == 0 ? 0 : a.StartsWith("*") ? LabelLine(a) : FirstLine(IArgs(a, 1)[0]);
                         if (start < 0) throw new CtlError("Line not found");
-                        abort = false; Running = true; Stopped = false; TaskStatus[0] = 0;
+                        abort = false; Running = true; Stopped = false;
                         runner = new Thread(() => RunLoop(start)) { IsBackground = true };
                         runner.Start();
                         c.NoReply = TerminalMode;
@@ -794,13 +794,13 @@ namespace MpcController
                 }
                 lock (Sync)
                 {
-                    Running = false; TaskStatus[0] = 255;
+                    Running = false;
                     Emit("\r\n#");
                 }
             }
             finally
             {
-                lock (Sync) { Running = false; Stopped = false; TaskStatus[0] = 255; }
+                lock (Sync) { Running = false; Stopped = false; }
             }
         }
 

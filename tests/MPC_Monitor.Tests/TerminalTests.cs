@@ -274,6 +274,7 @@ namespace MPC_Monitor.Tests
         public void J62_MON_timeout_goes_to_the_status_bar()
         {
             // The controller answers nothing within the 3 read timeouts of StreamWriteRead.
+            app.Mark();
             app.Ui(() => { Telnet.StreamWrite("WAIT 3600\r"); f.Button_PrintMon.PerformClick(); });
             Assert.Equal("Timeout (CMD$ @ MON)", app.Ui(() => f.ToolStripStatusLabel3.Text));
             app.Sent("CMD$");
