@@ -79,7 +79,7 @@ namespace VB2010_MPC_Monitor
 		private bool timer_ff = false;
 		private string selected_pg = null;
 		private int timeout_count = 0;
-		private int Total_TimeOut_Count;
+		public int Total_TimeOut_Count;
 		private object Serial_Readtimeout = null;
 		private object Ping_Interval = null;
 		private object Ping_Timeout = null;

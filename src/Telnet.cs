@@ -142,7 +142,8 @@ namespace VB2010_MPC_Monitor
 		/// Writes the command and collects the input until it ends with the prompt "\n#" or
 		/// "\n#?". raw = all that was received (also what came before a time-out). Returns 1 when
 		/// the prompt came, 0 when no more input came within the socket's receive timeout, tries
-		/// times in a row, or when the link failed; a failed link also sets Button_Start to
+		/// times in a row (counted in Total_TimeOut_Count, the Error menu's "Read Timeout Count"),
+		/// or when the link failed; a failed link also sets Button_Start to
 		/// "Start", which the Timer_Telnet tick checks after each poll to end the session.
 		/// ResponseTime keeps the longest time to a complete reply, in ms.
 		/// </summary>
@@ -168,6 +169,7 @@ namespace VB2010_MPC_Monitor
 						miss++;
 						if (miss >= tries)
 						{
+							f.Total_TimeOut_Count += 1;
 							raw = Enc.GetString(rx.ToArray());
 							return WRS.ERROR;
 						}

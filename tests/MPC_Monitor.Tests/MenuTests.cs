@@ -84,7 +84,12 @@ namespace MPC_Monitor.Tests
         [Fact]
         public void J10_Error_shows_the_counters()
         {
-            Assert.Matches(@"Read Timeout Count 0\r\nInvalid Answer \d+", Menu(app.Form.ErorrToolStripMenuItem));
+            // A poll of the I/O tab gets no answer in time while the controller is busy with a WAIT.
+            app.Ui(() => app.Form.TabControl1.SelectedIndex = 0);
+            Assert.True(app.WaitUntil(() => app.Form.CMD == 1));
+            app.Ui(() => Telnet.StreamWrite("WAIT 1500\r"));
+            System.Threading.Thread.Sleep(2500);
+            Assert.Matches(@"Read Timeout Count [1-9]\d*\r\nInvalid Answer \d+", Menu(app.Form.ErorrToolStripMenuItem));
         }
 
         [Fact]
