@@ -7,6 +7,8 @@
 // Framing: greeting "MPC stand-in\r\nLogin    :", then "\r\nPassword :",
 // then "\r\n#" (any ID and password). A line ends in CR, LF or CRLF. Reply to each line, in one write:
 // "\r\n" + each output line + "\r\n" + prompt; the prompt is "#", or "#?" while stopped at a breakpoint.
+// RUN, N, T and U (in terminal mode, CMD$ 0) send the opening "\r\n" at once; the run's output lines
+// ("\r\n" + line each) and its prompt ("\r\n#", or "\r\n" + the line + "\r\n#?" at a breakpoint) follow.
 // No echo. 0x01 (bare) is the break: it ends a run, the pager, MMC capture and program entry, and is
 // answered "\r\n#". Unknown commands answer "Syntax error". Text is Shift_JIS.
 //
@@ -75,7 +77,7 @@ namespace MpcController
         public readonly SortedSet<int> Breakpoints = new SortedSet<int>();
         public readonly Dictionary<string, List<string>> Mmc = new Dictionary<string, List<string>>(StringComparer.OrdinalIgnoreCase);
         public readonly List<string> LastCommands = new List<string>();
-        public readonly int[] TaskStatus = Enumerable.Repeat(255, 64).ToArray();
+        public readonly int[] TaskStatus = Enumerable.Range(0, 64).Select(n => n == 0 ? 0 : 255).ToArray();   // TASK(0) always reads 0
         public bool TerminalMode = true, EntryMode, Running, Stopped;
         public string CaptureFile;
         public TimeSpan ClockOffset;
@@ -217,6 +219,7 @@ namespace MpcController
                     else Mmc[CaptureFile].Add(line);
                 }
                 else Command(line, c);
+                if (c.NoReply) Send("\r\n");   // before the run's first output, which waits for Sync
             }
             if (c.NoReply) return;
             if (c.Paged) { pending = new Queue<string>(c.Out); SendPage(true); return; }
@@ -396,7 +399,7 @@ namespace MpcController
                         NotRunning();
                         int start = a.Length == 0 ? 0 : a.StartsWith("*") ? LabelLine(a) : FirstLine(IArgs(a, 1)[0]);
                         if (start < 0) throw new CtlError("Line not found");
-                        abort = false; Running = true; Stopped = false; TaskStatus[0] = 0;
+                        abort = false; Running = true; Stopped = false;
                         runner = new Thread(() => RunLoop(start)) { IsBackground = true };
                         runner.Start();
                         c.NoReply = TerminalMode;
@@ -791,13 +794,13 @@ namespace MpcController
                 }
                 lock (Sync)
                 {
-                    Running = false; TaskStatus[0] = 255;
+                    Running = false;
                     Emit("\r\n#");
                 }
             }
             finally
             {
-                lock (Sync) { Running = false; Stopped = false; TaskStatus[0] = 255; }
+                lock (Sync) { Running = false; Stopped = false; }
             }
         }
 
