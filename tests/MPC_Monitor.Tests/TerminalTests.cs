@@ -103,6 +103,7 @@ namespace MPC_Monitor.Tests
             Assert.True(f.BeginInvoke(new Action(() => { })).AsyncWaitHandle.WaitOne(1000), "the window froze");
             Assert.True(app.WaitUntil(() => Regex.IsMatch(f.RichTextBox_print.Text, @"\n\d{4}\n")));
             app.Break();
+            Assert.True(app.WaitUntil(() => f.RichTextBox_print.Text.EndsWith("\n#")));
             app.Ui(() => { f.RichTextBox_print.Text = string.Join("\n", Enumerable.Range(0, 300)); Telnet.StreamWrite("\r"); });
             Assert.True(app.WaitUntil(() => f.RichTextBox_print.Lines.Length <= 202 && f.RichTextBox_print.Text.EndsWith("#")));
             Assert.StartsWith("100\n", app.Print());
@@ -367,6 +368,7 @@ namespace MPC_Monitor.Tests
             StopAt20();
             app.Ui(() => f.Button_BKP_N.PerformClick());
             Assert.True(app.WaitUntil(() => Line() == 30 && f.Button_BKP_T.Enabled));
+            app.Shows("N\r\n#\r30\tA=3\r#?");
             app.Ui(() => f.Button_BKP_T.PerformClick());
             Assert.True(app.WaitUntil(() => Line() == 40 && f.Button_BKP_U.Enabled));
             app.Shows("T\r\n#\r30\tA=3\r40\tPR A\r#?");
