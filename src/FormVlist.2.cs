@@ -237,6 +237,8 @@ namespace VB2010_MPC_Monitor
 				TextBox_Vlist.SelectedText = ListView_Array.Items[i].Text + "\r\n";
 			}
 
+			// Mono's SelectAll selects nothing after SelectedText inserts unless the caret is moved first.
+			TextBox_Vlist.SelectionStart = 0;
 			TextBox_Vlist.SelectAll();
 			TextBox_Vlist.Copy();
 
@@ -426,6 +428,14 @@ namespace VB2010_MPC_Monitor
 			} finally {
 				My.MyProject.Forms.Form1.SerialPort1.ReadTimeout = sti;
 				Panel1.Visible = true;
+				// Under Mono the item area of a list filled while hidden lies over its column header
+				// when shown; setting the view again brings the header and its clicks back.
+				ListView_Constants.View = View.List;
+				ListView_Constants.View = View.Details;
+				ListView_Valiables.View = View.List;
+				ListView_Valiables.View = View.Details;
+				ListView_Array.View = View.List;
+				ListView_Array.View = View.Details;
 				ListView_Valiables.Focus();
 			}
 

@@ -38,6 +38,18 @@ namespace MPC_Monitor.Tests
             lock (app.Mpc.Sync) { app.Mpc.Vars.Remove("QVA"); app.Mpc.Vars.Remove("QVB"); app.Mpc.Strs.Remove("QS$"); app.Mpc.Arrays.Remove("QARR"); app.Mpc.Locals.Remove("QL_"); }
         }
 
+        [System.Runtime.InteropServices.DllImport("libX11.so.6")] private static extern IntPtr XOpenDisplay(IntPtr name);
+        [System.Runtime.InteropServices.DllImport("libX11.so.6")] private static extern int XFlush(IntPtr d);
+        [System.Runtime.InteropServices.DllImport("libXtst.so.6")] private static extern int XTestFakeMotionEvent(IntPtr d, int screen, int x, int y, ulong delay);
+        [System.Runtime.InteropServices.DllImport("libXtst.so.6")] private static extern int XTestFakeButtonEvent(IntPtr d, uint button, bool press, ulong delay);
+        // A real mouse click through the X server, on a list's first column header.
+        private void ClickHeader(ListView l)
+        {
+            var p = app.Ui(() => l.PointToScreen(new System.Drawing.Point(20, 8)));
+            IntPtr d = XOpenDisplay(IntPtr.Zero);
+            XTestFakeMotionEvent(d, -1, p.X, p.Y, 0); XTestFakeButtonEvent(d, 1, true, 0); XTestFakeButtonEvent(d, 1, false, 0); XFlush(d);
+        }
+
         private static string[] Names(ListView l) => l.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
         private void Pick(ListView l, string name) => app.Ui(() => { l.SelectedItems.Clear(); l.Items.Cast<ListViewItem>().First(i => i.Text == name).Selected = true; });
 
@@ -49,9 +61,14 @@ namespace MPC_Monitor.Tests
             Assert.Contains("X_A", app.Ui(() => Names(V.ListView_Constants)));
             Assert.Superset(new[] { "QVA", "QS$", "QL_" }.ToHashSet(), app.Ui(() => Names(V.ListView_Valiables)).ToHashSet());
             Assert.Contains("QARR", app.Ui(() => Names(V.ListView_Array)));
-            app.Ui(() => V.ListView_Valiables.Raise("OnColumnClick", new ColumnClickEventArgs(0)));
-            Assert.Equal("Valiables (ZtoA)", app.Ui(() => V.ListView_Valiables.Columns[0].Text));
-            Assert.Equal(SortOrder.Descending, app.Ui(() => V.ListView_Valiables.Sorting));
+            foreach (var l in new[] { V.ListView_Constants, V.ListView_Valiables, V.ListView_Array })
+            {
+                ClickHeader(l);
+                Assert.True(app.WaitUntil(() => l.Sorting == SortOrder.Descending && l.Columns[0].Text.EndsWith("(ZtoA)")));
+                Assert.Equal(app.Ui(() => Names(l).OrderByDescending(n => n, StringComparer.CurrentCulture).ToArray()), app.Ui(() => Names(l)));
+                ClickHeader(l);
+                Assert.True(app.WaitUntil(() => l.Sorting == SortOrder.Ascending && l.Columns[0].Text.EndsWith("(AtoZ)")));
+            }
             lock (app.Mpc.Sync) app.Mpc.Vars["QVB"] = 1;
             app.Ui(() => V.Button_ReRead.PerformClick());
             Assert.Contains("QVB", app.Ui(() => Names(V.ListView_Valiables)));
@@ -118,10 +135,8 @@ namespace MPC_Monitor.Tests
         [Fact]
         public void J84_Copy_copies_all_three_lists_and_Label_Copy_one_name()
         {
-            // Mono's SelectAll selects nothing in the hidden TextBox_Vlist, so the clipboard stays
-            // empty here; the text the button builds and copies is checked.
-            app.Ui(() => V.Button_CopyToClipboard.PerformClick());
-            string c = app.Ui(() => V.TextBox_Vlist.Text);
+            app.Ui(() => { Clipboard.SetText("x"); V.Button_CopyToClipboard.PerformClick(); });
+            string c = app.Ui(() => Clipboard.GetText());
             Assert.Matches(@"^--- Constants \(AtoZ\) ---\r\n(.+\r\n)*X_A\r\n", c);
             Assert.Contains("\r\n--- Valiables (AtoZ) ---\r\n", c);
             Assert.Contains("\r\n--- Arrays (AtoZ) ---\r\nQARR\r\n", c);
