@@ -42,11 +42,12 @@ namespace MPC_Monitor.Tests
         [System.Runtime.InteropServices.DllImport("libX11.so.6")] private static extern int XFlush(IntPtr d);
         [System.Runtime.InteropServices.DllImport("libXtst.so.6")] private static extern int XTestFakeMotionEvent(IntPtr d, int screen, int x, int y, ulong delay);
         [System.Runtime.InteropServices.DllImport("libXtst.so.6")] private static extern int XTestFakeButtonEvent(IntPtr d, uint button, bool press, ulong delay);
+        private static readonly IntPtr Display = XOpenDisplay(IntPtr.Zero);
         // A real mouse click through the X server, on a list's first column header.
         private void ClickHeader(ListView l)
         {
             var p = app.Ui(() => l.PointToScreen(new System.Drawing.Point(20, 8)));
-            IntPtr d = XOpenDisplay(IntPtr.Zero);
+            IntPtr d = Display;
             XTestFakeMotionEvent(d, -1, p.X, p.Y, 0); XTestFakeButtonEvent(d, 1, true, 0); XTestFakeButtonEvent(d, 1, false, 0); XFlush(d);
         }
 
