@@ -188,8 +188,8 @@ namespace VB2010_MPC_Monitor
 					GroupBox_BKP.Enabled = CheckBox_BKP.Checked;
 					CheckBox_BKP.Enabled = true;
 					// Masking with int.MaxValue keeps the tick count non-negative after
-					// Environment.TickCount wraps, so the ping interval comparison against ac
-					// never sees a negative value.
+					// Environment.TickCount wraps; the time since ac is masked the same way, so
+					// it stays right across the wrap.
 					int TickCount = Environment.TickCount & int.MaxValue;
 					// Entering the terminal tab switches the controller back with "CMD$ 0", stamps
 					// the time into the log and sends a bare CR to prompt fresh output. ac is
@@ -287,7 +287,7 @@ namespace VB2010_MPC_Monitor
 						// Ping keep-alive runs only when no data arrived and the terminal timeout
 						// has not fired. Three failed pings in a row (aa > 2) end the session, and
 						// one success resets the count.
-						if (TickCount > ac + Conversions.ToLong(Ping_Interval))
+						if (((TickCount - ac) & int.MaxValue) > Conversions.ToLong(Ping_Interval))
 						{
 							Ping ping = new Ping();
 							string IpAddr = ComboBox_IpAdr.Text;
@@ -312,6 +312,7 @@ namespace VB2010_MPC_Monitor
 									Button_Start.Text = "Start";
 									Timer_StarFlick.Enabled = false;
 									aa = 0;
+									ping.Dispose();
 									goto Bypass;
 								}
 							}
@@ -442,11 +443,19 @@ namespace VB2010_MPC_Monitor
 			string IpAddr = ComboBox_IpAdr.Text;
 			if ((IpAddr.IndexOf(":") >= 0))
 				IpAddr = IpAddr.Substring(0, IpAddr.IndexOf(":"));
-			PingReply reply = ping.Send(IpAddr, Conversions.ToInteger(Ping_Timeout));
-			if (reply.Status == System.Net.NetworkInformation.IPStatus.Success)
-				MessageBox.Show(string.Format("Reply from {0}: bytes={1} time={2}ms TTL={3}", reply.Address, reply.Buffer.Length, reply.RoundtripTime, reply.Options.Ttl), "MPC Monitor");
-			else
-				MessageBox.Show(string.Format("Failed to Ping ({0})", reply.Status), "MPC Monitor");
+			try
+			{
+				PingReply reply = ping.Send(IpAddr, Conversions.ToInteger(Ping_Timeout));
+				if (reply.Status == System.Net.NetworkInformation.IPStatus.Success)
+					MessageBox.Show(string.Format("Reply from {0}: bytes={1} time={2}ms TTL={3}", reply.Address, reply.Buffer.Length, reply.RoundtripTime, reply.Options.Ttl), "MPC Monitor");
+				else
+					MessageBox.Show(string.Format("Failed to Ping ({0})", reply.Status), "MPC Monitor");
+			}
+			catch (Exception ex)
+			{
+				// An address that can't be resolved makes Send throw.
+				MessageBox.Show(string.Format("Failed to Ping ({0})", ex.Message), "MPC Monitor");
+			}
 			ping.Dispose();
 		}
 

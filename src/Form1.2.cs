@@ -597,10 +597,10 @@ namespace VB2010_MPC_Monitor
             if (VB2010_MPC_Monitor.My.MyProject.Application.CommandLineArgs.Count > 0)
             {
                 this.ComboBox_PortNumber.Text = Conversions.ToString(VB2010_MPC_Monitor.My.MyProject.Application.CommandLineArgs[0]);
-                // Reading CommandLineArgs[1] assumes two arguments whenever at least one is given.
-                // A single argument throws here, and a second argument outside the combo's item
-                // range (0 or 1) throws on SelectedIndex.
-                this.ComboBox_mpccom.SelectedIndex = Conversions.ToInteger(VB2010_MPC_Monitor.My.MyProject.Application.CommandLineArgs[1]);
+                // The mode is taken only when a second argument is given. A second argument outside
+                // the combo's item range (0 or 1) throws on SelectedIndex.
+                if (VB2010_MPC_Monitor.My.MyProject.Application.CommandLineArgs.Count > 1)
+                    this.ComboBox_mpccom.SelectedIndex = Conversions.ToInteger(VB2010_MPC_Monitor.My.MyProject.Application.CommandLineArgs[1]);
                 // The tooltip text (Japanese) says that to hand control back to FTMW2K, press
                 // FTMW2K's Stop MPC Monitor button.
                 this.ToolTip1.SetToolTip(this.Button_Start, "FTMW2Kに制御を移す場合は\r\nFTMW2Kの Stop MPC Monitor ボタンを押してください");

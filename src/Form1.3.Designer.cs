@@ -34,6 +34,7 @@ namespace VB2010_MPC_Monitor
                     Pobj = key.OpenSubKey(id);
                     Cobj = Pobj.OpenSubKey("Device Parameters");
                     kk = Cobj.ToString() + @"\PortName: " + Cobj.GetValue("PortName");
+                    Cobj.Close(); Pobj.Close();
                 }
 
                 if (id.IndexOf("VID_0FE3+PID_6003+AC")>=0) {
@@ -41,6 +42,7 @@ namespace VB2010_MPC_Monitor
                     Pobj = key.OpenSubKey(id);
                     Cobj = Pobj.OpenSubKey("Device Parameters");
                     kk = Cobj.ToString() + @"\PortName: " + Cobj.GetValue("PortName");
+                    Cobj.Close(); Pobj.Close();
                 }
 
                 if (id.IndexOf("VID_0403+PID_6001+AC")>=0) {
@@ -48,6 +50,7 @@ namespace VB2010_MPC_Monitor
                     Pobj = key.OpenSubKey(id);
                     Cobj = Pobj.OpenSubKey("Device Parameters");
                     kk = Cobj.ToString() + @"\PortName: " + Cobj.GetValue("PortName");
+                    Cobj.Close(); Pobj.Close();
                 }
 
                 if (id.IndexOf("VID_0FE3+PID_6003+MP")>=0) {
@@ -55,6 +58,7 @@ namespace VB2010_MPC_Monitor
                     Pobj = key.OpenSubKey(id);
                     Cobj = Pobj.OpenSubKey("Device Parameters");
                     kk = Cobj.ToString() + @"\PortName: " + Cobj.GetValue("PortName");
+                    Cobj.Close(); Pobj.Close();
                 }
 
                 Global_Form3.ListBox1.Items.Add(nm + kk1);
@@ -63,7 +67,11 @@ namespace VB2010_MPC_Monitor
                 if ((kk.CompareTo("") != 0))
                     Global_Form3.TextBox1.AppendText(kk + "\r\n");
                 Global_Form3.TextBox1.AppendText("\r\n");
+                a.Dispose();
             }
+            objMOC.Dispose();
+            searcher.Dispose();
+            if (key != null) key.Close();
 
 
             Global_Form3.Top = Top + 30;

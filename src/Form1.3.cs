@@ -253,6 +253,7 @@ namespace VB2010_MPC_Monitor
 				MPC_Command_EchoCancel = "";
 			}
 			catch(TimeoutException ex) {
+				allow_serial_DataReceived = true;
 				throw new Exception("SerialPort ReadTimeOut");
 			}
 			

@@ -689,15 +689,16 @@ namespace VB2010_MPC_Monitor
                 prt = SelAdr.Substring(SelAdr.IndexOf(":") + 1);
                 if (string.Compare(prt,"")==0) prt = "23";
             }
-            // The handler is attached on every click, so each click adds another subscription to
-            // the same elapsed event.
+            // The handler is taken off before it is attached, so it stays attached once however
+            // often the button is clicked.
+            UserTimeoutTime.Elapsed -= UserTimeoutTime_Elapsed;
             UserTimeoutTime.Elapsed += UserTimeoutTime_Elapsed;
             UserTimeoutTime.Interval = Conversions.ToDouble(Serial_Readtimeout);
             UserTimeoutTime.Start();
-            clntSockParams.addrs = addrs;
-            clntSockParams.prt = Conversions.ToInteger(prt);
             try
             {
+                clntSockParams.addrs = addrs;
+                clntSockParams.prt = Conversions.ToInteger(prt);
                 if (string.Compare(Button_Start.Text, "Start") == 0)
                 {
                     // reset response time
@@ -770,6 +771,7 @@ namespace VB2010_MPC_Monitor
             catch (Exception exc)
             {
                 System.Windows.Forms.MessageBox.Show(exc.ToString());
+                Button_Start.Enabled = true;
             }
         }
     }

@@ -675,7 +675,9 @@ namespace VB2010_MPC_Monitor
                 this.TextBox_settings.SelectedText = "TRACKINTV:=" + this.TrackBar_interval.Value.ToString() + "\r\n";
                 this.TextBox_settings.SelectedText = "TABINDEX:=" + this.TabControl1.SelectedIndex.ToString() + "\r\n";
                 this.TextBox_settings.SelectedText = "LOGINID:=" + this.TextBox_ID.Text + "\r\n";
-                this.TextBox_settings.SelectedText = "LOGINPW:=" + this.TextBox_PW.Text + "\r\n";
+                // The password is kept encrypted for the current user (DPAPI), not in clear text.
+                this.TextBox_settings.SelectedText = "LOGINPW:=" + Convert.ToBase64String(System.Security.Cryptography.ProtectedData.Protect(
+                    Encoding.UTF8.GetBytes(this.TextBox_PW.Text), null, System.Security.Cryptography.DataProtectionScope.CurrentUser)) + "\r\n";
                 num = this.ComboBox_IpAdr.Items.Count;
                 if (num > 20) num = 20;
                 int num6 = checked(num - 1);

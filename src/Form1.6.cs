@@ -57,7 +57,7 @@ namespace VB2010_MPC_Monitor
 						{
 							if ((WorkText[1] == "WRD"))
 							{
-								RadioButton_tasksize_lng.Checked = true;
+								RadioButton_tasksize_wrd.Checked = true;
 							}
 							else
 							{
@@ -191,8 +191,14 @@ namespace VB2010_MPC_Monitor
 						if (WorkText[0].IndexOf("LOGINID") > -1)
 							TextBox_ID.Text = WorkText[1];
 
+						// The password is stored encrypted for the current user; one that does not
+						// decrypt here (another user's, or one saved in clear text) leaves the box empty.
 						if (WorkText[0].IndexOf("LOGINPW") > -1)
-							TextBox_PW.Text = WorkText[1];
+						{
+							try { TextBox_PW.Text = Encoding.UTF8.GetString(System.Security.Cryptography.ProtectedData.Unprotect(
+								Convert.FromBase64String(WorkText[1]), null, System.Security.Cryptography.DataProtectionScope.CurrentUser)); }
+							catch (Exception) { TextBox_PW.Text = ""; }
+						}
 
 						if (WorkText[0].IndexOf("IPADR") > -1)
 							ComboBox_IpAdr.Items.Add(WorkText[1]);
@@ -816,7 +822,7 @@ namespace VB2010_MPC_Monitor
 				// The text box belongs to the UI thread, so the received text is handed to
 				// RichDisp through BeginInvoke instead of being written from here.
 				IAsyncResult localBeginInvoke = BeginInvoke(new MyDelegate(RichDisp), new object[] { serial_readBuffer });
-				ToolStripStatusLabel3.Text = "";
+				BeginInvoke(new MethodInvoker(() => ToolStripStatusLabel3.Text = ""));
 			}
 			catch (Exception exp)
 			{

@@ -110,7 +110,10 @@ namespace VB2010_MPC_Monitor
         public void UserTimeoutTime_Elapsed(object sender, ElapsedEventArgs e)
         {
             // Only acts while the timer is enabled, so an elapsed event that arrives after the
-            // connection succeeded and stopped the timer leaves the socket alone.
+            // connection succeeded and stopped the timer leaves the socket alone. The lock keeps
+            // ConnectionReturned out until the timer is stopped, so the callback that the close
+            // fires does nothing.
+            lock (UserTimeoutTime)
             if (UserTimeoutTime.Enabled)
             {
                 try
@@ -122,8 +125,7 @@ namespace VB2010_MPC_Monitor
                 catch (Exception ex)
                 {
                 }
-                // Nulling the field tells ConnectionReturned to start again with a new TcpClient
-                // rather than reuse the closed one.
+                // A null field tells Button_Start_Click that the connect timed out.
                 clientSocket = null;
                 UserTimeoutTime.Stop();
             }
@@ -138,11 +140,13 @@ namespace VB2010_MPC_Monitor
         {
             // Runs on a thread-pool thread each time a connect attempt completes, and works only
             // while the user timeout is still running; once the timeout has fired and stopped the
-            // timer, late callbacks do nothing.
+            // timer, late callbacks do nothing. The lock keeps the timeout handler from closing
+            // the socket while this callback uses it.
+            lock (UserTimeoutTime)
             if (UserTimeoutTime.Enabled)
             {
-                // The timeout handler may have closed and nulled the socket in between; a fresh
-                // TcpClient is made so the retry has something to connect with.
+                // A callback of an earlier attempt may come before Button_Start_Click has made
+                // the new TcpClient; a fresh one is made so the retry has something to connect with.
                 if (clientSocket == null)
                     clientSocket = new System.Net.Sockets.TcpClient();
                 if (clientSocket.Connected)

@@ -9,9 +9,11 @@ using System.IO.Ports;
 
 namespace System.Management
 {
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         public ManagementObjectSearcher(string queryString) { }
+
+        public void Dispose() { }
 
         public ManagementObjectCollection Get()
         {
@@ -24,16 +26,18 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         private readonly List<ManagementObject> items;
 
         internal ManagementObjectCollection(List<ManagementObject> items) { this.items = items; }
 
         public IEnumerator GetEnumerator() => items.GetEnumerator();
+
+        public void Dispose() { }
     }
 
-    public class ManagementBaseObject
+    public class ManagementBaseObject : IDisposable
     {
         private readonly Dictionary<string, object> properties = new Dictionary<string, object>();
 
@@ -44,6 +48,8 @@ namespace System.Management
         }
 
         public object GetPropertyValue(string propertyName) => properties[propertyName];
+
+        public void Dispose() { }
     }
 
     public class ManagementObject : ManagementBaseObject

@@ -140,6 +140,11 @@ namespace MPC_Monitor.Tests
         public void J14_Ping_pings_the_host_without_its_port()
         {
             Assert.Contains("Reply from 127.0.0.1: bytes=", Menu(app.Form.PingToolStripMenuItem));
+            // A mistyped address that can't be resolved (no name lookup leaves the machine).
+            string old = app.Ui(() => app.Form.ComboBox_IpAdr.Text);
+            app.Ui(() => app.Form.ComboBox_IpAdr.Text = "127.0.0..1:" + app.Port);
+            try { Assert.Contains("Failed to Ping", Menu(app.Form.PingToolStripMenuItem)); }
+            finally { app.Ui(() => app.Form.ComboBox_IpAdr.Text = old); }
         }
 
         [Fact]

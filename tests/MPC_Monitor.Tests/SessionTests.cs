@@ -61,6 +61,20 @@ namespace MPC_Monitor.Tests
         }
 
         [Fact]
+        public void J1_A_port_that_is_not_a_number_is_reported_and_Start_stays_usable()
+        {
+            Stop();
+            try
+            {
+                app.Ui(() => app.Form.ComboBox_IpAdr.Text = "127.0.0.1:x" + app.Port);
+                app.Post(() => app.Form.Button_Start.PerformClick());
+                app.Answer("OK");
+                Assert.True(app.WaitUntil(() => app.Form.Button_Start.Enabled && app.Form.Panel_ComPort.Enabled && app.Form.Button_Start.Text == "Start"));
+            }
+            finally { app.Connect(); }
+        }
+
+        [Fact]
         public void J3_Stop_disconnects_and_frees_the_controller()
         {
             Stop();

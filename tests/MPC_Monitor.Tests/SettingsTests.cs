@@ -58,6 +58,19 @@ namespace MPC_Monitor.Tests
                 {
                     App.SetCommandLine();
                     app.Ui(() => f?.Dispose());
+                    f = null;
+                }
+                // The port alone: the mode stays as the settings have it.
+                App.SetCommandLine("6");
+                try
+                {
+                    f = Open();
+                    Assert.Equal(new object[] { "6", 0, true }, app.Ui(() => new object[] { f.ComboBox_PortNumber.Text, f.ComboBox_mpccom.SelectedIndex, f.ToolTip1.GetToolTip(f.Button_Start).Contains("FTMW2K") }));
+                }
+                finally
+                {
+                    App.SetCommandLine();
+                    app.Ui(() => f?.Dispose());
                 }
             });
         }
@@ -90,9 +103,12 @@ namespace MPC_Monitor.Tests
                 }
                 finally { app.Ui(() => b.Dispose()); }
                 string text = File.ReadAllText(SettingsFile, Sjis);
-                foreach (var line in new[] { "COM:=23", "PRGSIZE:=WRD", "VARIABLE02:=V2", "IPADR19:=127.0.0.19", "LOGINPW:=pw", "FORM1WIDTH:=900", "HOLDSCREENSIZE:=1", "TABINDEX:=3" })
+                foreach (var line in new[] { "COM:=23", "PRGSIZE:=WRD", "VARIABLE02:=V2", "IPADR19:=127.0.0.19", "LOGINID:=id", "FORM1WIDTH:=900", "HOLDSCREENSIZE:=1", "TABINDEX:=3" })
                     Assert.Contains(line + "\r\n", text);
                 Assert.DoesNotContain("IPADR20", text);
+                // The password is not in the file as it was typed.
+                Assert.Contains("LOGINPW:=", text);
+                Assert.DoesNotContain("LOGINPW:=pw\r\n", text);
 
                 var c = Open();
                 try
@@ -102,7 +118,7 @@ namespace MPC_Monitor.Tests
                         Assert.Equal("V2", c.ListView_vari.Items[2].Text);
                         Assert.Equal(new[] { "id", "pw", "127.0.0.0" }, new[] { c.TextBox_ID.Text, c.TextBox_PW.Text, c.ComboBox_IpAdr.Text });
                         Assert.Equal(20, c.ComboBox_IpAdr.Items.Count);
-                        Assert.True(c.CheckBox_TopMost.Checked && c.RadioButton_tasksize_lng.Checked);
+                        Assert.True(c.CheckBox_TopMost.Checked && c.RadioButton_tasksize_wrd.Checked);
                         Assert.Equal(new[] { 1, 3, 900 }, new[] { c.ComboBox_mpccom.SelectedIndex, c.TabControl1.SelectedIndex, c.Width });
                     });
                     MenuTests.Options(app, c, d =>
