@@ -195,9 +195,10 @@ namespace VB2010_MPC_Monitor
 			{
 				Application.DoEvents();
 				Program_Name = OpenFileDialog1.FileName;
+				System.IO.StreamReader sr = null;
 				try
 				{
-					var sr = new System.IO.StreamReader(Program_Name, System.Text.Encoding.GetEncoding("shift_jis"));
+					sr = new System.IO.StreamReader(Program_Name, System.Text.Encoding.GetEncoding("shift_jis"));
 					RichTextBox_print.Clear();
 					RichTextBox_print.AppendText("/*** Loading... " + System.IO.Path.GetFileName(Program_Name) + " ***/ \r\n");
 					Application.DoEvents();
@@ -309,6 +310,7 @@ namespace VB2010_MPC_Monitor
 				}
 				catch (Exception ex)
 				{
+					sr?.Close();
 					MessageBox.Show(ex.Message);
 				}
 			}
@@ -545,9 +547,10 @@ namespace VB2010_MPC_Monitor
 			{
 				Application.DoEvents();
 				PointData_Name = OpenFileDialog1.FileName;
+				System.IO.StreamReader sr = null;
 				try
 				{
-					var sr = new System.IO.StreamReader(PointData_Name, System.Text.Encoding.GetEncoding("shift_jis"));
+					sr = new System.IO.StreamReader(PointData_Name, System.Text.Encoding.GetEncoding("shift_jis"));
 					RichTextBox_print.Clear();
 					RichTextBox_print.AppendText("/*** Loading... " + System.IO.Path.GetFileName(PointData_Name) + " ***/\r\n");
 					Application.DoEvents();
@@ -603,6 +606,7 @@ namespace VB2010_MPC_Monitor
 				}
 				catch (Exception ex)
 				{
+					sr?.Close();
 					MessageBox.Show(ex.Message);
 				}
 			}

@@ -38,11 +38,12 @@ namespace VB2010_MPC_Monitor
             {
                 Application.DoEvents();
                 my_mbk_file = OpenFileDialog1.FileName;
+                StreamReader reader = null;
                 try
                 {
                     // The file is read as Shift_JIS so 2-byte Japanese text reaches the controller
                     // unchanged.
-                    var reader = new StreamReader(my_mbk_file, Encoding.GetEncoding("shift_jis"));
+                    reader = new StreamReader(my_mbk_file, Encoding.GetEncoding("shift_jis"));
                     RichTextBox_print.Clear();
                     RichTextBox_print.AppendText("/*** Loading... " + Path.GetFileName(my_mbk_file) + " ***/" + "\r\n");
                     Application.DoEvents();
@@ -102,6 +103,7 @@ namespace VB2010_MPC_Monitor
                 catch (Exception ex)
                 {
                     Exception e = ex;
+                    reader?.Close();
                     MessageBox.Show(e.Message);
                 }
             }

@@ -44,9 +44,10 @@ namespace VB2010_MPC_Monitor
 				return -1;
 			Application.DoEvents();
 			f.Program_Name = f.OpenFileDialog1.FileName;
+			StreamReader sr = null;
 			try
 			{
-				var sr = new StreamReader(f.Program_Name, Encoding.GetEncoding("shift_jis"));
+				sr = new StreamReader(f.Program_Name, Encoding.GetEncoding("shift_jis"));
 				string mmc_name = Path.GetFileName(f.Program_Name);
 				f.RichTextBox_print.Clear();
 				f.RichTextBox_print.AppendText("/*** Loading... " + mmc_name + " ***/ \r\n");
@@ -102,6 +103,7 @@ namespace VB2010_MPC_Monitor
 			}
 			catch (Exception ex)
 			{
+				sr?.Close();
 				MessageBox.Show(ex.Message);
 			}
 			return -1;
@@ -185,9 +187,10 @@ namespace VB2010_MPC_Monitor
 				return name;
 			Application.DoEvents();
 			name = f.OpenFileDialog1.FileName;
+			StreamReader sr = null;
 			try
 			{
-				var sr = new StreamReader(name, Encoding.GetEncoding("shift_jis"));
+				sr = new StreamReader(name, Encoding.GetEncoding("shift_jis"));
 				f.RichTextBox_print.Clear();
 				f.RichTextBox_print.AppendText("/*** Loading... " + Path.GetFileName(name) + " ***/\r\n");
 				Application.DoEvents();
@@ -211,6 +214,7 @@ namespace VB2010_MPC_Monitor
 			}
 			catch (Exception ex)
 			{
+				sr?.Close();
 				MessageBox.Show(ex.Message);
 			}
 			return name;
