@@ -328,7 +328,9 @@ namespace VB2010_MPC_Monitor
 					// ============ ENVIROMENT ============
 					if (Operators.CompareString(TextBox_hwd.Text, "", false) != 0)
 					{
-						string temp = TextBox_hwd.Text;
+						// Padded to three characters so a short text or a bare command reads as
+						// an empty argument.
+						string temp = TextBox_hwd.Text.PadRight(3);
 						string inst = temp.Substring(0, 2);
 
 						if (Operators.CompareString(inst, "/L", false) == 0)

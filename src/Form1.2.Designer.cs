@@ -182,7 +182,9 @@ namespace VB2010_MPC_Monitor
                         allow_serial_DataReceived = true;
                         if (Operators.CompareString(TextBox_hwd.Text, "", false) != 0)
                         {
-                            var st = TextBox_hwd.Text;
+                            // Padded to three characters so a short text or a bare command
+                            // reads as an empty argument.
+                            var st = TextBox_hwd.Text.PadRight(3);
                             string str = st.Substring(0, 2);
                             if (Operators.CompareString(str, "/L", false) == 0)
                             {
