@@ -518,8 +518,9 @@ namespace VB2010_MPC_Monitor
 				Telnet.StreamWrite("BKP " + ConvBuf[0] + '\r');
 				RichTextBox_print.Focus();
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				MessageBox.Show(ex.Message, "MPC Monitor");
 				RichTextBox_print.Focus();
 			}
 		}

@@ -88,6 +88,7 @@ namespace VB2010_MPC_Monitor
             catch (System.Exception f) {
                 ProjectData.SetProjectError(f);
                 System.Exception ex = f;
+                System.Windows.Forms.MessageBox.Show(ex.Message, "MPC Monitor");
                ProjectData.ClearProjectError();
             }
 
