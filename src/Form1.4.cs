@@ -261,11 +261,10 @@ namespace VB2010_MPC_Monitor
                                 }
                                 else
                                 {
-                                    // The ordinal compare is true for any name that sorts at or
-                                    // after "PR", not only for names that start with it. So every
-                                    // name split by a separator and sorting there gets the "PR not
-                                    // needed" message.
-                                    if (string.Compare((vari_name).ToUpper(), 0, "PR", 0, 2) >= 0)
+                                    // A name split by a separator that starts with "PR" gets the
+                                    // "PR not needed" message; any other gets the illegal
+                                    // character message.
+                                    if (string.Compare((vari_name).ToUpper(), 0, "PR", 0, 2) == 0)
                                     {
                                         if (english == false) err_message = "不正なパラメータ \"" + vari_name + "\"\r\nPRINT, PR, PRX, PRA は不要です"; else
                                         {
@@ -657,10 +656,15 @@ namespace VB2010_MPC_Monitor
             int moveval;
             int MaxRawCount;
             MaxRawCount = ListView_pnt.Items.Count;
+            if (!Information.IsNumeric(TextBox_pntmove.Text) || Conversions.ToInteger(TextBox_pntmove.Text) < 1)
+            {
+                System.Windows.Forms.MessageBox.Show("Out of Point Number", "MPC Monitor");
+                TextBox_pntmove.Text = "";
+                return;
+            }
             moveval = Conversions.ToInteger(TextBox_pntmove.Text);
             // The target line is clamped so that a full page of rows (MaxRawCount) still fits
-            // below it. Any larger value goes to Maximum - MaxRawCount + 1. Non-numeric text makes
-            // ToInteger throw.
+            // below it. Any larger value goes to Maximum - MaxRawCount + 1.
             if ((VScrollBar_pnt.Maximum - MaxRawCount) > (moveval - 1))
             {
                 VScrollBar_pnt.Value = moveval;

@@ -132,7 +132,7 @@ namespace MPC_Monitor.Tests
             Watch("A B");
             Assert.Contains("不正なキャラクタがあります \"A B\"", app.Answer("OK"));
             Wait(() => !Row(0).Checked);
-            Watch("X Y");   // any split name sorting at or after "PR" gets the PR message
+            Watch("PR X");   // a split name starting with PR gets the PR message
             Assert.Contains("PRINT, PR, PRX, PRA は不要です", app.Answer("OK"));
             Watch("B#3");
             Assert.Contains("ローカル変数ではないと思われます", app.Answer("OK"));
