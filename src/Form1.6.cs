@@ -842,10 +842,11 @@ namespace VB2010_MPC_Monitor
 			RichTextBox_print.Focus();
 			RichTextBox_print.AppendText(serial_readBuffer);
 			// Whole leading lines are dropped until the text is 5000 characters or shorter. Each
-			// pass removes the first line and its newline character.
+			// pass removes the first line and its newline character (the whole text when it has
+			// no newline).
 			while ((RichTextBox_print.Text.Length > 5000))
 			{
-				string wrtStr = RichTextBox_print.Text.Remove(0, RichTextBox_print.Lines[0].Length + 1);
+				string wrtStr = RichTextBox_print.Text.Remove(0, Math.Min(RichTextBox_print.Lines[0].Length + 1, RichTextBox_print.Text.Length));
 				RichTextBox_print.Text = wrtStr;
 				Application.DoEvents();
 			}
