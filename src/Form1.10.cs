@@ -23,9 +23,10 @@ namespace VB2010_MPC_Monitor
             if (!(RichTextBox_print.Lines.Count() > 0))
                 return;
 
-            // The caret's line index picks which entry of Lines is copied; tabs become spaces so
-            // the edit field gets a single-line, space-separated statement.
-            string o = this.RichTextBox_print.Lines[this.RichTextBox_print.GetLineFromCharIndex(this.RichTextBox_print.SelectionStart)];
+            // The line breaks before the caret give the index into Lines (GetLineFromCharIndex
+            // would count wrapped rows too); tabs become spaces so the edit field gets a
+            // single-line, space-separated statement.
+            string o = this.RichTextBox_print.Lines[this.RichTextBox_print.Text.Take(x).Count(c => c == '\n')];
             o = o.Replace("\t", " ");
             // Collapsing the selection and restoring SelectionStart leaves the caret where it was
             // before the line was read, so no text stays highlighted.
@@ -47,7 +48,7 @@ namespace VB2010_MPC_Monitor
             if (!(RichTextBox_print.Lines.Count() > 0))
                 return;
 
-            string o = this.RichTextBox_print.Lines[this.RichTextBox_print.GetLineFromCharIndex(this.RichTextBox_print.SelectionStart)];
+            string o = this.RichTextBox_print.Lines[this.RichTextBox_print.Text.Take(x).Count(c => c == '\n')];
             o = o.Replace("\t", " ");
             RichTextBox_print.SelectionLength = 0;
             RichTextBox_print.SelectionStart = x;

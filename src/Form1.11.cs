@@ -490,7 +490,7 @@ namespace VB2010_MPC_Monitor
 					if (RichTextBox_print.SelectionLength > 0)
 						buf = RichTextBox_print.SelectedText.Trim();
 					else
-						buf = RichTextBox_print.Lines[RichTextBox_print.GetLineFromCharIndex(RichTextBox_print.SelectionStart)];
+						buf = RichTextBox_print.Lines[RichTextBox_print.Text.Take(RichTextBox_print.SelectionStart).Count(c => c == '\n')];
 				}
 
 				buf = buf.Replace("\t", " ");

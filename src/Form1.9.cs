@@ -94,7 +94,7 @@ namespace VB2010_MPC_Monitor
                 RichTextBox_print.SelectionStart = RichTextBox_print.TextLength;
                 // With the caret at the end, this reads the last line; a lone "#" prompt left by
                 // an earlier LIST is deleted so the next listing does not pile up prompts.
-                string a1 = RichTextBox_print.Lines[RichTextBox_print.GetLineFromCharIndex(RichTextBox_print.SelectionStart)];
+                string a1 = RichTextBox_print.Lines[RichTextBox_print.Text.Take(RichTextBox_print.SelectionStart).Count(c => c == '\n')];
                 if (a1 == "#")
                 {
                     RichTextBox_print.SelectionStart = RichTextBox_print.TextLength - a1.Length;
@@ -157,7 +157,7 @@ namespace VB2010_MPC_Monitor
             if (RichTextBox_print.SelectionLength > 0) s = RichTextBox_print.SelectedText.Trim();
             else
             {
-                int i = RichTextBox_print.GetLineFromCharIndex(RichTextBox_print.SelectionStart);
+                int i = RichTextBox_print.Text.Take(RichTextBox_print.SelectionStart).Count(c => c == '\n');
                 s = RichTextBox_print.Lines[i];
             }
 

@@ -222,8 +222,13 @@ namespace MPC_Monitor.Tests
             Term.Idle();
             app.Ui(() => f.Button_file_next.PerformClick());
             app.Sent("LIST");
-            // The lone "#" prompt before it is removed.
+            // The lone "#" prompt before it is removed, also after a line that wraps.
             Assert.EndsWith("\tA=10\n120\tA=11\n#", app.Print());
+            app.Mark();
+            Term.Idle();
+            app.Ui(() => { f.RichTextBox_print.Text = Wrapped + "\n#"; f.Button_file_next.PerformClick(); });
+            app.Sent("LIST");
+            Assert.Equal(Wrapped + "\n130\tA=12\n#", app.Print());
         }
 
         [Fact]
@@ -266,7 +271,15 @@ namespace MPC_Monitor.Tests
             Assert.Equal("hello", app.Ui(() => f.ComboBox_file_edit.Text));
             app.Post(() => f.Button_file_edit.PerformClick());
             Assert.Contains("Invalid Statement", app.Answer("OK"));
+            // A long line before it wraps in the box: the caret's own line is still the one copied.
+            app.Ui(() => { f.RichTextBox_print.Text = Wrapped + "\n20\tA=2"; f.RichTextBox_print.Select(f.RichTextBox_print.TextLength, 0); f.ContextMenuStrip1.Item("キャレット行を編集").PerformClick(); });
+            Assert.Equal("20 A=2", app.Ui(() => f.ComboBox_file_edit.Text));
+            app.Ui(() => { f.ComboBox_file_edit.Text = ""; f.RichTextBox_print.Select(f.RichTextBox_print.TextLength, 0); f.Button_file_edit.PerformClick(); });
+            Assert.Equal("20 A=2", app.Ui(() => f.ComboBox_file_edit.Text));
         }
+
+        // A line that wraps to several rows in the print box.
+        private static readonly string Wrapped = string.Concat(Enumerable.Repeat("PR 12345 ", 40));
 
         private void Loop()
         {
@@ -347,6 +360,12 @@ namespace MPC_Monitor.Tests
             app.Ui(() => { f.RichTextBox_print.Text = "30\tA=3"; f.ContextMenuStrip2.Item("BKP Set").PerformClick(); });
             app.Sent("BKP 20", "BKP 30", "BKP");
             lock (app.Mpc.Sync) Assert.Equal(new[] { 20, 30 }, app.Mpc.Breakpoints);
+            // Also after a line that wraps: BKP Set and B both take the caret's own line.
+            app.Mark();
+            app.Ui(() => { f.RichTextBox_print.Text = Wrapped + "\n10\tA=1"; f.RichTextBox_print.Select(f.RichTextBox_print.TextLength, 0); f.ContextMenuStrip2.Item("BKP Set").PerformClick(); });
+            app.Ui(() => { f.RichTextBox_print.Text = Wrapped + "\n[BKP]30\tA=3"; f.RichTextBox_print.Select(f.RichTextBox_print.TextLength, 0); f.Button_BKP_B.PerformClick(); });
+            app.Sent("BKP 10", "BKP 30");
+            Assert.True(app.WaitUntil(() => { lock (app.Mpc.Sync) return app.Mpc.Breakpoints.SequenceEqual(new[] { 10, 20 }); }));
             app.Ui(() => f.Button_BKP_Clr.PerformClick());
             Assert.True(app.WaitUntil(() => { lock (app.Mpc.Sync) return app.Mpc.Breakpoints.Count == 0; }));
         }
