@@ -270,22 +270,25 @@ namespace VB2010_MPC_Monitor
 				// top row appear near the top of the view, not just somewhere on screen.
 				ListView_Constants.EnsureVisible(ListView_Constants.Items.Count - 1);
 				ListView_Constants.EnsureVisible(ListView_Constants_topidx);
-				// The saved indices are used without a range check. The Constants and Variables
-				// blocks expect those lists to have at least that many items.
+				// The saved indices are used without a range check. The Constants block expects
+				// that list to have at least that many items.
 				ListView_Constants.Items[ListView_Constants_idx].Focused = true;
 
 				s = ListView_Valiables.Sorting;
 				ListView_Valiables.Sorting = System.Windows.Forms.SortOrder.None;
 				ListView_Valiables.Sorting = s;
-				ListView_Valiables.EnsureVisible(ListView_Valiables.Items.Count - 1);
-				ListView_Valiables.EnsureVisible(ListView_Valiables_topidx);
-				ListView_Valiables.Items[ListView_Valiables_idx].Focused = true;
+				// A program may have no variables (or no arrays), so those lists are checked for
+				// being empty before their saved indices are used.
+				if (ListView_Valiables.Items.Count > 0)
+				{
+					ListView_Valiables.EnsureVisible(ListView_Valiables.Items.Count - 1);
+					ListView_Valiables.EnsureVisible(ListView_Valiables_topidx);
+					ListView_Valiables.Items[ListView_Valiables_idx].Focused = true;
+				}
 
 				s = ListView_Array.Sorting;
 				ListView_Array.Sorting = System.Windows.Forms.SortOrder.None;
 				ListView_Array.Sorting = s;
-				// Only the Array list is checked for being empty before its saved indices are
-				// used.
 				if (ListView_Array.Items.Count > 0)
 				{
 					ListView_Array.EnsureVisible(ListView_Array.Items.Count - 1);

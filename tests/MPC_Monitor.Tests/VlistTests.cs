@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using VB2010_MPC_Monitor;
@@ -75,6 +76,40 @@ namespace MPC_Monitor.Tests
             Assert.Contains("QVB", app.Ui(() => Names(V.ListView_Valiables)));
             app.Ui(() => V.OK_Button.PerformClick());
             Assert.True(app.WaitUntil(() => !V.Visible && f.ListView_vari.Enabled));
+        }
+
+        [Fact]
+        public void J81_VLIST_window_shows_again_when_the_program_has_no_variables()
+        {
+            var m = app.Mpc;
+            Dictionary<string, int> vars; Dictionary<string, string> strs; Dictionary<string, int[]> locals;
+            lock (m.Sync)
+            {
+                vars = new Dictionary<string, int>(m.Vars); strs = new Dictionary<string, string>(m.Strs); locals = new Dictionary<string, int[]>(m.Locals);
+                m.Vars.Clear(); m.Strs.Clear(); m.Locals.Clear();
+            }
+            try
+            {
+                app.Ui(() => V.Button_ReRead.PerformClick());
+                Assert.Equal(0, app.Ui(() => V.ListView_Valiables.Items.Count));
+                app.Ui(() => V.OK_Button.PerformClick());
+                Assert.True(app.WaitUntil(() => !V.Visible));
+                int errors = app.Ui(() => app.Errors.Count);
+                app.Post(() => f.Button_Vari_Vlist.PerformClick());
+                app.WaitForm(x => x == V);
+                Term.Idle();
+                Assert.Equal(errors, app.Ui(() => app.Errors.Count));
+                Assert.Contains("X_A", app.Ui(() => Names(V.ListView_Constants)));
+            }
+            finally
+            {
+                lock (m.Sync)
+                {
+                    foreach (var kv in vars) m.Vars[kv.Key] = kv.Value;
+                    foreach (var kv in strs) m.Strs[kv.Key] = kv.Value;
+                    foreach (var kv in locals) m.Locals[kv.Key] = kv.Value;
+                }
+            }
         }
 
         [Fact]
