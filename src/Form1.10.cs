@@ -196,12 +196,12 @@ namespace VB2010_MPC_Monitor
                     if (Telnet.StreamWriteRead("CMD$\r", ref strLine) != 1)
                         throw new Exception("Timeout (CMD$ @ M List)");
 
+                    // Set as soon as CMD$ has answered, so the closing "CMD$ 0" is sent whenever
+                    // the first CMD$ actually went through, even if a later step fails.
+                    bMonEnable = true;
+
                     if (Telnet.StreamWriteRead("MON\r", ref strLine) != 1)
                         throw new Exception("Timeout (MON @ M List)");
-
-                    // Set only after CMD$ and MON both answered, so the closing "CMD$ 0" is sent
-                    // only when the first CMD$ actually went through.
-                    bMonEnable = true;
 
                     strLine = strLine.Trim();
                     strLine = strLine.Replace("\n", "");
@@ -262,9 +262,6 @@ namespace VB2010_MPC_Monitor
                     ProjectData.SetProjectError(exception);
                     Exception ex = exception;
                     this.ToolStripStatusLabel3.Text = ex.Message;
-                    // A failure partway through clears bMonEnable, so "CMD$ 0" is skipped; the
-                    // error text goes to the status bar.
-                    bMonEnable = false;
                     ProjectData.ClearProjectError();
                 }
 

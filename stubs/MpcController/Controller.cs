@@ -82,6 +82,7 @@ namespace MpcController
         public string CaptureFile;
         public TimeSpan ClockOffset;
         public int PagerLines = 20;
+        public string Mute;                                              // lines starting with this get no answer
         public int Port { get; private set; }
 
         static int[][] NewAxes() => Enumerable.Range(0, PgCount).Select(_ => new int[4]).ToArray();
@@ -221,7 +222,7 @@ namespace MpcController
                 else Command(line, c);
                 if (c.NoReply) Send("\r\n");   // before the run's first output, which waits for Sync
             }
-            if (c.NoReply) return;
+            if (c.NoReply || (Mute != null && line.StartsWith(Mute))) return;
             if (c.Paged) { pending = new Queue<string>(c.Out); SendPage(true); return; }
             Send("\r\n" + string.Concat(c.Out.Select(l => l + "\r\n")) + Prompt);
         }

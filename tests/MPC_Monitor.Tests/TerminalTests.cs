@@ -324,6 +324,26 @@ namespace MPC_Monitor.Tests
         }
 
         [Fact]
+        public void J63_M_List_LIST_timeout_still_ends_the_CMD_mode()
+        {
+            Loop();
+            lock (app.Mpc.Sync) app.Mpc.Mute = "LIST";
+            try
+            {
+                app.Mark();
+                app.Ui(() => f.Button_MonList.PerformClick());
+                Assert.StartsWith("Timeout (LIST ", app.Ui(() => f.ToolStripStatusLabel3.Text));
+                Assert.Equal("CMD$ 0", app.Cmds().Last());
+                lock (app.Mpc.Sync) Assert.True(app.Mpc.TerminalMode);
+            }
+            finally
+            {
+                lock (app.Mpc.Sync) app.Mpc.Mute = null;
+                app.Ui(() => f.ToolStripStatusLabel3.Text = "");
+            }
+        }
+
+        [Fact]
         public void J64_Time_button_shows_the_controller_clock()
         {
             app.Mark();
