@@ -368,6 +368,7 @@ namespace VB2010_MPC_Monitor
         private void Button_PrintMon_Click(System.Object sender, System.EventArgs e)
         {
             string rx = "";
+            bool bMonEnable = false;
 
             if (!Button_PrintMon.Enabled) return;
             // stop_serial_DataReceived is set for the whole CMD$ / MON / CMD$ 0 exchange, so the
@@ -384,8 +385,9 @@ namespace VB2010_MPC_Monitor
                 Application.DoEvents();
 
                 // A return value of 0 is taken as a timeout; the exception skips the remaining
-                // steps, so if MON fails, "CMD$ 0" is never sent.
+                // steps, and "CMD$ 0" is then sent from the catch if CMD$ went through.
                 if (Telnet.StreamWriteRead("CMD$\r", ref rx) == 0) throw new Exception("Timeout (CMD$ @ MON)");
+                bMonEnable = true;
 
                 if (Telnet.StreamWriteRead("MON\r", ref rx) == 0) throw new Exception("Timeout (MON @ MON)");
                 RichTextBox_print_remove(200, 20);
@@ -397,11 +399,17 @@ namespace VB2010_MPC_Monitor
                 ToolStripStatusLabel4.Text = "[CMD$ 0]";
                 Application.DoEvents();
 
+                bMonEnable = false;
                 if (Telnet.StreamWriteRead("CMD$ 0\r", ref rx) == 0) throw new Exception("Timeout (CMD$ 0 @ MON)");
             }
             catch (Exception ex)
             {
                 ToolStripStatusLabel3.Text = ex.Message;
+                if (bMonEnable)
+                {
+                    ToolStripStatusLabel4.Text = "[CMD$ 0]";
+                    Telnet.StreamWriteRead("CMD$ 0\r", ref rx);
+                }
             }
 
             RichTextBox_print.Focus();

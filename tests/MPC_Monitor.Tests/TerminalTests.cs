@@ -308,6 +308,17 @@ namespace MPC_Monitor.Tests
             Assert.DoesNotContain("MON", app.Cmds());
             string d = "";
             Assert.Equal(1, app.Ui(() => Telnet.StreamWriteRead1("CMD$ 0\r", ref d)));
+            // MON unanswered after CMD$ was accepted: CMD$ 0 still ends the CMD$ mode.
+            lock (app.Mpc.Sync) app.Mpc.Mute = "MON";
+            try
+            {
+                app.Mark();
+                app.Ui(() => f.Button_PrintMon.PerformClick());
+                Assert.Equal("Timeout (MON @ MON)", app.Ui(() => f.ToolStripStatusLabel3.Text));
+                Assert.Equal(new[] { "CMD$", "MON", "CMD$ 0" }, app.Cmds());
+                lock (app.Mpc.Sync) Assert.True(app.Mpc.TerminalMode);
+            }
+            finally { lock (app.Mpc.Sync) app.Mpc.Mute = null; }
             app.Ui(() => f.ToolStripStatusLabel3.Text = "");
         }
 
