@@ -336,7 +336,15 @@ namespace VB2010_MPC_Monitor
 					Application.DoEvents();
 					// Sent after the error message has been closed, so the controller is reset
 					// only once the user has seen the failure.
-					MPC_Command("Q"); // エラー表示解除
+					try
+					{
+						MPC_Command("Q"); // エラー表示解除
+					}
+					catch (Exception exp2)
+					{
+						ProjectData.SetProjectError(exp2);
+						MessageBox.Show(exp2.Message + "\r\n" + "Q", "MPC Monitor");
+					}
 					System.Threading.Thread.Sleep(500);
 					ProjectData.ClearProjectError();
 				}

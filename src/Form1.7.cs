@@ -441,8 +441,10 @@ namespace VB2010_MPC_Monitor
 					File_Control_Enable();
 					RichTextBox_print.Focus();
 				}
-				catch (Exception)
+				catch (Exception ex)
 				{
+					MessageBox.Show(ex.Message + "\r\n", "MPC Monitor");
+					File_Control_Enable();
 				}
 			}
 		}
