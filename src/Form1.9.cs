@@ -94,7 +94,7 @@ namespace VB2010_MPC_Monitor
                 RichTextBox_print.SelectionStart = RichTextBox_print.TextLength;
                 // With the caret at the end, this reads the last line; a lone "#" prompt left by
                 // an earlier LIST is deleted so the next listing does not pile up prompts.
-                string a1 = RichTextBox_print.Lines[RichTextBox_print.GetLineFromCharIndex(RichTextBox_print.SelectionStart)];
+                string a1 = RichTextBox_print.Lines[RichTextBox_print.Text.Take(RichTextBox_print.SelectionStart).Count(c => c == '\n')];
                 if (a1 == "#")
                 {
                     RichTextBox_print.SelectionStart = RichTextBox_print.TextLength - a1.Length;
@@ -157,7 +157,7 @@ namespace VB2010_MPC_Monitor
             if (RichTextBox_print.SelectionLength > 0) s = RichTextBox_print.SelectedText.Trim();
             else
             {
-                int i = RichTextBox_print.GetLineFromCharIndex(RichTextBox_print.SelectionStart);
+                int i = RichTextBox_print.Text.Take(RichTextBox_print.SelectionStart).Count(c => c == '\n');
                 s = RichTextBox_print.Lines[i];
             }
 
@@ -368,6 +368,7 @@ namespace VB2010_MPC_Monitor
         private void Button_PrintMon_Click(System.Object sender, System.EventArgs e)
         {
             string rx = "";
+            bool bMonEnable = false;
 
             if (!Button_PrintMon.Enabled) return;
             // stop_serial_DataReceived is set for the whole CMD$ / MON / CMD$ 0 exchange, so the
@@ -384,8 +385,9 @@ namespace VB2010_MPC_Monitor
                 Application.DoEvents();
 
                 // A return value of 0 is taken as a timeout; the exception skips the remaining
-                // steps, so if MON fails, "CMD$ 0" is never sent.
+                // steps, and "CMD$ 0" is then sent from the catch if CMD$ went through.
                 if (Telnet.StreamWriteRead("CMD$\r", ref rx) == 0) throw new Exception("Timeout (CMD$ @ MON)");
+                bMonEnable = true;
 
                 if (Telnet.StreamWriteRead("MON\r", ref rx) == 0) throw new Exception("Timeout (MON @ MON)");
                 RichTextBox_print_remove(200, 20);
@@ -397,11 +399,17 @@ namespace VB2010_MPC_Monitor
                 ToolStripStatusLabel4.Text = "[CMD$ 0]";
                 Application.DoEvents();
 
+                bMonEnable = false;
                 if (Telnet.StreamWriteRead("CMD$ 0\r", ref rx) == 0) throw new Exception("Timeout (CMD$ 0 @ MON)");
             }
             catch (Exception ex)
             {
                 ToolStripStatusLabel3.Text = ex.Message;
+                if (bMonEnable)
+                {
+                    ToolStripStatusLabel4.Text = "[CMD$ 0]";
+                    Telnet.StreamWriteRead("CMD$ 0\r", ref rx);
+                }
             }
 
             RichTextBox_print.Focus();
