@@ -93,7 +93,7 @@ namespace MPC_Monitor.Tests
                 app.Ui(() => V.Button_ReRead.PerformClick());
                 Assert.Equal(0, app.Ui(() => V.ListView_Valiables.Items.Count));
                 app.Ui(() => V.OK_Button.PerformClick());
-                Assert.True(app.WaitUntil(() => !V.Visible));
+                Assert.True(app.WaitUntil(() => !V.Visible && !V.Modal));
                 int errors = app.Ui(() => app.Errors.Count);
                 app.Post(() => f.Button_Vari_Vlist.PerformClick());
                 app.WaitForm(x => x == V);
