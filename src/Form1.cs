@@ -97,7 +97,7 @@ namespace VB2010_MPC_Monitor
             // 1.25 at 120 DPI.
             formg = this.CreateGraphics();
             sizef = new System.Drawing.SizeF(Convert.ToSingle(formg.DpiX / 96.0), Convert.ToSingle(formg.DpiY / 96.0));
-            // Bu çağrı Windows Form Designer için gereklidir.
+            // This call is required by the Windows Form Designer.
             InitializeComponent();
         }
 
@@ -156,8 +156,8 @@ namespace VB2010_MPC_Monitor
                     // AsyncState is the parameter object handed to the earlier BeginConnect, so
                     // each failed attempt retries the same address and port and passes
                     // clntSockParams on as the state for the next round.
-                    var TcpClientInfois = (clientSocketParameters)ar.AsyncState;
-                    clientSocket.BeginConnect(TcpClientInfois.addrs, TcpClientInfois.prt, ConnectionReturned, clntSockParams);
+                    var connectParams = (clientSocketParameters)ar.AsyncState;
+                    clientSocket.BeginConnect(connectParams.addrs, connectParams.prt, ConnectionReturned, clntSockParams);
                 }
             }
         }
