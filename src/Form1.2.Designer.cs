@@ -23,7 +23,6 @@ namespace VB2010_MPC_Monitor
                 string temp;
                 string an0 = "";
                 string[] ren0;
-                int iren0 = 0;
                 int cnt = ListView_pnt.TopItem.Index;
                 try
                 {
@@ -38,13 +37,12 @@ namespace VB2010_MPC_Monitor
 
                         if (Operators.CompareString(withBlock.Items[i].Text, "", false) != 0)
                         {
-                            string dd = (mbk_digit_dec.Checked) ? "PR " : "PR ";
                             if (RadioButton_mbkdt_Int.Checked)
-                                temp = dd + "MBK(" + withBlock.Items[i].Text + "~Int)";
+                                temp = "PR MBK(" + withBlock.Items[i].Text + "~Int)";
                             if (RadioButton_mbkdt_Wrd.Checked)
-                                temp = dd + "MBK(" + withBlock.Items[i].Text + "~Wrd)";
+                                temp = "PR MBK(" + withBlock.Items[i].Text + "~Wrd)";
                             if (RadioButton_mbkdt_Lng.Checked)
-                                temp = dd + "MBK(" + withBlock.Items[i].Text + "~Lng)";
+                                temp = "PR MBK(" + withBlock.Items[i].Text + "~Lng)";
                             if (Telnet.StreamWriteRead1(temp + "\r", ref an0) == 0)
                                 return;
                             ren0 = an0.Split(' ');
