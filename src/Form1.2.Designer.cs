@@ -79,8 +79,7 @@ namespace VB2010_MPC_Monitor
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    var ex0 = ex;
-                    MessageBox.Show(ex0.ToString() + "\r----------\r" + an0, "MPC Monitor");
+                    MessageBox.Show(ex.ToString() + "\r----------\r" + an0, "MPC Monitor");
                     ProjectData.ClearProjectError();
                 }
             }
@@ -274,24 +273,22 @@ namespace VB2010_MPC_Monitor
             catch (FormatException fe_ex)
             {
                 ProjectData.SetProjectError(fe_ex);
-                var fe_ex0 = fe_ex;
                 command_ans_error += 1;
-                Write_ErrLog("/*** " + fe_ex0.Message + " ***/\r\n[Date]" + DateAndTime.Now.ToString() + "\r\n[MPC type] " + mpc_type.ToString() + "\r\n[SerialReadTimeOut] " + SerialPort1.ReadTimeout.ToString() + "\r\n[TimerInterval] " + Timer1.Interval.ToString() + "\r\n[Total_TimeOut_Count] " + Total_TimeOut_Count.ToString() + "\r\n[SelectedIndex] " + TabControl1.SelectedIndex.ToString() + "\r\n[Send Command]\r\n" + send_command + "\r\n[Response]\r\n" + command_ans + "\r\n[SerialReadTime]\r\n" + SerialReadTime + "\r\n");
+                Write_ErrLog("/*** " + fe_ex.Message + " ***/\r\n[Date]" + DateAndTime.Now.ToString() + "\r\n[MPC type] " + mpc_type.ToString() + "\r\n[SerialReadTimeOut] " + SerialPort1.ReadTimeout.ToString() + "\r\n[TimerInterval] " + Timer1.Interval.ToString() + "\r\n[Total_TimeOut_Count] " + Total_TimeOut_Count.ToString() + "\r\n[SelectedIndex] " + TabControl1.SelectedIndex.ToString() + "\r\n[Send Command]\r\n" + send_command + "\r\n[Response]\r\n" + command_ans + "\r\n[SerialReadTime]\r\n" + SerialReadTime + "\r\n");
                 ProjectData.ClearProjectError();
             }
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var ex0 = ex;
                 if (!timer_runable | !SerialPort1.IsOpen)
                 {
                     ProjectData.ClearProjectError();
                     return;
                 }
 
-                if (ex0.Message.IndexOf("SerialPort ReadTimeOut") < 0)
+                if (ex.Message.IndexOf("SerialPort ReadTimeOut") < 0)
                 {
-                    if (MessageBox.Show(ex0.Message + "\r\n[Send Command]\r\n" + send_command + "\r\n[Response]\r\n" + command_ans + "\r\n\r\nDo you want to continue?", "MPC Monitor", MessageBoxButtons.YesNo) != DialogResult.Yes)
+                    if (MessageBox.Show(ex.Message + "\r\n[Send Command]\r\n" + send_command + "\r\n[Response]\r\n" + command_ans + "\r\n\r\nDo you want to continue?", "MPC Monitor", MessageBoxButtons.YesNo) != DialogResult.Yes)
                     {
                         Stop_Proc();
                         ProjectData.ClearProjectError();
@@ -312,7 +309,7 @@ namespace VB2010_MPC_Monitor
                     ToolStripStatusLabel3.Text = "Timeout " + timeout_count.ToString();
                     ToolStripStatusLabel4.Text = "";
                     if (timeout_count < 5)
-                        Write_ErrLog("/*** " + ex0.Message + " ***/\r\n[Date]" + DateAndTime.Now.ToString() + "\r\n[MPC type] " + mpc_type.ToString() + "\r\n[SerialReadTimeOut] " + SerialPort1.ReadTimeout.ToString() + "\r\n[TimerInterval] " + Timer1.Interval.ToString() + "\r\n[Total_TimeOut_Count] " + Total_TimeOut_Count.ToString() + "\r\n[SelectedIndex] " + TabControl1.SelectedIndex.ToString() + "\r\n[Send Command]\r\n" + send_command + "\r\n[Response]\r\n" + command_ans + "\r\n[SerialReadTime]\r\n" + SerialReadTime + "\r\n");
+                        Write_ErrLog("/*** " + ex.Message + " ***/\r\n[Date]" + DateAndTime.Now.ToString() + "\r\n[MPC type] " + mpc_type.ToString() + "\r\n[SerialReadTimeOut] " + SerialPort1.ReadTimeout.ToString() + "\r\n[TimerInterval] " + Timer1.Interval.ToString() + "\r\n[Total_TimeOut_Count] " + Total_TimeOut_Count.ToString() + "\r\n[SelectedIndex] " + TabControl1.SelectedIndex.ToString() + "\r\n[Send Command]\r\n" + send_command + "\r\n[Response]\r\n" + command_ans + "\r\n[SerialReadTime]\r\n" + SerialReadTime + "\r\n");
                     Thread.Sleep(100);
                 }
 
@@ -366,8 +363,7 @@ namespace VB2010_MPC_Monitor
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    var ex0 = ex;
-                    MessageBox.Show(ex0.Message + "\r\n" + send_com, "MPC Monitor");
+                    MessageBox.Show(ex.Message + "\r\n" + send_com, "MPC Monitor");
                     ProjectData.ClearProjectError();
                 }
             }
@@ -391,8 +387,7 @@ namespace VB2010_MPC_Monitor
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    var ex0 = ex;
-                    MessageBox.Show(ex0.Message + "\r\n" + send_com, "MPC Monitor");
+                    MessageBox.Show(ex.Message + "\r\n" + send_com, "MPC Monitor");
                     ProjectData.ClearProjectError();
                 }
             }
@@ -433,8 +428,7 @@ namespace VB2010_MPC_Monitor
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
-                        var ex0 = ex;
-                        MessageBox.Show(ex0.Message + "\r\n" + str, "MPC Monitor");
+                        MessageBox.Show(ex.Message + "\r\n" + str, "MPC Monitor");
                         ProjectData.ClearProjectError();
                     }
                 }
@@ -460,8 +454,7 @@ namespace VB2010_MPC_Monitor
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    var ex0 = ex;
-                    MessageBox.Show(ex0.Message + "\r\n" + str, "MPC Monitor");
+                    MessageBox.Show(ex.Message + "\r\n" + str, "MPC Monitor");
                     ProjectData.ClearProjectError();
                 }
             }
@@ -572,8 +565,7 @@ namespace VB2010_MPC_Monitor
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    var ex0 = ex;
-                    MessageBox.Show(ex0.Message + "\r\n" + str, "MPC Monitor");
+                    MessageBox.Show(ex.Message + "\r\n" + str, "MPC Monitor");
                     ProjectData.ClearProjectError();
                 }
             }
@@ -624,8 +616,7 @@ namespace VB2010_MPC_Monitor
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var ex0 = ex;
-                MessageBox.Show(ex0.Message + "\r\n" + str, "MPC Monitor");
+                MessageBox.Show(ex.Message + "\r\n" + str, "MPC Monitor");
                 ProjectData.ClearProjectError();
             }
         }
@@ -665,10 +656,9 @@ namespace VB2010_MPC_Monitor
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var ex0 = ex;
                 string msg = "受信データ異常 (" + temp + ")\r\n";
                 if (invalid_data_check)
-                    MessageBox.Show(msg + ex0.ToString() + "\r----------\r" + an0, "MPC Monitor");
+                    MessageBox.Show(msg + ex.ToString() + "\r----------\r" + an0, "MPC Monitor");
                 ProjectData.ClearProjectError();
             }
         }
@@ -691,8 +681,7 @@ namespace VB2010_MPC_Monitor
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    var ex0 = ex;
-                    MessageBox.Show(ex0.Message + "\r\n" + send_com, "MPC Monitor");
+                    MessageBox.Show(ex.Message + "\r\n" + send_com, "MPC Monitor");
                     ProjectData.ClearProjectError();
                 }
             }
@@ -743,8 +732,7 @@ namespace VB2010_MPC_Monitor
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var ex0 = ex;
-                MessageBox.Show(ex0.Message + "\r\n" + msg, "MPC Monitor");
+                MessageBox.Show(ex.Message + "\r\n" + msg, "MPC Monitor");
                 ProjectData.ClearProjectError();
             }
         }
