@@ -438,17 +438,17 @@ namespace VB2010_MPC_Monitor
         private void Button_newp_Click(object sender, EventArgs e)
         {
             string str = "NEWP";
-            string msg = "";
-            string ans;
+            string ans = "";
+            string msg;
             if (!english)
-                ans = "全ての点データを消去します";
+                msg = "全ての点データを消去します";
             else
-                ans = "Do you want to clear all point data?";
-            if (MessageBox.Show(ans, "MPC Monitor", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                msg = "Do you want to clear all point data?";
+            if (MessageBox.Show(msg, "MPC Monitor", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 try
                 {
-                    if (Telnet.StreamWriteRead(str + "\r", ref msg) == 0)
+                    if (Telnet.StreamWriteRead(str + "\r", ref ans) == 0)
                         return;
                 }
                 catch (Exception ex)
@@ -535,7 +535,7 @@ namespace VB2010_MPC_Monitor
         private void Button_setmbk_Click(object sender, EventArgs e)
         {
             string str = "";
-            string msg = "";
+            string ans = "";
             if (!Versioned.IsNumeric(TextBox_mbk_dt_adr.Text))
             {
                 if (!english)
@@ -560,7 +560,7 @@ namespace VB2010_MPC_Monitor
                     str = "MBK(" + TextBox_mbk_dt_adr.Text + "~Lng)=" + TextBox_mbk_dt.Text;
                 try
                 {
-                    Telnet.StreamWriteRead(str + "\r", ref msg);
+                    Telnet.StreamWriteRead(str + "\r", ref ans);
                 }
                 catch (Exception ex)
                 {
