@@ -95,8 +95,7 @@ namespace VB2010_MPC_Monitor
             }
             catch (System.Exception f) {
                 ProjectData.SetProjectError(f);
-                System.Exception ex = f;
-                System.Windows.Forms.MessageBox.Show(ex.Message, "MPC Monitor");
+                System.Windows.Forms.MessageBox.Show(f.Message, "MPC Monitor");
                ProjectData.ClearProjectError();
             }
 
@@ -137,8 +136,7 @@ namespace VB2010_MPC_Monitor
             }
             catch (System.Exception f) {
                 ProjectData.SetProjectError(f);
-                System.Exception ex = f;
-                System.Windows.Forms.MessageBox.Show(ex.Message + "\r\n" + cmd, "MPC Monitor");
+                System.Windows.Forms.MessageBox.Show(f.Message + "\r\n" + cmd, "MPC Monitor");
                 ProjectData.ClearProjectError();
             }
 
@@ -179,8 +177,7 @@ namespace VB2010_MPC_Monitor
             }
             catch (System.Exception f) {
                 ProjectData.SetProjectError(f);
-                System.Exception ex = f;
-                System.Windows.Forms.MessageBox.Show(ex.Message + "\r\n" + cmd, "MPC Monitor");
+                System.Windows.Forms.MessageBox.Show(f.Message + "\r\n" + cmd, "MPC Monitor");
                ProjectData.ClearProjectError();
             }
 
@@ -220,8 +217,7 @@ namespace VB2010_MPC_Monitor
             }
             catch (System.Exception f) {
                 ProjectData.SetProjectError(f);
-                System.Exception ex = f;
-                System.Windows.Forms.MessageBox.Show(ex.Message + "\r\n" + cmd, "MPC Monitor");
+                System.Windows.Forms.MessageBox.Show(f.Message + "\r\n" + cmd, "MPC Monitor");
                 ProjectData.ClearProjectError();
             }
 
@@ -261,8 +257,7 @@ namespace VB2010_MPC_Monitor
             }
             catch (System.Exception f) {
                 ProjectData.SetProjectError(f);
-                System.Exception ex = f;
-                System.Windows.Forms.MessageBox.Show(ex.Message + "\r\n" + cmd, "MPC Monitor");
+                System.Windows.Forms.MessageBox.Show(f.Message + "\r\n" + cmd, "MPC Monitor");
                 ProjectData.ClearProjectError();
             }
 
@@ -303,8 +298,7 @@ namespace VB2010_MPC_Monitor
             }
             catch (System.Exception f) {
                 ProjectData.SetProjectError(f);
-                System.Exception ex = f;
-                System.Windows.Forms.MessageBox.Show(ex.Message + "\r\n" + cmd, "MPC Monitor");
+                System.Windows.Forms.MessageBox.Show(f.Message + "\r\n" + cmd, "MPC Monitor");
                 ProjectData.ClearProjectError();
             }
 
@@ -344,8 +338,7 @@ namespace VB2010_MPC_Monitor
             }
             catch (System.Exception f) {
                 ProjectData.SetProjectError(f);
-                System.Exception ex = f;
-                System.Windows.Forms.MessageBox.Show(ex.Message + "\r\n" + cmd, "MPC Monitor");
+                System.Windows.Forms.MessageBox.Show(f.Message + "\r\n" + cmd, "MPC Monitor");
                 ProjectData.ClearProjectError();
             }
 
@@ -385,8 +378,7 @@ namespace VB2010_MPC_Monitor
             }
             catch (System.Exception f) {
                 ProjectData.SetProjectError(f);
-                System.Exception ex = f;
-                System.Windows.Forms.MessageBox.Show(ex.Message + "\r\n" + cmd, "MPC Monitor");
+                System.Windows.Forms.MessageBox.Show(f.Message + "\r\n" + cmd, "MPC Monitor");
                 ProjectData.ClearProjectError();
             }
 
@@ -426,8 +418,7 @@ namespace VB2010_MPC_Monitor
             }
             catch (System.Exception f) {
                 ProjectData.SetProjectError(f);
-                System.Exception ex = f;
-                System.Windows.Forms.MessageBox.Show(ex.Message + "\r\n" + cmd, "MPC Monitor");
+                System.Windows.Forms.MessageBox.Show(f.Message + "\r\n" + cmd, "MPC Monitor");
                 ProjectData.ClearProjectError();
             }
 
@@ -463,8 +454,7 @@ namespace VB2010_MPC_Monitor
             }
             catch (System.Exception f) {
                 ProjectData.SetProjectError(f);
-                System.Exception ex = f;
-                System.Windows.Forms.MessageBox.Show(ex.Message + " at Menu Option", "MPC Monitor");
+                System.Windows.Forms.MessageBox.Show(f.Message + " at Menu Option", "MPC Monitor");
                 ProjectData.ClearProjectError();
             }
         }
@@ -505,8 +495,7 @@ namespace VB2010_MPC_Monitor
             }
             catch (System.Exception f) {
                 ProjectData.SetProjectError(f);
-                System.Exception ex = f;
-                System.Windows.Forms.MessageBox.Show(ex.Message + "\r\n" + cmd, "MPC Monitor");
+                System.Windows.Forms.MessageBox.Show(f.Message + "\r\n" + cmd, "MPC Monitor");
                 ProjectData.ClearProjectError();
             }
 
@@ -540,8 +529,7 @@ namespace VB2010_MPC_Monitor
             }
             catch (System.Exception f) {
                 ProjectData.SetProjectError(f);
-                System.Exception ex = f;
-                System.Windows.Forms.MessageBox.Show(ex.Message + "\r\n" + cmd, "MPC Monitor");
+                System.Windows.Forms.MessageBox.Show(f.Message + "\r\n" + cmd, "MPC Monitor");
                 ProjectData.ClearProjectError();
             }
 
@@ -575,8 +563,7 @@ namespace VB2010_MPC_Monitor
             }
             catch (System.Exception f) {
                 ProjectData.SetProjectError(f);
-                System.Exception ex = f;
-                System.Windows.Forms.MessageBox.Show(ex.Message + "\r\n" + cmd, "MPC Monitor");
+                System.Windows.Forms.MessageBox.Show(f.Message + "\r\n" + cmd, "MPC Monitor");
                 ProjectData.ClearProjectError();
             }
 
@@ -610,8 +597,7 @@ namespace VB2010_MPC_Monitor
             }
             catch (System.Exception f) {
                 ProjectData.SetProjectError(f);
-                System.Exception ex = f;
-                System.Windows.Forms.MessageBox.Show(ex.Message + "\r\n" + cmd, "MPC Monitor");
+                System.Windows.Forms.MessageBox.Show(f.Message + "\r\n" + cmd, "MPC Monitor");
                 ProjectData.ClearProjectError();
             }
 
