@@ -12,8 +12,8 @@ namespace VB2010_MPC_Monitor
 
             string id;
             string nm;
-            string kk;
-            string kk1 = "";
+            string portNameLine;
+            string deviceNote = "";
             Microsoft.Win32.RegistryKey Pobj;
             Microsoft.Win32.RegistryKey Cobj;
 
@@ -24,48 +24,48 @@ namespace VB2010_MPC_Monitor
             Global_Form3.TextBox1.Clear();
 
             foreach (System.Management.ManagementObject a in objMOC) {
-                kk = "";
-                kk1 = "";
+                portNameLine = "";
+                deviceNote = "";
                 id = Conversions.ToString(a.GetPropertyValue("DeviceID"));
                 nm = Conversions.ToString(a.GetPropertyValue("Caption"));
 
                 if (id.IndexOf("VID_0FE3+PID_6003")>=0) { 
-                    kk1 = "  /* ACCEL USB Device */";
+                    deviceNote = "  /* ACCEL USB Device */";
                     Pobj = key.OpenSubKey(id);
                     Cobj = Pobj.OpenSubKey("Device Parameters");
-                    kk = Cobj.ToString() + @"\PortName: " + Cobj.GetValue("PortName");
+                    portNameLine = Cobj.ToString() + @"\PortName: " + Cobj.GetValue("PortName");
                     Cobj.Close(); Pobj.Close();
                 }
 
                 if (id.IndexOf("VID_0FE3+PID_6003+AC")>=0) {
-                    kk1 = "  /* USB-RS */";
+                    deviceNote = "  /* USB-RS */";
                     Pobj = key.OpenSubKey(id);
                     Cobj = Pobj.OpenSubKey("Device Parameters");
-                    kk = Cobj.ToString() + @"\PortName: " + Cobj.GetValue("PortName");
+                    portNameLine = Cobj.ToString() + @"\PortName: " + Cobj.GetValue("PortName");
                     Cobj.Close(); Pobj.Close();
                 }
 
                 if (id.IndexOf("VID_0403+PID_6001+AC")>=0) {
-                    kk1 = "  /* USB-RS */";
+                    deviceNote = "  /* USB-RS */";
                     Pobj = key.OpenSubKey(id);
                     Cobj = Pobj.OpenSubKey("Device Parameters");
-                    kk = Cobj.ToString() + @"\PortName: " + Cobj.GetValue("PortName");
+                    portNameLine = Cobj.ToString() + @"\PortName: " + Cobj.GetValue("PortName");
                     Cobj.Close(); Pobj.Close();
                 }
 
                 if (id.IndexOf("VID_0FE3+PID_6003+MP")>=0) {
-                    kk1 = "  /* MPC-2200USB */";
+                    deviceNote = "  /* MPC-2200USB */";
                     Pobj = key.OpenSubKey(id);
                     Cobj = Pobj.OpenSubKey("Device Parameters");
-                    kk = Cobj.ToString() + @"\PortName: " + Cobj.GetValue("PortName");
+                    portNameLine = Cobj.ToString() + @"\PortName: " + Cobj.GetValue("PortName");
                     Cobj.Close(); Pobj.Close();
                 }
 
-                Global_Form3.ListBox1.Items.Add(nm + kk1);
+                Global_Form3.ListBox1.Items.Add(nm + deviceNote);
                 Global_Form3.TextBox1.AppendText("Caption:  " + nm + "\r\n");
                 Global_Form3.TextBox1.AppendText("DeviceID: " + id + "\r\n");
-                if ((kk.CompareTo("") != 0))
-                    Global_Form3.TextBox1.AppendText(kk + "\r\n");
+                if ((portNameLine.CompareTo("") != 0))
+                    Global_Form3.TextBox1.AppendText(portNameLine + "\r\n");
                 Global_Form3.TextBox1.AppendText("\r\n");
                 a.Dispose();
             }
