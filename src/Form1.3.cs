@@ -678,7 +678,7 @@ namespace VB2010_MPC_Monitor
 			int i;
 			// The bank is taken from the scroll bar here, not from the label text as in the other
 			// getters.
-			int banknumber = (int)VScrollBar_mio.Value * (-1);
+			int banknumber = VScrollBar_mio.Value * (-1);
 			
 			try {
 				cmdstr = "PR IN(" + banknumber.ToString() + ")";
