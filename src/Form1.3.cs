@@ -838,7 +838,7 @@ namespace VB2010_MPC_Monitor
 					else {
 						command_ans_error += 1;
 					}
-					// Lets the UI stay responsive between the serial round trips.
+					// Lets the UI stay responsive between the round trips to the controller.
 					Application.DoEvents();
 				}
 			}
