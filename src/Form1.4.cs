@@ -167,40 +167,40 @@ namespace VB2010_MPC_Monitor
                                     {
                                         // The first character of the reply is dropped before
                                         // conversion.
-                                        string after_conv = command_ans.Substring(1);
-                                        string before_conv = "";
+                                        string received = command_ans.Substring(1);
+                                        string converted = "";
                                         if (vari_digit_dec.Checked)
                                         {
-                                            for (int i1 = 0, loopTo = after_conv.Length - 1; i1 <= loopTo; i1++)
+                                            for (int i1 = 0, loopTo = received.Length - 1; i1 <= loopTo; i1++)
                                             {
                                                 // In decimal mode, a single-byte Shift_JIS character
                                                 // with a code of 27 or below, or of 224 and above,
                                                 // is shown as hex in braces, and every other
                                                 // character passes through. For example, an ESC
                                                 // character (27) becomes "{1B}".
-                                                if (System.Text.Encoding.GetEncoding("Shift_JIS").GetByteCount(after_conv[i1].ToString()) == 1 & (Strings.Asc(after_conv[i1]) <= 27 | Strings.Asc(after_conv[i1]) >= 224)) before_conv = before_conv + "{" + string.Format("{0:X2}", Strings.Asc(after_conv[i1])) + "}"; else
+                                                if (System.Text.Encoding.GetEncoding("Shift_JIS").GetByteCount(received[i1].ToString()) == 1 & (Strings.Asc(received[i1]) <= 27 | Strings.Asc(received[i1]) >= 224)) converted = converted + "{" + string.Format("{0:X2}", Strings.Asc(received[i1])) + "}"; else
                                                 {
-                                                    before_conv = before_conv + after_conv[i1];
+                                                    converted = converted + received[i1];
                                                 }
                                             }
                                         }
                                         else
                                         {
-                                            string aa;
-                                            for (int i1 = 0, loopTo1 = after_conv.Length - 1; i1 <= loopTo1; i1++)
+                                            string hex;
+                                            for (int i1 = 0, loopTo1 = received.Length - 1; i1 <= loopTo1; i1++)
                                             {
                                                 // In hex mode every character becomes {XX}. A value
                                                 // wider than two hex digits keeps only the part from
                                                 // index 4 on.
-                                                aa = string.Format("{0:X2}", Strings.Asc(after_conv[i1]));
-                                                if (aa.Length == 2)
-                                                    before_conv = before_conv + "{" + aa + "}";
+                                                hex = string.Format("{0:X2}", Strings.Asc(received[i1]));
+                                                if (hex.Length == 2)
+                                                    converted = converted + "{" + hex + "}";
                                                 else
-                                                    before_conv = before_conv + "{" + aa.Substring(4) + "}";
+                                                    converted = converted + "{" + hex.Substring(4) + "}";
                                             }
                                         }
 
-                                        command_ans = before_conv;
+                                        command_ans = converted;
                                     }
                                     else
                                     {
