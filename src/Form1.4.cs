@@ -579,7 +579,6 @@ namespace VB2010_MPC_Monitor
         private void Button_rtc_adj_Click(object sender, EventArgs e)
         {
             string command = "";
-            string res;
             // The date is sent as a hex literal whose digits are the decimal fields. So 2024-03-07
             // becomes "&H20240307". The fields arrive as strings, so the numeric format parts have
             // no effect and the ToString padding does the work.
@@ -600,9 +599,9 @@ namespace VB2010_MPC_Monitor
                 // when the button is pressed, so it can be behind by the length of the first round
                 // trip.
                 command = "SET_RTC " + D;
-                res = MPC_Command(command);
+                MPC_Command(command);
                 command = "SET_RTC " + T;
-                res = MPC_Command(command);
+                MPC_Command(command);
                 if (english == false) Microsoft.VisualBasic.Interaction.MsgBox(D + "\r\n" + T + "\r\nに設定しました。", Microsoft.VisualBasic.MsgBoxStyle.OkOnly, null); else
                 {
                     Microsoft.VisualBasic.Interaction.MsgBox("The RTC was adjusted at \r\n" + D + "\r\n" + T,
