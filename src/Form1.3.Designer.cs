@@ -12,8 +12,8 @@ namespace VB2010_MPC_Monitor
 
             string id;
             string nm;
-            string kk;
-            string kk1 = "";
+            string portNameLine;
+            string deviceNote = "";
             Microsoft.Win32.RegistryKey Pobj;
             Microsoft.Win32.RegistryKey Cobj;
 
@@ -24,48 +24,48 @@ namespace VB2010_MPC_Monitor
             Global_Form3.TextBox1.Clear();
 
             foreach (System.Management.ManagementObject a in objMOC) {
-                kk = "";
-                kk1 = "";
+                portNameLine = "";
+                deviceNote = "";
                 id = Conversions.ToString(a.GetPropertyValue("DeviceID"));
                 nm = Conversions.ToString(a.GetPropertyValue("Caption"));
 
                 if (id.IndexOf("VID_0FE3+PID_6003")>=0) { 
-                    kk1 = "  /* ACCEL USB Device */";
+                    deviceNote = "  /* ACCEL USB Device */";
                     Pobj = key.OpenSubKey(id);
                     Cobj = Pobj.OpenSubKey("Device Parameters");
-                    kk = Cobj.ToString() + @"\PortName: " + Cobj.GetValue("PortName");
+                    portNameLine = Cobj.ToString() + @"\PortName: " + Cobj.GetValue("PortName");
                     Cobj.Close(); Pobj.Close();
                 }
 
                 if (id.IndexOf("VID_0FE3+PID_6003+AC")>=0) {
-                    kk1 = "  /* USB-RS */";
+                    deviceNote = "  /* USB-RS */";
                     Pobj = key.OpenSubKey(id);
                     Cobj = Pobj.OpenSubKey("Device Parameters");
-                    kk = Cobj.ToString() + @"\PortName: " + Cobj.GetValue("PortName");
+                    portNameLine = Cobj.ToString() + @"\PortName: " + Cobj.GetValue("PortName");
                     Cobj.Close(); Pobj.Close();
                 }
 
                 if (id.IndexOf("VID_0403+PID_6001+AC")>=0) {
-                    kk1 = "  /* USB-RS */";
+                    deviceNote = "  /* USB-RS */";
                     Pobj = key.OpenSubKey(id);
                     Cobj = Pobj.OpenSubKey("Device Parameters");
-                    kk = Cobj.ToString() + @"\PortName: " + Cobj.GetValue("PortName");
+                    portNameLine = Cobj.ToString() + @"\PortName: " + Cobj.GetValue("PortName");
                     Cobj.Close(); Pobj.Close();
                 }
 
                 if (id.IndexOf("VID_0FE3+PID_6003+MP")>=0) {
-                    kk1 = "  /* MPC-2200USB */";
+                    deviceNote = "  /* MPC-2200USB */";
                     Pobj = key.OpenSubKey(id);
                     Cobj = Pobj.OpenSubKey("Device Parameters");
-                    kk = Cobj.ToString() + @"\PortName: " + Cobj.GetValue("PortName");
+                    portNameLine = Cobj.ToString() + @"\PortName: " + Cobj.GetValue("PortName");
                     Cobj.Close(); Pobj.Close();
                 }
 
-                Global_Form3.ListBox1.Items.Add(nm + kk1);
+                Global_Form3.ListBox1.Items.Add(nm + deviceNote);
                 Global_Form3.TextBox1.AppendText("Caption:  " + nm + "\r\n");
                 Global_Form3.TextBox1.AppendText("DeviceID: " + id + "\r\n");
-                if ((kk.CompareTo("") != 0))
-                    Global_Form3.TextBox1.AppendText(kk + "\r\n");
+                if ((portNameLine.CompareTo("") != 0))
+                    Global_Form3.TextBox1.AppendText(portNameLine + "\r\n");
                 Global_Form3.TextBox1.AppendText("\r\n");
                 a.Dispose();
             }
@@ -95,8 +95,7 @@ namespace VB2010_MPC_Monitor
             }
             catch (System.Exception f) {
                 ProjectData.SetProjectError(f);
-                System.Exception ex = f;
-                System.Windows.Forms.MessageBox.Show(ex.Message, "MPC Monitor");
+                System.Windows.Forms.MessageBox.Show(f.Message, "MPC Monitor");
                ProjectData.ClearProjectError();
             }
 
@@ -137,8 +136,7 @@ namespace VB2010_MPC_Monitor
             }
             catch (System.Exception f) {
                 ProjectData.SetProjectError(f);
-                System.Exception ex = f;
-                System.Windows.Forms.MessageBox.Show(ex.Message + "\r\n" + cmd, "MPC Monitor");
+                System.Windows.Forms.MessageBox.Show(f.Message + "\r\n" + cmd, "MPC Monitor");
                 ProjectData.ClearProjectError();
             }
 
@@ -179,8 +177,7 @@ namespace VB2010_MPC_Monitor
             }
             catch (System.Exception f) {
                 ProjectData.SetProjectError(f);
-                System.Exception ex = f;
-                System.Windows.Forms.MessageBox.Show(ex.Message + "\r\n" + cmd, "MPC Monitor");
+                System.Windows.Forms.MessageBox.Show(f.Message + "\r\n" + cmd, "MPC Monitor");
                ProjectData.ClearProjectError();
             }
 
@@ -220,8 +217,7 @@ namespace VB2010_MPC_Monitor
             }
             catch (System.Exception f) {
                 ProjectData.SetProjectError(f);
-                System.Exception ex = f;
-                System.Windows.Forms.MessageBox.Show(ex.Message + "\r\n" + cmd, "MPC Monitor");
+                System.Windows.Forms.MessageBox.Show(f.Message + "\r\n" + cmd, "MPC Monitor");
                 ProjectData.ClearProjectError();
             }
 
@@ -261,8 +257,7 @@ namespace VB2010_MPC_Monitor
             }
             catch (System.Exception f) {
                 ProjectData.SetProjectError(f);
-                System.Exception ex = f;
-                System.Windows.Forms.MessageBox.Show(ex.Message + "\r\n" + cmd, "MPC Monitor");
+                System.Windows.Forms.MessageBox.Show(f.Message + "\r\n" + cmd, "MPC Monitor");
                 ProjectData.ClearProjectError();
             }
 
@@ -303,8 +298,7 @@ namespace VB2010_MPC_Monitor
             }
             catch (System.Exception f) {
                 ProjectData.SetProjectError(f);
-                System.Exception ex = f;
-                System.Windows.Forms.MessageBox.Show(ex.Message + "\r\n" + cmd, "MPC Monitor");
+                System.Windows.Forms.MessageBox.Show(f.Message + "\r\n" + cmd, "MPC Monitor");
                 ProjectData.ClearProjectError();
             }
 
@@ -344,8 +338,7 @@ namespace VB2010_MPC_Monitor
             }
             catch (System.Exception f) {
                 ProjectData.SetProjectError(f);
-                System.Exception ex = f;
-                System.Windows.Forms.MessageBox.Show(ex.Message + "\r\n" + cmd, "MPC Monitor");
+                System.Windows.Forms.MessageBox.Show(f.Message + "\r\n" + cmd, "MPC Monitor");
                 ProjectData.ClearProjectError();
             }
 
@@ -385,8 +378,7 @@ namespace VB2010_MPC_Monitor
             }
             catch (System.Exception f) {
                 ProjectData.SetProjectError(f);
-                System.Exception ex = f;
-                System.Windows.Forms.MessageBox.Show(ex.Message + "\r\n" + cmd, "MPC Monitor");
+                System.Windows.Forms.MessageBox.Show(f.Message + "\r\n" + cmd, "MPC Monitor");
                 ProjectData.ClearProjectError();
             }
 
@@ -426,8 +418,7 @@ namespace VB2010_MPC_Monitor
             }
             catch (System.Exception f) {
                 ProjectData.SetProjectError(f);
-                System.Exception ex = f;
-                System.Windows.Forms.MessageBox.Show(ex.Message + "\r\n" + cmd, "MPC Monitor");
+                System.Windows.Forms.MessageBox.Show(f.Message + "\r\n" + cmd, "MPC Monitor");
                 ProjectData.ClearProjectError();
             }
 
@@ -463,8 +454,7 @@ namespace VB2010_MPC_Monitor
             }
             catch (System.Exception f) {
                 ProjectData.SetProjectError(f);
-                System.Exception ex = f;
-                System.Windows.Forms.MessageBox.Show(ex.Message + " at Menu Option", "MPC Monitor");
+                System.Windows.Forms.MessageBox.Show(f.Message + " at Menu Option", "MPC Monitor");
                 ProjectData.ClearProjectError();
             }
         }
@@ -505,8 +495,7 @@ namespace VB2010_MPC_Monitor
             }
             catch (System.Exception f) {
                 ProjectData.SetProjectError(f);
-                System.Exception ex = f;
-                System.Windows.Forms.MessageBox.Show(ex.Message + "\r\n" + cmd, "MPC Monitor");
+                System.Windows.Forms.MessageBox.Show(f.Message + "\r\n" + cmd, "MPC Monitor");
                 ProjectData.ClearProjectError();
             }
 
@@ -540,8 +529,7 @@ namespace VB2010_MPC_Monitor
             }
             catch (System.Exception f) {
                 ProjectData.SetProjectError(f);
-                System.Exception ex = f;
-                System.Windows.Forms.MessageBox.Show(ex.Message + "\r\n" + cmd, "MPC Monitor");
+                System.Windows.Forms.MessageBox.Show(f.Message + "\r\n" + cmd, "MPC Monitor");
                 ProjectData.ClearProjectError();
             }
 
@@ -575,8 +563,7 @@ namespace VB2010_MPC_Monitor
             }
             catch (System.Exception f) {
                 ProjectData.SetProjectError(f);
-                System.Exception ex = f;
-                System.Windows.Forms.MessageBox.Show(ex.Message + "\r\n" + cmd, "MPC Monitor");
+                System.Windows.Forms.MessageBox.Show(f.Message + "\r\n" + cmd, "MPC Monitor");
                 ProjectData.ClearProjectError();
             }
 
@@ -610,8 +597,7 @@ namespace VB2010_MPC_Monitor
             }
             catch (System.Exception f) {
                 ProjectData.SetProjectError(f);
-                System.Exception ex = f;
-                System.Windows.Forms.MessageBox.Show(ex.Message + "\r\n" + cmd, "MPC Monitor");
+                System.Windows.Forms.MessageBox.Show(f.Message + "\r\n" + cmd, "MPC Monitor");
                 ProjectData.ClearProjectError();
             }
 
