@@ -68,10 +68,9 @@ namespace VB2010_MPC_Monitor
                     }
                 }
             }
-            catch (Exception exception)
+            catch (Exception ex)
             {
-                ProjectData.SetProjectError(exception);
-                Exception ex = exception;
+                ProjectData.SetProjectError(ex);
                 text = ex.Message + "\r\n";
                 MessageBox.Show(text, "MPC Monitor");
                 this.mpc_port = 0;
@@ -150,10 +149,9 @@ namespace VB2010_MPC_Monitor
                     this.Stop_Proc();
                 }
             }
-            catch (Exception exception2)
+            catch (Exception ex2)
             {
-                ProjectData.SetProjectError(exception2);
-                Exception ex2 = exception2;
+                ProjectData.SetProjectError(ex2);
                 this.mpc_port = 0;
                 this.Stop_Proc();
                 text = ex2.Message + "\r\nMPC は動作していますか。\r\n";
@@ -187,10 +185,9 @@ namespace VB2010_MPC_Monitor
                 this.mpc_ver = Conversions.ToInteger(str);
                 this.mpc_type = Conversions.ToInteger(this.MPC_Command("PR MBK(8054)"));
             }
-            catch (Exception exception)
+            catch (Exception error)
             {
-                ProjectData.SetProjectError(exception);
-                Exception error = exception;
+                ProjectData.SetProjectError(error);
                 string text = error.Message + "\r\nMPC のバージョン確認ができませんでした。\r\nMPC は動作していますか。\r\n";
                 text = text + "PC COM, MPC Port は合っていますか。";
                 MessageBox.Show(text, "MPC Monitor");
@@ -476,10 +473,9 @@ namespace VB2010_MPC_Monitor
                     }
                     return;
                 }
-                catch (Exception exception)
+                catch (Exception error)
                 {
-                    ProjectData.SetProjectError(exception);
-                    Exception error = exception;
+                    ProjectData.SetProjectError(error);
                     MessageBox.Show(error.ToString() + "\r" + "----------\r" + str2, "MPC Monitor");
                     ProjectData.ClearProjectError();
                     return;
@@ -505,10 +501,9 @@ namespace VB2010_MPC_Monitor
                     this.Button_pntmax_set.PerformClick();
                 }
             }
-            catch (Exception exception)
+            catch (Exception error)
             {
-                ProjectData.SetProjectError(exception);
-                Exception error = exception;
+                ProjectData.SetProjectError(error);
                 MessageBox.Show(error.Message + "\r\n" + str, "MPC Monitor");
                 ProjectData.ClearProjectError();
             }
@@ -522,10 +517,9 @@ namespace VB2010_MPC_Monitor
             {
                 Telnet.StreamWriteRead(text + "\r", ref s);
             }
-            catch (Exception exception)
+            catch (Exception error)
             {
-                ProjectData.SetProjectError(exception);
-                Exception error = exception;
+                ProjectData.SetProjectError(error);
                 MessageBox.Show(error.Message + "\r\n" + text, "MPC Monitor");
                 ProjectData.ClearProjectError();
             }
@@ -704,10 +698,9 @@ namespace VB2010_MPC_Monitor
                 writer.Write(this.TextBox_settings.Text);
                 writer.Close();
             }
-            catch (Exception exception)
+            catch (Exception error)
             {
-                ProjectData.SetProjectError(exception);
-                Exception error = exception;
+                ProjectData.SetProjectError(error);
                 MessageBox.Show(error.Message + " at Write Settings", "MPC Monitor");
                 ProjectData.ClearProjectError();
             }
