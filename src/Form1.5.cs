@@ -109,25 +109,25 @@ namespace VB2010_MPC_Monitor
                         {
                             this.TextBox_pntmax.Text = Conversions.ToString(0x7d00);
                             this.Label_pntmax.Text = "(Max " + Conversions.ToString(0x7d00) + ")";
-                            this.VScrollBar_pnt.Maximum = checked((int) Math.Round((double) (Conversion.Val(this.TextBox_pntmax.Text) + 2d)));
+                            this.VScrollBar_pnt.Maximum = checked((int) Math.Round(Conversion.Val(this.TextBox_pntmax.Text) + 2d));
                         }
                         if (this.mpc_type == 0x7d0)
                         {
                             this.TextBox_pntmax.Text = Conversions.ToString(0x4e20);
                             this.Label_pntmax.Text = "(Max " + Conversions.ToString(0x4e20) + ")";
-                            this.VScrollBar_pnt.Maximum = checked((int) Math.Round((double) (Conversion.Val(this.TextBox_pntmax.Text) + 2d)));
+                            this.VScrollBar_pnt.Maximum = checked((int) Math.Round(Conversion.Val(this.TextBox_pntmax.Text) + 2d));
                         }
                         if (this.mpc_type == 0x3e8)
                         {
                             this.TextBox_pntmax.Text = Conversions.ToString(0x1b58);
                             this.Label_pntmax.Text = "(Max " + Conversions.ToString(0x1b58) + ")";
-                            this.VScrollBar_pnt.Maximum = checked((int) Math.Round((double) (Conversion.Val(this.TextBox_pntmax.Text) + 2d)));
+                            this.VScrollBar_pnt.Maximum = checked((int) Math.Round(Conversion.Val(this.TextBox_pntmax.Text) + 2d));
                         }
                         if (this.mpc_type == 0)
                         {
                             this.TextBox_pntmax.Text = Conversions.ToString(0x1b58);
                             this.Label_pntmax.Text = "(Max " + Conversions.ToString(0x1b58) + ")";
-                            this.VScrollBar_pnt.Maximum = checked((int) Math.Round((double) (Conversion.Val(this.TextBox_pntmax.Text) + 2d)));
+                            this.VScrollBar_pnt.Maximum = checked((int) Math.Round(Conversion.Val(this.TextBox_pntmax.Text) + 2d));
                         }
                         this.ToolStripStatusLabel2.Text = "Connect to MPC-" + Conversions.ToString(this.mpc_type) + " Ver" + Conversions.ToString(this.mpc_ver);
                         if (this.mpc_port == 0)
@@ -253,7 +253,7 @@ namespace VB2010_MPC_Monitor
             int pntmax = (this.mpc_type == 0x898) ? 0x7d00 : ((this.mpc_type == 0x7d0) ? 0x4e20 : 0x1b58);
             this.TextBox_pntmax.Text = Conversions.ToString(pntmax);
             this.Label_pntmax.Text = "(Max " + Conversions.ToString(pntmax) + ")";
-            this.VScrollBar_pnt.Maximum = checked((int) Math.Round((double) (Conversion.Val(this.TextBox_pntmax.Text) + 2d)));
+            this.VScrollBar_pnt.Maximum = checked((int) Math.Round(Conversion.Val(this.TextBox_pntmax.Text) + 2d));
             this.ToolStripStatusLabel2.Text = "Connect to MPC-" + Conversions.ToString(this.mpc_type) + " Ver" + Conversions.ToString(this.mpc_ver);
             return true;
         }
