@@ -319,8 +319,7 @@ namespace VB2010_MPC_Monitor
                     {
                         string str3 = "受信データ異常 (" + str + ")\r\n";
                         str3 = str3 + "array count: " + strArray.Count<string>().ToString() + "\r\n";
-                        int num = this.command_ans_error;
-                        this.command_ans_error = checked(num + 1);
+                        this.command_ans_error = checked(this.command_ans_error + 1);
                         if (this.invalid_data_check)
                         {
                             throw new Exception(str3);
@@ -341,8 +340,7 @@ namespace VB2010_MPC_Monitor
                         string str4;
                         str4 = "受信データ異常 (" + str + ")\r\n";
                         this.Label_RR.Text = "Error2";
-                        int num3 = this.command_ans_error;
-                        this.command_ans_error = checked(num3 + 1);
+                        this.command_ans_error = checked(this.command_ans_error + 1);
                         if (this.invalid_data_check)
                         {
                             throw new Exception(str4);
@@ -458,8 +456,7 @@ namespace VB2010_MPC_Monitor
                                 }
                                 else
                                 {
-                                    int num3 = this.command_ans_error;
-                                    this.command_ans_error = checked(num3 + 1);
+                                    this.command_ans_error = checked(this.command_ans_error + 1);
                                 }
                             }
                         }
