@@ -910,9 +910,8 @@ namespace VB2010_MPC_Monitor
 			// earlier output is not moved to the bottom.
 			if (!RichTextBox_print.Focused)
 			{
-				// WM_VSCROLL, SB_BOTTOM
 				string lParam = Conversions.ToString(0);
-				SendMessage(RichTextBox_print.Handle, 0x115, 7, ref lParam);
+				SendMessage(RichTextBox_print.Handle, WM_VSCROLL, (int)SB_BOTTMOM, ref lParam);
 			}
 
 			// Once the mode is set, it stays set until the banner text appears somewhere in the
