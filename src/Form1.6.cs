@@ -305,7 +305,7 @@ namespace VB2010_MPC_Monitor
 					timer_runable = false;
 					Timer1.Enabled = false;
 					// コマンド実行
-					string res = MPC_Command(cmdbuf);
+					MPC_Command(cmdbuf);
 					// 実行結果の表示
 					TextBox_cmd_res.AppendText((command_ans + "\r\n#"));
 					// ドロップダウンの内容を記録
@@ -829,7 +829,7 @@ namespace VB2010_MPC_Monitor
 					BKP_Mode = true;
 				// The text box belongs to the UI thread, so the received text is handed to
 				// RichDisp through BeginInvoke instead of being written from here.
-				IAsyncResult localBeginInvoke = BeginInvoke(new MyDelegate(RichDisp), new object[] { serial_readBuffer });
+				BeginInvoke(new MyDelegate(RichDisp), new object[] { serial_readBuffer });
 				BeginInvoke(new MethodInvoker(() => ToolStripStatusLabel3.Text = ""));
 			}
 			catch (Exception exp)
