@@ -32,10 +32,10 @@ namespace VB2010_MPC_Monitor
 				// 読み込むファイルをShift JISで開く
 				// 設定ファイルは、CommonAppDataPath\MPC_Monitor_Settings.txtで一定
 				{
-					var withBlock = new StreamReader(MyApplication.CommonAppDataPath + @"\MPC_Monitor_Settings.txt", Encoding.GetEncoding("shift_jis"));
+					var reader = new StreamReader(MyApplication.CommonAppDataPath + @"\MPC_Monitor_Settings.txt", Encoding.GetEncoding("shift_jis"));
 					// 最後までファイルを読み込む
-					TextBox_settings.Text = withBlock.ReadToEnd();
-					withBlock.Close();
+					TextBox_settings.Text = reader.ReadToEnd();
+					reader.Close();
 				}
 				if (TextBox_settings.Lines.Count() > 0)
 				{
@@ -72,8 +72,8 @@ namespace VB2010_MPC_Monitor
 							// The two characters after "VARIABLE" give the row index, so
 							// "VARIABLE05" goes to row 5. An index outside the list's rows throws
 							// and ends the read.
-							int tmpStr = (int)Math.Round(VB.Conversion.Val(WorkText[0].Substring(8, 2)));
-							ListView_vari.Items[tmpStr].Text = WorkText[1];
+							int row = (int)Math.Round(VB.Conversion.Val(WorkText[0].Substring(8, 2)));
+							ListView_vari.Items[row].Text = WorkText[1];
 						}
 
 						if (WorkText[0].IndexOf("COMMAND") > -1)
