@@ -68,10 +68,9 @@ namespace VB2010_MPC_Monitor
                     }
                 }
             }
-            catch (Exception exception)
+            catch (Exception ex)
             {
-                ProjectData.SetProjectError(exception);
-                Exception ex = exception;
+                ProjectData.SetProjectError(ex);
                 text = ex.Message + "\r\n";
                 MessageBox.Show(text, "MPC Monitor");
                 this.mpc_port = 0;
@@ -110,25 +109,25 @@ namespace VB2010_MPC_Monitor
                         {
                             this.TextBox_pntmax.Text = Conversions.ToString(0x7d00);
                             this.Label_pntmax.Text = "(Max " + Conversions.ToString(0x7d00) + ")";
-                            this.VScrollBar_pnt.Maximum = checked((int) Math.Round((double) (Conversion.Val(this.TextBox_pntmax.Text) + 2d)));
+                            this.VScrollBar_pnt.Maximum = checked((int) Math.Round(Conversion.Val(this.TextBox_pntmax.Text) + 2d));
                         }
                         if (this.mpc_type == 0x7d0)
                         {
                             this.TextBox_pntmax.Text = Conversions.ToString(0x4e20);
                             this.Label_pntmax.Text = "(Max " + Conversions.ToString(0x4e20) + ")";
-                            this.VScrollBar_pnt.Maximum = checked((int) Math.Round((double) (Conversion.Val(this.TextBox_pntmax.Text) + 2d)));
+                            this.VScrollBar_pnt.Maximum = checked((int) Math.Round(Conversion.Val(this.TextBox_pntmax.Text) + 2d));
                         }
                         if (this.mpc_type == 0x3e8)
                         {
                             this.TextBox_pntmax.Text = Conversions.ToString(0x1b58);
                             this.Label_pntmax.Text = "(Max " + Conversions.ToString(0x1b58) + ")";
-                            this.VScrollBar_pnt.Maximum = checked((int) Math.Round((double) (Conversion.Val(this.TextBox_pntmax.Text) + 2d)));
+                            this.VScrollBar_pnt.Maximum = checked((int) Math.Round(Conversion.Val(this.TextBox_pntmax.Text) + 2d));
                         }
                         if (this.mpc_type == 0)
                         {
                             this.TextBox_pntmax.Text = Conversions.ToString(0x1b58);
                             this.Label_pntmax.Text = "(Max " + Conversions.ToString(0x1b58) + ")";
-                            this.VScrollBar_pnt.Maximum = checked((int) Math.Round((double) (Conversion.Val(this.TextBox_pntmax.Text) + 2d)));
+                            this.VScrollBar_pnt.Maximum = checked((int) Math.Round(Conversion.Val(this.TextBox_pntmax.Text) + 2d));
                         }
                         this.ToolStripStatusLabel2.Text = "Connect to MPC-" + Conversions.ToString(this.mpc_type) + " Ver" + Conversions.ToString(this.mpc_ver);
                         if (this.mpc_port == 0)
@@ -150,10 +149,9 @@ namespace VB2010_MPC_Monitor
                     this.Stop_Proc();
                 }
             }
-            catch (Exception exception2)
+            catch (Exception ex2)
             {
-                ProjectData.SetProjectError(exception2);
-                Exception ex2 = exception2;
+                ProjectData.SetProjectError(ex2);
                 this.mpc_port = 0;
                 this.Stop_Proc();
                 text = ex2.Message + "\r\nMPC は動作していますか。\r\n";
@@ -187,10 +185,9 @@ namespace VB2010_MPC_Monitor
                 this.mpc_ver = Conversions.ToInteger(str);
                 this.mpc_type = Conversions.ToInteger(this.MPC_Command("PR MBK(8054)"));
             }
-            catch (Exception exception)
+            catch (Exception error)
             {
-                ProjectData.SetProjectError(exception);
-                Exception error = exception;
+                ProjectData.SetProjectError(error);
                 string text = error.Message + "\r\nMPC のバージョン確認ができませんでした。\r\nMPC は動作していますか。\r\n";
                 text = text + "PC COM, MPC Port は合っていますか。";
                 MessageBox.Show(text, "MPC Monitor");
@@ -256,7 +253,7 @@ namespace VB2010_MPC_Monitor
             int pntmax = (this.mpc_type == 0x898) ? 0x7d00 : ((this.mpc_type == 0x7d0) ? 0x4e20 : 0x1b58);
             this.TextBox_pntmax.Text = Conversions.ToString(pntmax);
             this.Label_pntmax.Text = "(Max " + Conversions.ToString(pntmax) + ")";
-            this.VScrollBar_pnt.Maximum = checked((int) Math.Round((double) (Conversion.Val(this.TextBox_pntmax.Text) + 2d)));
+            this.VScrollBar_pnt.Maximum = checked((int) Math.Round(Conversion.Val(this.TextBox_pntmax.Text) + 2d));
             this.ToolStripStatusLabel2.Text = "Connect to MPC-" + Conversions.ToString(this.mpc_type) + " Ver" + Conversions.ToString(this.mpc_ver);
             return true;
         }
@@ -322,8 +319,7 @@ namespace VB2010_MPC_Monitor
                     {
                         string str3 = "受信データ異常 (" + str + ")\r\n";
                         str3 = str3 + "array count: " + strArray.Count<string>().ToString() + "\r\n";
-                        int num = this.command_ans_error;
-                        this.command_ans_error = checked(num + 1);
+                        this.command_ans_error = checked(this.command_ans_error + 1);
                         if (this.invalid_data_check)
                         {
                             throw new Exception(str3);
@@ -344,8 +340,7 @@ namespace VB2010_MPC_Monitor
                         string str4;
                         str4 = "受信データ異常 (" + str + ")\r\n";
                         this.Label_RR.Text = "Error2";
-                        int num3 = this.command_ans_error;
-                        this.command_ans_error = checked(num3 + 1);
+                        this.command_ans_error = checked(this.command_ans_error + 1);
                         if (this.invalid_data_check)
                         {
                             throw new Exception(str4);
@@ -461,8 +456,7 @@ namespace VB2010_MPC_Monitor
                                 }
                                 else
                                 {
-                                    int num3 = this.command_ans_error;
-                                    this.command_ans_error = checked(num3 + 1);
+                                    this.command_ans_error = checked(this.command_ans_error + 1);
                                 }
                             }
                         }
@@ -476,10 +470,9 @@ namespace VB2010_MPC_Monitor
                     }
                     return;
                 }
-                catch (Exception exception)
+                catch (Exception error)
                 {
-                    ProjectData.SetProjectError(exception);
-                    Exception error = exception;
+                    ProjectData.SetProjectError(error);
                     MessageBox.Show(error.ToString() + "\r" + "----------\r" + str2, "MPC Monitor");
                     ProjectData.ClearProjectError();
                     return;
@@ -505,10 +498,9 @@ namespace VB2010_MPC_Monitor
                     this.Button_pntmax_set.PerformClick();
                 }
             }
-            catch (Exception exception)
+            catch (Exception error)
             {
-                ProjectData.SetProjectError(exception);
-                Exception error = exception;
+                ProjectData.SetProjectError(error);
                 MessageBox.Show(error.Message + "\r\n" + str, "MPC Monitor");
                 ProjectData.ClearProjectError();
             }
@@ -522,10 +514,9 @@ namespace VB2010_MPC_Monitor
             {
                 Telnet.StreamWriteRead(text + "\r", ref s);
             }
-            catch (Exception exception)
+            catch (Exception error)
             {
-                ProjectData.SetProjectError(exception);
-                Exception error = exception;
+                ProjectData.SetProjectError(error);
                 MessageBox.Show(error.Message + "\r\n" + text, "MPC Monitor");
                 ProjectData.ClearProjectError();
             }
@@ -704,10 +695,9 @@ namespace VB2010_MPC_Monitor
                 writer.Write(this.TextBox_settings.Text);
                 writer.Close();
             }
-            catch (Exception exception)
+            catch (Exception error)
             {
-                ProjectData.SetProjectError(exception);
-                Exception error = exception;
+                ProjectData.SetProjectError(error);
                 MessageBox.Show(error.Message + " at Write Settings", "MPC Monitor");
                 ProjectData.ClearProjectError();
             }

@@ -32,10 +32,10 @@ namespace VB2010_MPC_Monitor
 				// 読み込むファイルをShift JISで開く
 				// 設定ファイルは、CommonAppDataPath\MPC_Monitor_Settings.txtで一定
 				{
-					var withBlock = new StreamReader(MyApplication.CommonAppDataPath + @"\MPC_Monitor_Settings.txt", Encoding.GetEncoding("shift_jis"));
+					var reader = new StreamReader(MyApplication.CommonAppDataPath + @"\MPC_Monitor_Settings.txt", Encoding.GetEncoding("shift_jis"));
 					// 最後までファイルを読み込む
-					TextBox_settings.Text = withBlock.ReadToEnd();
-					withBlock.Close();
+					TextBox_settings.Text = reader.ReadToEnd();
+					reader.Close();
 				}
 				if (TextBox_settings.Lines.Count() > 0)
 				{
@@ -72,8 +72,8 @@ namespace VB2010_MPC_Monitor
 							// The two characters after "VARIABLE" give the row index, so
 							// "VARIABLE05" goes to row 5. An index outside the list's rows throws
 							// and ends the read.
-							int tmpStr = (int)Math.Round(VB.Conversion.Val(WorkText[0].Substring(8, 2)));
-							ListView_vari.Items[tmpStr].Text = WorkText[1];
+							int row = (int)Math.Round(VB.Conversion.Val(WorkText[0].Substring(8, 2)));
+							ListView_vari.Items[row].Text = WorkText[1];
 						}
 
 						if (WorkText[0].IndexOf("COMMAND") > -1)
@@ -305,7 +305,7 @@ namespace VB2010_MPC_Monitor
 					timer_runable = false;
 					Timer1.Enabled = false;
 					// コマンド実行
-					string res = MPC_Command(cmdbuf);
+					MPC_Command(cmdbuf);
 					// 実行結果の表示
 					TextBox_cmd_res.AppendText((command_ans + "\r\n#"));
 					// ドロップダウンの内容を記録
@@ -829,7 +829,7 @@ namespace VB2010_MPC_Monitor
 					BKP_Mode = true;
 				// The text box belongs to the UI thread, so the received text is handed to
 				// RichDisp through BeginInvoke instead of being written from here.
-				IAsyncResult localBeginInvoke = BeginInvoke(new MyDelegate(RichDisp), new object[] { serial_readBuffer });
+				BeginInvoke(new MyDelegate(RichDisp), new object[] { serial_readBuffer });
 				BeginInvoke(new MethodInvoker(() => ToolStripStatusLabel3.Text = ""));
 			}
 			catch (Exception exp)
@@ -910,9 +910,8 @@ namespace VB2010_MPC_Monitor
 			// earlier output is not moved to the bottom.
 			if (!RichTextBox_print.Focused)
 			{
-				// WM_VSCROLL, SB_BOTTOM
 				string lParam = Conversions.ToString(0);
-				SendMessage(RichTextBox_print.Handle, 0x115, 7, ref lParam);
+				SendMessage(RichTextBox_print.Handle, WM_VSCROLL, (int)SB_BOTTMOM, ref lParam);
 			}
 
 			// Once the mode is set, it stays set until the banner text appears somewhere in the
