@@ -102,9 +102,8 @@ namespace VB2010_MPC_Monitor
                 }
                 catch (Exception ex)
                 {
-                    Exception e = ex;
                     reader?.Close();
-                    MessageBox.Show(e.Message);
+                    MessageBox.Show(ex.Message);
                 }
             }
         }
@@ -180,7 +179,6 @@ namespace VB2010_MPC_Monitor
                 }
                 catch (Exception ex)
                 {
-                    Exception e = ex;
                     // The file is written only if the remaining input is a bare "#" prompt or the
                     // user aborted. Any other leftover text counts as a failed read, and nothing
                     // is saved.
@@ -188,7 +186,7 @@ namespace VB2010_MPC_Monitor
                     // '&' evaluates both sides. The file is written when the leftover input is "#"
                     // or when process_abort is set.
                     if (val.Trim() != "#" & !process_abort)
-                        RichTextBox_print.AppendText(e.Message + "\r\n" + "#");
+                        RichTextBox_print.AppendText(ex.Message + "\r\n" + "#");
                     else
                     {
                         // On abort, the lines received so far are still written, and any existing
@@ -197,7 +195,7 @@ namespace VB2010_MPC_Monitor
                         writer.Write(mbkdata);
                         writer.Close();
                         if (process_abort)
-                            RichTextBox_print.AppendText(e.Message + "\r\n" + "#");
+                            RichTextBox_print.AppendText(ex.Message + "\r\n" + "#");
                         else
                         {
                             RichTextBox_print.AppendText("/*** Completed ***/" + "\r\n" + "#");
@@ -301,7 +299,6 @@ namespace VB2010_MPC_Monitor
                 }
                 catch (Exception ex)
                 {
-                    Exception e2 = ex;
                     VScrollBar_mio.Focus();
                     return;
                 }
@@ -353,7 +350,6 @@ namespace VB2010_MPC_Monitor
                 }
                 catch (Exception ex)
                 {
-                    Exception e2 = ex;
                     VScrollBar_ip.Focus();
                     return;
                 }
@@ -421,7 +417,6 @@ namespace VB2010_MPC_Monitor
                 }
                 catch (Exception ex)
                 {
-                    Exception e2 = ex;
                     VScrollBar_op.Focus();
                     return;
                 }
@@ -481,7 +476,6 @@ namespace VB2010_MPC_Monitor
                 }
                 catch (Exception ex)
                 {
-                    Exception e2 = ex;
                     VScrollBar_mbkio.Focus();
                     return;
                 }
@@ -524,7 +518,6 @@ namespace VB2010_MPC_Monitor
                 }
                 catch (Exception ex)
                 {
-                    Exception e2 = ex;
                     VScrollBar_cu_out.Focus();
                     return;
                 }
@@ -572,7 +565,6 @@ namespace VB2010_MPC_Monitor
                 }
                 catch (Exception ex)
                 {
-                    Exception e2 = ex;
                     VScrollBar_cu_in.Focus();
                     return;
                 }
@@ -620,7 +612,6 @@ namespace VB2010_MPC_Monitor
                 }
                 catch (Exception ex)
                 {
-                    Exception e2 = ex;
                     VScrollBar_mbkdt.Focus();
                     return;
                 }
@@ -859,8 +850,7 @@ namespace VB2010_MPC_Monitor
 
                     catch (Exception ex)
                     {
-                        Exception e2 = ex;
-                        MessageBox.Show(e2.Message + "\r\n" + Begin_Step, "MPC Monitor");
+                        MessageBox.Show(ex.Message + "\r\n" + Begin_Step, "MPC Monitor");
                         ComboBox_file_beginstep.Text = "";  // clear command
                         Button_file_list.Enabled = true;
                         RichTextBox_print.Focus();   // フォーカスを他のボタンへ
