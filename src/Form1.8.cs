@@ -357,16 +357,15 @@ namespace VB2010_MPC_Monitor
                 // In bit mode the bit number is floored to a bank, so bit 200 gives bank 25.
                 if (RadioButton_ip_bit.Checked)
                     work = checked((int)Conversion.Int(work / 8d));
-                int workGlobalCase = work;
-                if (workGlobalCase >= 24 && workGlobalCase <= 47)
+                if (work >= 24 && work <= 47)
                 {
                     VScrollBar_ip_Value = work;
                 }
-                else if (workGlobalCase >= 72 && workGlobalCase <= 95)
+                else if (work >= 72 && work <= 95)
                 {
                     VScrollBar_ip_Value = checked(work - 24);
                 }
-                else if (workGlobalCase == 120)
+                else if (work == 120)
                 {
                     VScrollBar_ip_Value = 72;
                 }
@@ -423,16 +422,15 @@ namespace VB2010_MPC_Monitor
 
                 if (RadioButton_op_bit.Checked)
                     work = checked((int)Conversion.Int(work / 8d));
-                int workGlobalCase = work;
-                if (workGlobalCase >= 0 && workGlobalCase <= 23)
+                if (work >= 0 && work <= 23)
                 {
                     VScrollBar_op_Value = work;
                 }
-                else if (workGlobalCase >= 48 && workGlobalCase <= 71)
+                else if (work >= 48 && work <= 71)
                 {
                     VScrollBar_op_Value = checked(work - 24);
                 }
-                else if (workGlobalCase == 96)
+                else if (work == 96)
                 {
                     VScrollBar_op_Value = 48;
                 }
