@@ -58,8 +58,8 @@ namespace VB2010_MPC_Monitor
                     {
                         if (reader.Peek() < 0) break;
                         string linebuf = reader.ReadLine();
-                        // Tabs become spaces before the trim, so lines indented with tabs are also
-                        // emptied by the trim.
+                        // Tabs become spaces before the trim, so tabs at either end are trimmed too
+                        // and a line of only tabs counts as blank.
                         linebuf = linebuf.Replace("\t", " ");
                         // This counts every file line, blank ones included, so the label matches
                         // the file's line numbers rather than the number of lines sent.
