@@ -654,8 +654,8 @@ namespace VB2010_MPC_Monitor
 						ReadString = "";
 						point_data = Microsoft.VisualBasic.Strings.Chr(SerialPort1.ReadByte()).ToString();
 						// A question mark at the start of a line is a pause prompt from the
-						// controller; a space answers it and a blank line goes into the saved data
-						// in its place.
+						// controller; a space answers it and the question mark is not saved (the
+						// line break put in its place is trimmed off below).
 						if (point_data == "?")
 						{
 							SerialPort1.Write(" ");
