@@ -185,7 +185,7 @@ namespace VB2010_MPC_Monitor
 			string answer_code = "\n#";
 			int line_count = 0;
 			string pr_buff = string.Empty;
-			string j = "";
+			string reply_text = "";
 			var sb = new System.Text.StringBuilder();
 			OpenFileDialog1.Title = "プログラム読込";
 			OpenFileDialog1.FileName = Program_Name;
@@ -269,12 +269,12 @@ namespace VB2010_MPC_Monitor
 									// pieces are joined.
 									if (ansrec.IndexOf("\r\n") < 0)
 									{
-										j = j + ansrec + "#";
+										reply_text = reply_text + ansrec + "#";
 										ansrec = SerialPort1.ReadTo(answer_code);
 									}
-									j += ansrec.Trim('\r', '\n');
-									RichTextBox_print.AppendText("(Line " + line_count.ToString() + ") \r\n" + j + "\r\n");
-									j = "";
+									reply_text += ansrec.Trim('\r', '\n');
+									RichTextBox_print.AppendText("(Line " + line_count.ToString() + ") \r\n" + reply_text + "\r\n");
+									reply_text = "";
 								}
 							}
 						}
