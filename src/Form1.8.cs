@@ -58,8 +58,8 @@ namespace VB2010_MPC_Monitor
                     {
                         if (reader.Peek() < 0) break;
                         string linebuf = reader.ReadLine();
-                        // Tabs become spaces before the trim, so lines indented with tabs are also
-                        // emptied by the trim.
+                        // Tabs become spaces before the trim, so tabs at either end are trimmed too
+                        // and a line of only tabs counts as blank.
                         linebuf = linebuf.Replace("\t", " ");
                         // This counts every file line, blank ones included, so the label matches
                         // the file's line numbers rather than the number of lines sent.
@@ -102,9 +102,8 @@ namespace VB2010_MPC_Monitor
                 }
                 catch (Exception ex)
                 {
-                    Exception e = ex;
                     reader?.Close();
-                    MessageBox.Show(e.Message);
+                    MessageBox.Show(ex.Message);
                 }
             }
         }
@@ -180,7 +179,6 @@ namespace VB2010_MPC_Monitor
                 }
                 catch (Exception ex)
                 {
-                    Exception e = ex;
                     // The file is written only if the remaining input is a bare "#" prompt or the
                     // user aborted. Any other leftover text counts as a failed read, and nothing
                     // is saved.
@@ -188,7 +186,7 @@ namespace VB2010_MPC_Monitor
                     // '&' evaluates both sides. The file is written when the leftover input is "#"
                     // or when process_abort is set.
                     if (val.Trim() != "#" & !process_abort)
-                        RichTextBox_print.AppendText(e.Message + "\r\n" + "#");
+                        RichTextBox_print.AppendText(ex.Message + "\r\n" + "#");
                     else
                     {
                         // On abort, the lines received so far are still written, and any existing
@@ -197,7 +195,7 @@ namespace VB2010_MPC_Monitor
                         writer.Write(mbkdata);
                         writer.Close();
                         if (process_abort)
-                            RichTextBox_print.AppendText(e.Message + "\r\n" + "#");
+                            RichTextBox_print.AppendText(ex.Message + "\r\n" + "#");
                         else
                         {
                             RichTextBox_print.AppendText("/*** Completed ***/" + "\r\n" + "#");
@@ -301,7 +299,6 @@ namespace VB2010_MPC_Monitor
                 }
                 catch (Exception ex)
                 {
-                    Exception e2 = ex;
                     VScrollBar_mio.Focus();
                     return;
                 }
@@ -353,7 +350,6 @@ namespace VB2010_MPC_Monitor
                 }
                 catch (Exception ex)
                 {
-                    Exception e2 = ex;
                     VScrollBar_ip.Focus();
                     return;
                 }
@@ -361,16 +357,15 @@ namespace VB2010_MPC_Monitor
                 // In bit mode the bit number is floored to a bank, so bit 200 gives bank 25.
                 if (RadioButton_ip_bit.Checked)
                     work = checked((int)Conversion.Int(work / 8d));
-                int workGlobalCase = work;
-                if (workGlobalCase >= 24 && workGlobalCase <= 47)
+                if (work >= 24 && work <= 47)
                 {
                     VScrollBar_ip_Value = work;
                 }
-                else if (workGlobalCase >= 72 && workGlobalCase <= 95)
+                else if (work >= 72 && work <= 95)
                 {
                     VScrollBar_ip_Value = checked(work - 24);
                 }
-                else if (workGlobalCase == 120)
+                else if (work == 120)
                 {
                     VScrollBar_ip_Value = 72;
                 }
@@ -421,23 +416,21 @@ namespace VB2010_MPC_Monitor
                 }
                 catch (Exception ex)
                 {
-                    Exception e2 = ex;
                     VScrollBar_op.Focus();
                     return;
                 }
 
                 if (RadioButton_op_bit.Checked)
                     work = checked((int)Conversion.Int(work / 8d));
-                int workGlobalCase = work;
-                if (workGlobalCase >= 0 && workGlobalCase <= 23)
+                if (work >= 0 && work <= 23)
                 {
                     VScrollBar_op_Value = work;
                 }
-                else if (workGlobalCase >= 48 && workGlobalCase <= 71)
+                else if (work >= 48 && work <= 71)
                 {
                     VScrollBar_op_Value = checked(work - 24);
                 }
-                else if (workGlobalCase == 96)
+                else if (work == 96)
                 {
                     VScrollBar_op_Value = 48;
                 }
@@ -481,7 +474,6 @@ namespace VB2010_MPC_Monitor
                 }
                 catch (Exception ex)
                 {
-                    Exception e2 = ex;
                     VScrollBar_mbkio.Focus();
                     return;
                 }
@@ -524,7 +516,6 @@ namespace VB2010_MPC_Monitor
                 }
                 catch (Exception ex)
                 {
-                    Exception e2 = ex;
                     VScrollBar_cu_out.Focus();
                     return;
                 }
@@ -572,7 +563,6 @@ namespace VB2010_MPC_Monitor
                 }
                 catch (Exception ex)
                 {
-                    Exception e2 = ex;
                     VScrollBar_cu_in.Focus();
                     return;
                 }
@@ -620,7 +610,6 @@ namespace VB2010_MPC_Monitor
                 }
                 catch (Exception ex)
                 {
-                    Exception e2 = ex;
                     VScrollBar_mbkdt.Focus();
                     return;
                 }
@@ -859,8 +848,7 @@ namespace VB2010_MPC_Monitor
 
                     catch (Exception ex)
                     {
-                        Exception e2 = ex;
-                        MessageBox.Show(e2.Message + "\r\n" + Begin_Step, "MPC Monitor");
+                        MessageBox.Show(ex.Message + "\r\n" + Begin_Step, "MPC Monitor");
                         ComboBox_file_beginstep.Text = "";  // clear command
                         Button_file_list.Enabled = true;
                         RichTextBox_print.Focus();   // フォーカスを他のボタンへ
