@@ -25,7 +25,6 @@ namespace VB2010_MPC_Monitor
         public bool get_label_from_file()
         {
             string s;
-            int x = 0;
 
             OpenFileDialog1.FileName = Program_Name;
             OpenFileDialog1.Filter = "F2K File|*.F2K";
@@ -94,11 +93,11 @@ namespace VB2010_MPC_Monitor
                 RichTextBox_print.SelectionStart = RichTextBox_print.TextLength;
                 // With the caret at the end, this reads the last line; a lone "#" prompt left by
                 // an earlier LIST is deleted so the next listing does not pile up prompts.
-                string a1 = RichTextBox_print.Lines[RichTextBox_print.Text.Take(RichTextBox_print.SelectionStart).Count(c => c == '\n')];
-                if (a1 == "#")
+                string lastLine = RichTextBox_print.Lines[RichTextBox_print.Text.Take(RichTextBox_print.SelectionStart).Count(c => c == '\n')];
+                if (lastLine == "#")
                 {
-                    RichTextBox_print.SelectionStart = RichTextBox_print.TextLength - a1.Length;
-                    RichTextBox_print.SelectionLength = a1.Length;
+                    RichTextBox_print.SelectionStart = RichTextBox_print.TextLength - lastLine.Length;
+                    RichTextBox_print.SelectionLength = lastLine.Length;
                     RichTextBox_print.SelectedText = "";
                 }
                 RichTextBox_print.ReadOnly = true;
@@ -112,7 +111,6 @@ namespace VB2010_MPC_Monitor
             RichTextBox_print.AppendText(rx + "\r" + "#");
             if (BKP_Mode) RichTextBox_print.SelectedText = "?";
             RichTextBox_print.ScrollToCaret();
-            // Both ScrollToCaret calls are kept as they stand.
             RichTextBox_print.ScrollToCaret();
         }
         catch (Exception ex)
