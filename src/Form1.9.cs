@@ -266,11 +266,11 @@ namespace VB2010_MPC_Monitor
 
 
             My.MyProject.Forms.Form2.Label_file_name.Text = Program_Name;
-            int xx = (int)My.MyProject.Forms.Form2.ShowDialog(this);
+            DialogResult result = My.MyProject.Forms.Form2.ShowDialog(this);
 
-            // Form2's result is cast to int: 1 is DialogResult.OK and lists from the chosen label,
-            // 4 is DialogResult.Retry and runs the program from that label.
-            if (xx == 1)
+            // OK lists from the chosen label; Retry (Form2's Run button) runs the program from
+            // that label.
+            if (result == DialogResult.OK)
                 if (My.MyProject.Forms.Form2.ListView_label_list.SelectedItems.Count > 0)
                 {
                     ListViewItem Label_item = My.MyProject.Forms.Form2.ListView_label_list.SelectedItems[0];
@@ -279,7 +279,7 @@ namespace VB2010_MPC_Monitor
                     Button_file_list.PerformClick();
                 }
 
-            if (xx == 4)
+            if (result == DialogResult.Retry)
                 if (My.MyProject.Forms.Form2.ListView_label_list.SelectedItems.Count > 0)
                 {
                     ListViewItem Label_item = My.MyProject.Forms.Form2.ListView_label_list.SelectedItems[0];
@@ -782,10 +782,10 @@ namespace VB2010_MPC_Monitor
                 Telnet.StreamWriteRead(s + "\r", ref rx);
 
                 RichTextBox_print.AppendText("PR DATE$(0) TIME$(0)");
-                string zero = 0.ToString();
-                // 0x115 is WM_VSCROLL and 7 is SB_BOTTOM, so the print box scrolls to its end
-                // before the PR command's reply arrives.
-                SendMessage(RichTextBox_print.Handle, 0x115, 7, ref zero);
+                string zero = "0";
+                // 7 is SB_BOTTOM, so the print box scrolls to its end before the PR command's
+                // reply arrives.
+                SendMessage(RichTextBox_print.Handle, WM_VSCROLL, 7, ref zero);
 
                 // MPC Command
                 s = "PR DATE$(0) TIME$(0)";
