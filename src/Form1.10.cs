@@ -260,8 +260,7 @@ namespace VB2010_MPC_Monitor
                 catch (Exception exception)
                 {
                     ProjectData.SetProjectError(exception);
-                    Exception ex = exception;
-                    this.ToolStripStatusLabel3.Text = ex.Message;
+                    this.ToolStripStatusLabel3.Text = exception.Message;
                     ProjectData.ClearProjectError();
                 }
 
@@ -281,8 +280,7 @@ namespace VB2010_MPC_Monitor
                 catch (Exception exception2)
                 {
                     ProjectData.SetProjectError(exception2);
-                    Exception ex = exception2;
-                    this.ToolStripStatusLabel3.Text = ex.Message;
+                    this.ToolStripStatusLabel3.Text = exception2.Message;
                     ProjectData.ClearProjectError();
                 }
 
@@ -369,8 +367,7 @@ namespace VB2010_MPC_Monitor
             catch (Exception exception)
             {
                 ProjectData.SetProjectError(exception);
-                Exception error_msg = exception;
-                MessageBox.Show(error_msg.Message + "\r\n" + data, "MPC Monitor");
+                MessageBox.Show(exception.Message + "\r\n" + data, "MPC Monitor");
                 ProjectData.ClearProjectError();
             }
         }
@@ -430,8 +427,7 @@ namespace VB2010_MPC_Monitor
             catch (Exception exception1)
             {
                 ProjectData.SetProjectError(exception1);
-                Exception error_msg = exception1;
-                MessageBox.Show(error_msg.Message + "\r\n" + data, "MPC Monitor");
+                MessageBox.Show(exception1.Message + "\r\n" + data, "MPC Monitor");
                 ProjectData.ClearProjectError();
             }
         }
