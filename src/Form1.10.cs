@@ -18,7 +18,7 @@ namespace VB2010_MPC_Monitor
         /// </summary>
         private void MethodEdit(object sender, EventArgs e)
         {
-            int x = this.RichTextBox_print.SelectionStart;
+            int caret = this.RichTextBox_print.SelectionStart;
 
             if (!(RichTextBox_print.Lines.Count() > 0))
                 return;
@@ -26,13 +26,13 @@ namespace VB2010_MPC_Monitor
             // The line breaks before the caret give the index into Lines (GetLineFromCharIndex
             // would count wrapped rows too); tabs become spaces so the edit field gets a
             // single-line, space-separated statement.
-            string o = this.RichTextBox_print.Lines[this.RichTextBox_print.Text.Take(x).Count(c => c == '\n')];
-            o = o.Replace("\t", " ");
+            string line = this.RichTextBox_print.Lines[this.RichTextBox_print.Text.Take(caret).Count(c => c == '\n')];
+            line = line.Replace("\t", " ");
             // Collapsing the selection and restoring SelectionStart leaves the caret where it was
             // before the line was read, so no text stays highlighted.
             RichTextBox_print.SelectionLength = 0;
-            RichTextBox_print.SelectionStart = x;
-            ComboBox_file_edit.Text = o;
+            RichTextBox_print.SelectionStart = caret;
+            ComboBox_file_edit.Text = line;
             ComboBox_file_edit.Focus();
         }
 
@@ -43,25 +43,25 @@ namespace VB2010_MPC_Monitor
         /// </summary>
         private void MethodBKP_Set(object sender, EventArgs e)
         {
-            int x = this.RichTextBox_print.SelectionStart;
+            int caret = this.RichTextBox_print.SelectionStart;
 
             if (!(RichTextBox_print.Lines.Count() > 0))
                 return;
 
-            string o = this.RichTextBox_print.Lines[this.RichTextBox_print.Text.Take(x).Count(c => c == '\n')];
-            o = o.Replace("\t", " ");
+            string line = this.RichTextBox_print.Lines[this.RichTextBox_print.Text.Take(caret).Count(c => c == '\n')];
+            line = line.Replace("\t", " ");
             RichTextBox_print.SelectionLength = 0;
-            RichTextBox_print.SelectionStart = x;
-            // Trim before Split so y[0] is the first word rather than an empty string produced by
-            // leading spaces.
-            o = o.Trim();
-            string[] y = o.Split(' ');
+            RichTextBox_print.SelectionStart = caret;
+            // Trim before Split so words[0] is the first word rather than an empty string produced
+            // by leading spaces.
+            line = line.Trim();
+            string[] words = line.Split(' ');
 
-            if (!Versioned.IsNumeric(y[0]))
+            if (!Versioned.IsNumeric(words[0]))
                 MessageBox.Show("Not Numeric", Application.ProductName);
             else
             {
-                Telnet.StreamWrite("BKP " + y[0] + "\r");
+                Telnet.StreamWrite("BKP " + words[0] + "\r");
                 // The second, bare BKP makes the controller print the list, so the result of the
                 // set shows at once.
                 Telnet.StreamWrite("BKP\r");
@@ -170,10 +170,10 @@ namespace VB2010_MPC_Monitor
         private void mon_list()
         {
             string strLine = "";
-            string text2;
+            string listedLine;
             string[] strSPPack;
             string strStatement;
-            int num;
+            int bracketPos;
 
             bool bMonEnable = false;
 
@@ -212,29 +212,29 @@ namespace VB2010_MPC_Monitor
                     strSPPack = strLine.Split(']');
                     string text = "";
 
-                    int index = strSPPack.Count() - 1;
-                    for (int i = 0; i <= index; i++)
+                    int lastIndex = strSPPack.Count() - 1;
+                    for (int i = 0; i <= lastIndex; i++)
                     {
                         if (Operators.CompareString(strSPPack[i], "", false) == 0)
                             break;
 
                         strSPPack[i] = strSPPack[i].Trim();
-                        num = strSPPack[i].IndexOf("[");
+                        bracketPos = strSPPack[i].IndexOf("[");
 
-                        if (num >= 0)
+                        if (bracketPos >= 0)
                         {
                             // Text after '[' is the statement to list, for example "abc[12" gives
                             // "12" and the name "abc".
-                            strStatement = strSPPack[i].Substring(num + 1);
+                            strStatement = strSPPack[i].Substring(bracketPos + 1);
 
                             if (Telnet.StreamWriteRead("LIST " + strStatement + " 1\r", ref strLine) != 1)
                                 throw new Exception("Timeout (LIST " + strStatement + " 1 @ M List)");
 
-                            text2 = strLine.Trim();
-                            num = strSPPack[i].IndexOf("[");
-                            strStatement = strSPPack[i].Substring(0, num);
+                            listedLine = strLine.Trim();
+                            bracketPos = strSPPack[i].IndexOf("[");
+                            strStatement = strSPPack[i].Substring(0, bracketPos);
                             strStatement = strStatement.Trim();
-                            text = text + strStatement + "\t" + text2 + "\r";
+                            text = text + strStatement + "\t" + listedLine + "\r";
                         }
                         else
                         {
