@@ -162,7 +162,7 @@ namespace VB2010_MPC_Monitor
 				}
 				else if (CurrentTab == tab_pnt)
 				{
-					// 포인트
+					// POINT
 					GroupBox_BKP.Enabled = false;
 					CheckBox_BKP.Enabled = false;
 					ToolStripStatusLabel7.Text = "";
@@ -610,7 +610,7 @@ namespace VB2010_MPC_Monitor
 				if ((buf.IndexOf("\u001b[7m") >= 0))
 					buf = buf.Replace("\u001b[7m", "[BKP]");
 				RichTextBox_print.Text = buf;
-				// 커서위치조정
+				// Move the caret to the end
 				RichTextBox_print.SelectionStart = buf.Length;
 			}
 		}
