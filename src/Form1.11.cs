@@ -667,7 +667,7 @@ namespace VB2010_MPC_Monitor
 
 		private void RetrieveNetworkAddresses()
 		{
-			string sb = default;
+			string addresses = default;
 
 			System.Net.NetworkInformation.NetworkInterface[] adapters = System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces();
 			// Get a list of all network interfaces (usually one per network card, dialup, and VPN connection)
@@ -679,10 +679,10 @@ namespace VB2010_MPC_Monitor
 				{
 					// Only non-loopback IPv4 addresses are listed, each with its adapter name.
 					if ((!IPAddress.IsLoopback(address.Address) && !(address.Address.AddressFamily == AddressFamily.InterNetworkV6)))
-						sb = sb + address.Address.ToString() + "  " + adapter.Name + "\r";
+						addresses = addresses + address.Address.ToString() + "  " + adapter.Name + "\r";
 				}
 			}
-			MessageBox.Show(sb, "MPC Monitor");
+			MessageBox.Show(addresses, "MPC Monitor");
 		}
 
 		[DebuggerNonUserCode()]
