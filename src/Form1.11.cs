@@ -162,7 +162,7 @@ namespace VB2010_MPC_Monitor
 				}
 				else if (CurrentTab == tab_pnt)
 				{
-					// 포인트
+					// POINT
 					GroupBox_BKP.Enabled = false;
 					CheckBox_BKP.Enabled = false;
 					ToolStripStatusLabel7.Text = "";
@@ -610,7 +610,7 @@ namespace VB2010_MPC_Monitor
 				if ((buf.IndexOf("\u001b[7m") >= 0))
 					buf = buf.Replace("\u001b[7m", "[BKP]");
 				RichTextBox_print.Text = buf;
-				// 커서위치조정
+				// Move the caret to the end
 				RichTextBox_print.SelectionStart = buf.Length;
 			}
 		}
@@ -667,7 +667,7 @@ namespace VB2010_MPC_Monitor
 
 		private void RetrieveNetworkAddresses()
 		{
-			string sb = default;
+			string addresses = default;
 
 			System.Net.NetworkInformation.NetworkInterface[] adapters = System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces();
 			// Get a list of all network interfaces (usually one per network card, dialup, and VPN connection)
@@ -679,10 +679,10 @@ namespace VB2010_MPC_Monitor
 				{
 					// Only non-loopback IPv4 addresses are listed, each with its adapter name.
 					if ((!IPAddress.IsLoopback(address.Address) && !(address.Address.AddressFamily == AddressFamily.InterNetworkV6)))
-						sb = sb + address.Address.ToString() + "  " + adapter.Name + "\r";
+						addresses = addresses + address.Address.ToString() + "  " + adapter.Name + "\r";
 				}
 			}
-			MessageBox.Show(sb, "MPC Monitor");
+			MessageBox.Show(addresses, "MPC Monitor");
 		}
 
 		[DebuggerNonUserCode()]

@@ -25,7 +25,6 @@ namespace VB2010_MPC_Monitor
         public bool get_label_from_file()
         {
             string s;
-            int x = 0;
 
             OpenFileDialog1.FileName = Program_Name;
             OpenFileDialog1.Filter = "F2K File|*.F2K";
@@ -94,11 +93,11 @@ namespace VB2010_MPC_Monitor
                 RichTextBox_print.SelectionStart = RichTextBox_print.TextLength;
                 // With the caret at the end, this reads the last line; a lone "#" prompt left by
                 // an earlier LIST is deleted so the next listing does not pile up prompts.
-                string a1 = RichTextBox_print.Lines[RichTextBox_print.Text.Take(RichTextBox_print.SelectionStart).Count(c => c == '\n')];
-                if (a1 == "#")
+                string lastLine = RichTextBox_print.Lines[RichTextBox_print.Text.Take(RichTextBox_print.SelectionStart).Count(c => c == '\n')];
+                if (lastLine == "#")
                 {
-                    RichTextBox_print.SelectionStart = RichTextBox_print.TextLength - a1.Length;
-                    RichTextBox_print.SelectionLength = a1.Length;
+                    RichTextBox_print.SelectionStart = RichTextBox_print.TextLength - lastLine.Length;
+                    RichTextBox_print.SelectionLength = lastLine.Length;
                     RichTextBox_print.SelectedText = "";
                 }
                 RichTextBox_print.ReadOnly = true;
@@ -112,7 +111,6 @@ namespace VB2010_MPC_Monitor
             RichTextBox_print.AppendText(rx + "\r" + "#");
             if (BKP_Mode) RichTextBox_print.SelectedText = "?";
             RichTextBox_print.ScrollToCaret();
-            // Both ScrollToCaret calls are kept as they stand.
             RichTextBox_print.ScrollToCaret();
         }
         catch (Exception ex)
@@ -268,11 +266,11 @@ namespace VB2010_MPC_Monitor
 
 
             My.MyProject.Forms.Form2.Label_file_name.Text = Program_Name;
-            int xx = (int)My.MyProject.Forms.Form2.ShowDialog(this);
+            DialogResult result = My.MyProject.Forms.Form2.ShowDialog(this);
 
-            // Form2's result is cast to int: 1 is DialogResult.OK and lists from the chosen label,
-            // 4 is DialogResult.Retry and runs the program from that label.
-            if (xx == 1)
+            // OK lists from the chosen label; Retry (Form2's Run button) runs the program from
+            // that label.
+            if (result == DialogResult.OK)
                 if (My.MyProject.Forms.Form2.ListView_label_list.SelectedItems.Count > 0)
                 {
                     ListViewItem Label_item = My.MyProject.Forms.Form2.ListView_label_list.SelectedItems[0];
@@ -281,7 +279,7 @@ namespace VB2010_MPC_Monitor
                     Button_file_list.PerformClick();
                 }
 
-            if (xx == 4)
+            if (result == DialogResult.Retry)
                 if (My.MyProject.Forms.Form2.ListView_label_list.SelectedItems.Count > 0)
                 {
                     ListViewItem Label_item = My.MyProject.Forms.Form2.ListView_label_list.SelectedItems[0];
@@ -784,10 +782,10 @@ namespace VB2010_MPC_Monitor
                 Telnet.StreamWriteRead(s + "\r", ref rx);
 
                 RichTextBox_print.AppendText("PR DATE$(0) TIME$(0)");
-                string zero = 0.ToString();
-                // 0x115 is WM_VSCROLL and 7 is SB_BOTTOM, so the print box scrolls to its end
-                // before the PR command's reply arrives.
-                SendMessage(RichTextBox_print.Handle, 0x115, 7, ref zero);
+                string zero = "0";
+                // 7 is SB_BOTTOM, so the print box scrolls to its end before the PR command's
+                // reply arrives.
+                SendMessage(RichTextBox_print.Handle, WM_VSCROLL, 7, ref zero);
 
                 // MPC Command
                 s = "PR DATE$(0) TIME$(0)";
