@@ -3437,7 +3437,8 @@ namespace VB2010_MPC_Monitor
             TabPage7.Controls.Add(RadioButton_pnt_dec);
             TabPage7.Controls.Add(RadioButton_pnt_hex);
             TabPage7.Controls.Add(TextBox_settings);
-            // controls used only by the serial connection; Form1_Load removes this page
+            // Form1_Load removes this page, so none of it is shown; TrackBar_interval still sets Timer1's
+            // interval and TextBox_settings is the hidden buffer the settings file is built in.
             TabPage7.Location = new Point(4, 22);
             TabPage7.Padding = new Padding(3);
             TabPage7.Name = "TabPage7";
