@@ -325,9 +325,9 @@ namespace VB2010_MPC_Monitor
 			// succeeds or throws.
 			int sti = My.MyProject.Forms.Form1.SerialPort1.ReadTimeout;
 			try {
-				// A return of 0 from the read is treated as failure. The dialog closes without
+				// No answer in time (WRS.ERROR) is treated as failure. The dialog closes without
 				// showing a message.
-				if ((Telnet.StreamWriteRead1((cmd + "\r"), ref buf) == 0)) {
+				if ((Telnet.StreamWriteRead1((cmd + "\r"), ref buf) == WRS.ERROR)) {
 					this.Close();
 					return;
 				}
@@ -591,7 +591,7 @@ namespace VB2010_MPC_Monitor
 				if ((s.Substring(s.Length - 1) == "_")) {
                     cmd = "PRA " + s;
                     // 配列リストエクスポート
-                    if ((Telnet.StreamWriteRead1((cmd + "\r"), ref buf) == 0))
+                    if ((Telnet.StreamWriteRead1((cmd + "\r"), ref buf) == WRS.ERROR))
 					    return false;
 
 					My.MyProject.Forms.Dialog_Vlist.TextBox1.Text = cmd + "\r\n    " + buf;
@@ -605,7 +605,7 @@ namespace VB2010_MPC_Monitor
 					string str1 = "";
 					string str2 = "";
 					cmd = "PRINT " + s;
-					if ((Telnet.StreamWriteRead_str1((cmd + "\r"), ref buf) == 0)) {
+					if ((Telnet.StreamWriteRead_str1((cmd + "\r"), ref buf) == WRS.ERROR)) {
 						return false;
 					}
 					// The first character of the reply is dropped before the characters are
@@ -638,7 +638,7 @@ namespace VB2010_MPC_Monitor
 					}
 
 					string cmd2 = "PRINT LEN(" + s + ")";
-					if ((Telnet.StreamWriteRead1((cmd2 + "\r"), ref buf) == 0)) {
+					if ((Telnet.StreamWriteRead1((cmd2 + "\r"), ref buf) == WRS.ERROR)) {
 						return false;
 					}
 
@@ -651,7 +651,7 @@ namespace VB2010_MPC_Monitor
 					My.MyProject.Forms.Dialog_Vlist.Height = (int)(Math.Round(260 * My.MyProject.Forms.Form1.sizef.Height));
 				} else {
                     cmd = "PRINT " + s + " : PRX " + s;
-                    if ((Telnet.StreamWriteRead1((cmd + "\r"), ref buf) == 0))
+                    if ((Telnet.StreamWriteRead1((cmd + "\r"), ref buf) == WRS.ERROR))
 					    return false;
 
                     // Each line after the first gets &H in front, marking the PRX output as
