@@ -611,7 +611,6 @@ namespace VB2010_MPC_Monitor
 					// The first character of the reply is dropped before the characters are
 					// rendered.
 					string buf1 = buf.Substring(1);
-					string buf2 = buf1;
 					for (int i = 0; i <= (buf1.Length - 1); i++)
 					{
 						// A character that takes one byte in Shift_JIS is written as {XX} when its
@@ -624,12 +623,12 @@ namespace VB2010_MPC_Monitor
 					}
 
 					str2 = "\r\n";
-					for (int i = 0; i <= (buf2.Length - 1); i++)
+					for (int i = 0; i <= (buf1.Length - 1); i++)
 					{
 						// The Shift_JIS code, as Asc gives it on a Shift_JIS system: negative for a
 						// double-byte character, which formats as 8 hex digits. Substring(4) keeps
 						// the last four, giving for example {82A0}.
-						byte[] code = Telnet.Enc.GetBytes(buf2.Substring(i, 1));
+						byte[] code = Telnet.Enc.GetBytes(buf1.Substring(i, 1));
 						string temp = string.Format("{0:X2}", code.Length == 1 ? code[0] : (int)(short)(code[0] << 8 | code[1]));
 						if (temp.Length == 2)
 							str2 = str2 + "{" + temp + "}";
@@ -642,9 +641,8 @@ namespace VB2010_MPC_Monitor
 						return false;
 					}
 
-					buf1 = buf;
 					My.MyProject.Forms.Dialog_Vlist.TextBox1.Text = cmd + "\r\n" + str1 + "\r\n" + str2 +
-						"\r\n" + "\r\n" + "LEN=" + buf1;
+						"\r\n" + "\r\n" + "LEN=" + buf;
 					My.MyProject.Forms.Dialog_Vlist.TextBox1.ScrollBars = System.Windows.Forms.ScrollBars.Horizontal;
 					My.MyProject.Forms.Dialog_Vlist.TextBox1.Height = (int)(Math.Round(150 * My.MyProject.Forms.Form1.sizef.Height));
 					My.MyProject.Forms.Dialog_Vlist.Width = (int)(Math.Round(760 * My.MyProject.Forms.Form1.sizef.Height));
