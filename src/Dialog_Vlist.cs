@@ -188,14 +188,7 @@ namespace VB2010_MPC_Monitor
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                if (_TableLayoutPanel1 is not null)
-                {
-                }
-
                 _TableLayoutPanel1 = value;
-                if (_TableLayoutPanel1 is not null)
-                {
-                }
             }
         }
 
