@@ -333,8 +333,7 @@ namespace VB2010_MPC_Monitor
         }
 
         /// <summary>
-        /// Not wired to any Click event in the shown code, so this handler only runs if it is
-        /// attached elsewhere.
+        /// Not attached: the Button_Start property wires no Click handler, so this never runs.
         /// </summary>
         private void Button_Start_Click(object sender, EventArgs e)
         {
