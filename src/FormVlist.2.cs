@@ -317,7 +317,7 @@ namespace VB2010_MPC_Monitor
 			string cmd = "VLIST";
 
 			// The panel is hidden and DoEvents is called so the "Reading VLIST" label behind it is
-			// painted before the blocking serial read.
+			// painted before the blocking read.
 			Panel1.Visible = false;
 			Application.DoEvents();
 
