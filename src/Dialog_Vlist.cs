@@ -188,14 +188,7 @@ namespace VB2010_MPC_Monitor
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                if (_TableLayoutPanel1 is not null)
-                {
-                }
-
                 _TableLayoutPanel1 = value;
-                if (_TableLayoutPanel1 is not null)
-                {
-                }
             }
         }
 
@@ -340,8 +333,7 @@ namespace VB2010_MPC_Monitor
         }
 
         /// <summary>
-        /// Not wired to any Click event in the shown code, so this handler only runs if it is
-        /// attached elsewhere.
+        /// Not attached: the Button_Start property wires no Click handler, so this never runs.
         /// </summary>
         private void Button_Start_Click(object sender, EventArgs e)
         {

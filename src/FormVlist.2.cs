@@ -317,7 +317,7 @@ namespace VB2010_MPC_Monitor
 			string cmd = "VLIST";
 
 			// The panel is hidden and DoEvents is called so the "Reading VLIST" label behind it is
-			// painted before the blocking serial read.
+			// painted before the blocking read.
 			Panel1.Visible = false;
 			Application.DoEvents();
 
@@ -325,9 +325,9 @@ namespace VB2010_MPC_Monitor
 			// succeeds or throws.
 			int sti = My.MyProject.Forms.Form1.SerialPort1.ReadTimeout;
 			try {
-				// A return of 0 from the read is treated as failure. The dialog closes without
+				// No answer in time (WRS.ERROR) is treated as failure. The dialog closes without
 				// showing a message.
-				if ((Telnet.StreamWriteRead1((cmd + "\r"), ref buf) == 0)) {
+				if ((Telnet.StreamWriteRead1((cmd + "\r"), ref buf) == WRS.ERROR)) {
 					this.Close();
 					return;
 				}
@@ -591,7 +591,7 @@ namespace VB2010_MPC_Monitor
 				if ((s.Substring(s.Length - 1) == "_")) {
                     cmd = "PRA " + s;
                     // 配列リストエクスポート
-                    if ((Telnet.StreamWriteRead1((cmd + "\r"), ref buf) == 0))
+                    if ((Telnet.StreamWriteRead1((cmd + "\r"), ref buf) == WRS.ERROR))
 					    return false;
 
 					My.MyProject.Forms.Dialog_Vlist.TextBox1.Text = cmd + "\r\n    " + buf;
@@ -605,13 +605,12 @@ namespace VB2010_MPC_Monitor
 					string str1 = "";
 					string str2 = "";
 					cmd = "PRINT " + s;
-					if ((Telnet.StreamWriteRead_str1((cmd + "\r"), ref buf) == 0)) {
+					if ((Telnet.StreamWriteRead_str1((cmd + "\r"), ref buf) == WRS.ERROR)) {
 						return false;
 					}
 					// The first character of the reply is dropped before the characters are
 					// rendered.
 					string buf1 = buf.Substring(1);
-					string buf2 = buf1;
 					for (int i = 0; i <= (buf1.Length - 1); i++)
 					{
 						// A character that takes one byte in Shift_JIS is written as {XX} when its
@@ -624,12 +623,12 @@ namespace VB2010_MPC_Monitor
 					}
 
 					str2 = "\r\n";
-					for (int i = 0; i <= (buf2.Length - 1); i++)
+					for (int i = 0; i <= (buf1.Length - 1); i++)
 					{
 						// The Shift_JIS code, as Asc gives it on a Shift_JIS system: negative for a
 						// double-byte character, which formats as 8 hex digits. Substring(4) keeps
 						// the last four, giving for example {82A0}.
-						byte[] code = Telnet.Enc.GetBytes(buf2.Substring(i, 1));
+						byte[] code = Telnet.Enc.GetBytes(buf1.Substring(i, 1));
 						string temp = string.Format("{0:X2}", code.Length == 1 ? code[0] : (int)(short)(code[0] << 8 | code[1]));
 						if (temp.Length == 2)
 							str2 = str2 + "{" + temp + "}";
@@ -638,20 +637,19 @@ namespace VB2010_MPC_Monitor
 					}
 
 					string cmd2 = "PRINT LEN(" + s + ")";
-					if ((Telnet.StreamWriteRead1((cmd2 + "\r"), ref buf) == 0)) {
+					if ((Telnet.StreamWriteRead1((cmd2 + "\r"), ref buf) == WRS.ERROR)) {
 						return false;
 					}
 
-					buf1 = buf;
 					My.MyProject.Forms.Dialog_Vlist.TextBox1.Text = cmd + "\r\n" + str1 + "\r\n" + str2 +
-						"\r\n" + "\r\n" + "LEN=" + buf1;
+						"\r\n" + "\r\n" + "LEN=" + buf;
 					My.MyProject.Forms.Dialog_Vlist.TextBox1.ScrollBars = System.Windows.Forms.ScrollBars.Horizontal;
 					My.MyProject.Forms.Dialog_Vlist.TextBox1.Height = (int)(Math.Round(150 * My.MyProject.Forms.Form1.sizef.Height));
 					My.MyProject.Forms.Dialog_Vlist.Width = (int)(Math.Round(760 * My.MyProject.Forms.Form1.sizef.Height));
 					My.MyProject.Forms.Dialog_Vlist.Height = (int)(Math.Round(260 * My.MyProject.Forms.Form1.sizef.Height));
 				} else {
                     cmd = "PRINT " + s + " : PRX " + s;
-                    if ((Telnet.StreamWriteRead1((cmd + "\r"), ref buf) == 0))
+                    if ((Telnet.StreamWriteRead1((cmd + "\r"), ref buf) == WRS.ERROR))
 					    return false;
 
                     // Each line after the first gets &H in front, marking the PRX output as
