@@ -188,11 +188,11 @@ namespace VB2010_MPC_Monitor
 					GroupBox_BKP.Enabled = CheckBox_BKP.Checked;
 					CheckBox_BKP.Enabled = true;
 					// Masking with int.MaxValue keeps the tick count non-negative after
-					// Environment.TickCount wraps; the time since ac is masked the same way, so
+					// Environment.TickCount wraps; the time since last_activity_tick is masked the same way, so
 					// it stays right across the wrap.
 					int TickCount = Environment.TickCount & int.MaxValue;
 					// Entering the terminal tab switches the controller back with "CMD$ 0", stamps
-					// the time into the log and sends a bare CR to prompt fresh output. ac is
+					// the time into the log and sends a bare CR to prompt fresh output. last_activity_tick is
 					// reset so a ping is not sent at once.
 					if (CMD != 0)
 					{
@@ -208,7 +208,7 @@ namespace VB2010_MPC_Monitor
 						RichTextBox_print.ScrollToCaret();
 						RichTextBox_print.ScrollToCaret();
 						Telnet.StreamWrite("\r");
-						ac = TickCount;
+						last_activity_tick = TickCount;
 					}
 
 					// The login prompts are detected by scanning the printed text, so the box is
@@ -250,7 +250,7 @@ namespace VB2010_MPC_Monitor
 					}
 
 					// A read resets the stopwatch, so the terminal timeout counts only time
-					// without incoming data. ac is reset as well, so pings are sent only while the
+					// without incoming data. last_activity_tick is reset as well, so pings are sent only while the
 					// line is idle.
 					if (MyStreamA.DataAvailable & Timer_Telnet_Runable)
 					{
@@ -272,7 +272,7 @@ namespace VB2010_MPC_Monitor
 							BKP_Mode = false;
 						if ((ReceiveString.IndexOf("\n#?") >= 0))
 							BKP_Mode = true;
-						ac = TickCount;
+						last_activity_tick = TickCount;
 					}
 					else if (Global_Stopwatch.ElapsedMilliseconds > Conversions.ToLong(Serial_WriteReadDelay))
 					{
@@ -285,9 +285,9 @@ namespace VB2010_MPC_Monitor
 					else if (PingEnable)
 					{
 						// Ping keep-alive runs only when no data arrived and the terminal timeout
-						// has not fired. Three failed pings in a row (aa > 2) end the session, and
+						// has not fired. Three failed pings in a row (ping_fail_count > 2) end the session, and
 						// one success resets the count.
-						if (((TickCount - ac) & int.MaxValue) > Conversions.ToLong(Ping_Interval))
+						if (((TickCount - last_activity_tick) & int.MaxValue) > Conversions.ToLong(Ping_Interval))
 						{
 							Ping ping = new Ping();
 							string IpAddr = ComboBox_IpAdr.Text;
@@ -299,25 +299,25 @@ namespace VB2010_MPC_Monitor
 							if (reply.Status == System.Net.NetworkInformation.IPStatus.Success)
 							{
 								ToolStripStatusLabel7.Text = "Ping" + reply.RoundtripTime.ToString();
-								aa = 0;
+								ping_fail_count = 0;
 							}
 							else
 							{
-								aa = checked(aa + 1);
-								ToolStripStatusLabel7.Text = "PingEr" + Conversions.ToString(aa);
-								Debug.Print("pingError" + Conversions.ToString(aa));
-								if (aa > 2)
+								ping_fail_count = checked(ping_fail_count + 1);
+								ToolStripStatusLabel7.Text = "PingEr" + Conversions.ToString(ping_fail_count);
+								Debug.Print("pingError" + Conversions.ToString(ping_fail_count));
+								if (ping_fail_count > 2)
 								{
 									ToolStripStatusLabel3.Text = "Timeout (PING " + reply.Status.ToString() + ")";
 									Button_Start.Text = "Start";
 									Timer_StarFlick.Enabled = false;
-									aa = 0;
+									ping_fail_count = 0;
 									ping.Dispose();
 									goto Bypass;
 								}
 							}
 							ping.Dispose();
-							ac = TickCount;
+							last_activity_tick = TickCount;
 						}
 					}
 					else
@@ -431,8 +431,8 @@ namespace VB2010_MPC_Monitor
 		/// </summary>
 		private void Timer_StartFlick_Tick(object sender, EventArgs e)
 		{
-			ae = !ae;
-			if (ae == true)
+			flick_on = !flick_on;
+			if (flick_on == true)
 				Label_flick.Image = ImageList1.Images[0];
 			else
 				Label_flick.Image = ImageList1.Images[6];

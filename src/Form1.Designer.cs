@@ -124,9 +124,9 @@ namespace VB2010_MPC_Monitor
 		private int vari_check_cont = 0;
 		private Graphics formg;
 		public SizeF sizef;
-		private int aa = 0;
-		private int ac = 0;
-		private bool ae = false;
+		private int ping_fail_count = 0;
+		private int last_activity_tick = 0;
+		private bool flick_on = false;
 		private int prev_tabno;
 		private StaticLocalInitFlag StaticVariablesInitFlag;
 		private Form3 Global_Form3 => My.MyProject.Forms.Form3;
