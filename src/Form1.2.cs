@@ -15,11 +15,11 @@ namespace VB2010_MPC_Monitor
             this.AutoScaleMode = global::System.Windows.Forms.AutoScaleMode.Dpi;
             VB2010_MPC_Monitor.My.MyProject.Forms.FormVlist.AutoScaleMode = global::System.Windows.Forms.AutoScaleMode.Dpi;
             // Only column 0 of the three variable lists is widened by the scale factor; e.g. at
-            // sizef.Width 1.25 a 100-pixel column becomes 125. Running this twice would scale the
+            // dpi_scale.Width 1.25 a 100-pixel column becomes 125. Running this twice would scale the
             // width again.
-            VB2010_MPC_Monitor.My.MyProject.Forms.FormVlist.ListView_Constants.Columns[0].Width = checked((int)global::System.Math.Round((double)(VB2010_MPC_Monitor.My.MyProject.Forms.FormVlist.ListView_Constants.Columns[0].Width * this.sizef.Width)));
-            VB2010_MPC_Monitor.My.MyProject.Forms.FormVlist.ListView_Valiables.Columns[0].Width = checked((int)global::System.Math.Round((double)(VB2010_MPC_Monitor.My.MyProject.Forms.FormVlist.ListView_Valiables.Columns[0].Width * this.sizef.Width)));
-            VB2010_MPC_Monitor.My.MyProject.Forms.FormVlist.ListView_Array.Columns[0].Width = checked((int)global::System.Math.Round((double)(VB2010_MPC_Monitor.My.MyProject.Forms.FormVlist.ListView_Array.Columns[0].Width * this.sizef.Width)));
+            VB2010_MPC_Monitor.My.MyProject.Forms.FormVlist.ListView_Constants.Columns[0].Width = checked((int)global::System.Math.Round((double)(VB2010_MPC_Monitor.My.MyProject.Forms.FormVlist.ListView_Constants.Columns[0].Width * this.dpi_scale.Width)));
+            VB2010_MPC_Monitor.My.MyProject.Forms.FormVlist.ListView_Valiables.Columns[0].Width = checked((int)global::System.Math.Round((double)(VB2010_MPC_Monitor.My.MyProject.Forms.FormVlist.ListView_Valiables.Columns[0].Width * this.dpi_scale.Width)));
+            VB2010_MPC_Monitor.My.MyProject.Forms.FormVlist.ListView_Array.Columns[0].Width = checked((int)global::System.Math.Round((double)(VB2010_MPC_Monitor.My.MyProject.Forms.FormVlist.ListView_Array.Columns[0].Width * this.dpi_scale.Width)));
             string name = global::System.Windows.Forms.Application.ExecutablePath;
             name = global::System.IO.Path.GetFileNameWithoutExtension(name);
             // The language is chosen by the executable's own file name. Only a file named
@@ -262,15 +262,15 @@ namespace VB2010_MPC_Monitor
                 withBlock.Columns.Add("Step");
                 withBlock.Columns.Add("Status");
                 withBlock.Columns.Add(" Line");
-                withBlock.Columns[0].Width = checked((int)global::System.Math.Round((double)(50f * this.sizef.Width)));
-                withBlock.Columns[1].Width = checked((int)global::System.Math.Round((double)(80f * this.sizef.Width)));
-                withBlock.Columns[2].Width = checked((int)global::System.Math.Round((double)(70f * this.sizef.Width)));
-                withBlock.Columns[3].Width = checked((int)global::System.Math.Round((double)(60f * this.sizef.Width)));
+                withBlock.Columns[0].Width = checked((int)global::System.Math.Round((double)(50f * this.dpi_scale.Width)));
+                withBlock.Columns[1].Width = checked((int)global::System.Math.Round((double)(80f * this.dpi_scale.Width)));
+                withBlock.Columns[2].Width = checked((int)global::System.Math.Round((double)(70f * this.dpi_scale.Width)));
+                withBlock.Columns[3].Width = checked((int)global::System.Math.Round((double)(60f * this.dpi_scale.Width)));
             }
 
-            // Column widths are already multiplied by sizef above. Scale here adjusts the
+            // Column widths are already multiplied by dpi_scale above. Scale here adjusts the
             // control's location and size, not the column widths.
-            this.ListView_task.Scale(this.sizef);
+            this.ListView_task.Scale(this.dpi_scale);
             int num5 = 0;
             global::System.Windows.Forms.Button button;
             global::System.Drawing.Point position;
@@ -290,7 +290,7 @@ namespace VB2010_MPC_Monitor
                     // Buttons are positioned from each item's Bounds, which are only valid after
                     // the item has been added, so the Items.Add calls must come first.
                     position = this.ListView_task.Items[num5].Position;
-                    position.X = checked((int)global::System.Math.Round((double)(210f * this.sizef.Width)));
+                    position.X = checked((int)global::System.Math.Round((double)(210f * this.dpi_scale.Width)));
                     position.Y = checked(this.ListView_task.Items[num5].Bounds.Top + 1);
                     button.Location = position;
                     button.Size = new global::System.Drawing.Size(40, checked(this.ListView_task.Items[num5].Bounds.Size.Height - 2));
@@ -311,13 +311,13 @@ namespace VB2010_MPC_Monitor
             this.ListView_pnt = new BufferedListView();
             this.TabPage2.Controls.Add(this.ListView_pnt);
             // Places the point list under CheckBox_PlistEnable. The Y value is divided by
-            // sizef.Height because Scale below multiplies it again; e.g. a bottom edge at 150 with
+            // dpi_scale.Height because Scale below multiplies it again; e.g. a bottom edge at 150 with
             // height factor 1.5 is stored as 100 and scaled back to 150.
             num5 = checked(this.CheckBox_PlistEnable.Top + this.CheckBox_PlistEnable.Height + 4);
             {
                 var withBlock = this.ListView_pnt;
                 withBlock.View = global::System.Windows.Forms.View.Details;
-                withBlock.Location = new global::System.Drawing.Point(145, checked((int)global::System.Math.Round((double)(num5 / (double)this.sizef.Height))));
+                withBlock.Location = new global::System.Drawing.Point(145, checked((int)global::System.Math.Round((double)(num5 / (double)this.dpi_scale.Height))));
                 withBlock.Size = new global::System.Drawing.Size(529, 150);
                 withBlock.HeaderStyle = global::System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
                 withBlock.CheckBoxes = false;
@@ -336,15 +336,15 @@ namespace VB2010_MPC_Monitor
                 // has no sub-item and holds the per-row button instead.
                 withBlock.Columns.Add(" SETP");
                 
-                withBlock.Columns[0].Width = checked((int)global::System.Math.Round((double)(60f * this.sizef.Width)));
-                withBlock.Columns[1].Width = checked((int)global::System.Math.Round((double)(100f * this.sizef.Width)));
-                withBlock.Columns[2].Width = checked((int)global::System.Math.Round((double)(100f * this.sizef.Width)));
-                withBlock.Columns[3].Width = checked((int)global::System.Math.Round((double)(100f * this.sizef.Width)));
-                withBlock.Columns[4].Width = checked((int)global::System.Math.Round((double)(100f * this.sizef.Width)));
-                withBlock.Columns[5].Width = checked((int)global::System.Math.Round((double)(60f * this.sizef.Width)));
+                withBlock.Columns[0].Width = checked((int)global::System.Math.Round((double)(60f * this.dpi_scale.Width)));
+                withBlock.Columns[1].Width = checked((int)global::System.Math.Round((double)(100f * this.dpi_scale.Width)));
+                withBlock.Columns[2].Width = checked((int)global::System.Math.Round((double)(100f * this.dpi_scale.Width)));
+                withBlock.Columns[3].Width = checked((int)global::System.Math.Round((double)(100f * this.dpi_scale.Width)));
+                withBlock.Columns[4].Width = checked((int)global::System.Math.Round((double)(100f * this.dpi_scale.Width)));
+                withBlock.Columns[5].Width = checked((int)global::System.Math.Round((double)(60f * this.dpi_scale.Width)));
             }            
 
-            this.ListView_pnt.Scale(this.sizef);
+            this.ListView_pnt.Scale(this.dpi_scale);
             int num6 = 0;
             global::System.Windows.Forms.Button button2;
             global::System.Drawing.Point position2;
@@ -362,7 +362,7 @@ namespace VB2010_MPC_Monitor
                     button2 = new global::System.Windows.Forms.Button();
                     button2.Click += new global::System.EventHandler(this.pnt_btn_Click);
                     position2 = this.ListView_pnt.Items[num6].Position;
-                    position2.X = checked((int)global::System.Math.Round((double)(470f * this.sizef.Width)));
+                    position2.X = checked((int)global::System.Math.Round((double)(470f * this.dpi_scale.Width)));
                     position2.Y = checked(this.ListView_pnt.Items[num6].Bounds.Top + 1);
                     button2.Location = position2;
                     button2.Size = new global::System.Drawing.Size(40, checked(this.ListView_pnt.Items[num6].Bounds.Size.Height - 2));
@@ -398,12 +398,12 @@ namespace VB2010_MPC_Monitor
                 withBlock.Columns.Add("    Variable");
                 withBlock.Columns.Add("Value");
                 withBlock.Columns.Add(" Mod");
-                withBlock.Columns[0].Width = checked((int)global::System.Math.Round((double)(140f * this.sizef.Width)));
-                withBlock.Columns[1].Width = checked((int)global::System.Math.Round((double)(485f * this.sizef.Width)));
-                withBlock.Columns[2].Width = checked((int)global::System.Math.Round((double)(50f * this.sizef.Width)));
+                withBlock.Columns[0].Width = checked((int)global::System.Math.Round((double)(140f * this.dpi_scale.Width)));
+                withBlock.Columns[1].Width = checked((int)global::System.Math.Round((double)(485f * this.dpi_scale.Width)));
+                withBlock.Columns[2].Width = checked((int)global::System.Math.Round((double)(50f * this.dpi_scale.Width)));
             }
 
-            this.ListView_vari.Scale(this.sizef);
+            this.ListView_vari.Scale(this.dpi_scale);
             int num7 = 0;
             global::System.Windows.Forms.Button button3;
             global::System.Drawing.Point position3;
@@ -417,7 +417,7 @@ namespace VB2010_MPC_Monitor
                 button3 = new global::System.Windows.Forms.Button();
                 button3.Click += new global::System.EventHandler(this.vari_btn_Click);
                 position3 = this.ListView_vari.Items[num7].Position;
-                position3.X = checked((int)global::System.Math.Round((double)(631f * this.sizef.Width)));
+                position3.X = checked((int)global::System.Math.Round((double)(631f * this.dpi_scale.Width)));
                 position3.Y = checked(this.ListView_vari.Items[num7].Bounds.Top + 1);
                 button3.Location = position3;
                 button3.Size = new global::System.Drawing.Size(40, checked(this.ListView_vari.Items[num7].Bounds.Size.Height - 2));
@@ -445,7 +445,7 @@ namespace VB2010_MPC_Monitor
             this.ListView_vari.Controls.Add(this.vari_digit_dec);
             this.vari_digit_dec.BackColor = global::System.Drawing.Color.Transparent;
             // Decimal display is the initial mode. The dec and hex controls are placed in header
-            // pixels and then scaled by sizef, so their positions stay in unscaled units.
+            // pixels and then scaled by dpi_scale, so their positions stay in unscaled units.
             this.vari_digit_dec.Checked = true;
             this.vari_digit_hex.Location = new global::System.Drawing.Point(270, 4);
             this.vari_digit_hex.Size = new global::System.Drawing.Size(45, 14);
@@ -453,8 +453,8 @@ namespace VB2010_MPC_Monitor
             this.vari_digit_hex.Font = new global::System.Drawing.Font("MS Gothic", 9f, global::System.Drawing.FontStyle.Regular);
             this.ListView_vari.Controls.Add(this.vari_digit_hex);
             this.vari_digit_hex.BackColor = global::System.Drawing.Color.Transparent;
-            this.vari_digit_hex.Scale(this.sizef);
-            this.vari_digit_dec.Scale(this.sizef);
+            this.vari_digit_hex.Scale(this.dpi_scale);
+            this.vari_digit_dec.Scale(this.dpi_scale);
             this.ToolStripStatusLabel1.Text = "";
             this.ToolStripStatusLabel2.Text = "";
             this.ToolStripStatusLabel3.Text = "";
@@ -534,12 +534,12 @@ namespace VB2010_MPC_Monitor
                 withBlock.Columns.Add("MBK(n)");
                 withBlock.Columns.Add("Value");
                 withBlock.Columns.Add(" Mod");
-                withBlock.Columns[0].Width = checked((int)global::System.Math.Round((double)(70f * this.sizef.Width)));
-                withBlock.Columns[1].Width = checked((int)global::System.Math.Round((double)(135f * this.sizef.Width)));
-                withBlock.Columns[2].Width = checked((int)global::System.Math.Round((double)(50f * this.sizef.Width)));
+                withBlock.Columns[0].Width = checked((int)global::System.Math.Round((double)(70f * this.dpi_scale.Width)));
+                withBlock.Columns[1].Width = checked((int)global::System.Math.Round((double)(135f * this.dpi_scale.Width)));
+                withBlock.Columns[2].Width = checked((int)global::System.Math.Round((double)(50f * this.dpi_scale.Width)));
             }
 
-            this.ListView_mbk.Scale(this.sizef);
+            this.ListView_mbk.Scale(this.dpi_scale);
             int num9 = 0;
             // Eight MBK rows, each with a button at X 210 (scaled) over the Mod column and the row
             // index as its Tag.
@@ -550,7 +550,7 @@ namespace VB2010_MPC_Monitor
                 global::System.Windows.Forms.Button button4 = new global::System.Windows.Forms.Button();
                 button4.Click += new global::System.EventHandler(this.mbk_btn_Click);
                 global::System.Drawing.Point position4 = this.ListView_mbk.Items[num9].Position;
-                position4.X = checked((int)global::System.Math.Round((double)(210f * this.sizef.Width)));
+                position4.X = checked((int)global::System.Math.Round((double)(210f * this.dpi_scale.Width)));
                 position4.Y = checked(this.ListView_mbk.Items[num9].Bounds.Top + 1);
                 button4.Location = position4;
                 button4.Size = new global::System.Drawing.Size(40, checked(this.ListView_mbk.Items[num9].Bounds.Size.Height - 2));
@@ -579,8 +579,8 @@ namespace VB2010_MPC_Monitor
             this.mbk_digit_hex.Font = new global::System.Drawing.Font("MS UI Gothic", 9f, global::System.Drawing.FontStyle.Regular);
             this.ListView_mbk.Controls.Add(this.mbk_digit_hex);
             this.mbk_digit_hex.BackColor = global::System.Drawing.Color.Transparent;
-            this.mbk_digit_hex.Scale(this.sizef);
-            this.mbk_digit_dec.Scale(this.sizef);
+            this.mbk_digit_hex.Scale(this.dpi_scale);
+            this.mbk_digit_dec.Scale(this.dpi_scale);
             this.mbk_number_disp();
             // Change_Text runs after the english flag is set and after all runtime controls exist,
             // so that it can relabel them.

@@ -766,7 +766,7 @@ namespace VB2010_MPC_Monitor
 		private void VersionToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
 		{
 			string str = "MPC Monitor Telnet Ver 1.16\r\n\r\nBuilt with Visual Studio Professional 2013\r\n(C) 2022 MELRIRIX Corporation\r\n\r\nApplication Data Path \r\n  \"" + MyApplication.CommonAppDataPath + "\"\r\n";
-			str = str + "\r\nDpi:" + Conversions.ToString(formg.DpiX) + "," + Conversions.ToString(formg.DpiY) + " sizeF:" + Conversions.ToString(sizef.Width) + "," + Conversions.ToString(sizef.Height) + "\r\n";
+			str = str + "\r\nDpi:" + Conversions.ToString(form_graphics.DpiX) + "," + Conversions.ToString(form_graphics.DpiY) + " sizeF:" + Conversions.ToString(dpi_scale.Width) + "," + Conversions.ToString(dpi_scale.Height) + "\r\n";
 			MessageBox.Show(str, "MPC Monitor");
 		}
 

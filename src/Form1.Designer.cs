@@ -122,8 +122,8 @@ namespace VB2010_MPC_Monitor
 		private int Form1MovedTop = 0;
 		private int Form1MovedLeft = 0;
 		private int vari_check_cont = 0;
-		private Graphics formg;
-		public SizeF sizef;
+		private Graphics form_graphics;
+		public SizeF dpi_scale;
 		private int ping_fail_count = 0;
 		private int last_activity_tick = 0;
 		private bool flick_on = false;

@@ -95,8 +95,8 @@ namespace VB2010_MPC_Monitor
             vari_check_cont = 0;
             // The form's graphics give the screen DPI; dividing by 96 gives the scale factor, e.g.
             // 1.25 at 120 DPI.
-            formg = this.CreateGraphics();
-            sizef = new System.Drawing.SizeF(Convert.ToSingle(formg.DpiX / 96.0), Convert.ToSingle(formg.DpiY / 96.0));
+            form_graphics = this.CreateGraphics();
+            dpi_scale = new System.Drawing.SizeF(Convert.ToSingle(form_graphics.DpiX / 96.0), Convert.ToSingle(form_graphics.DpiY / 96.0));
             // This call is required by the Windows Form Designer.
             InitializeComponent();
         }

@@ -596,11 +596,11 @@ namespace VB2010_MPC_Monitor
 
 					My.MyProject.Forms.Dialog_Vlist.TextBox1.Text = cmd + "\r\n    " + buf;
 					My.MyProject.Forms.Dialog_Vlist.TextBox1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-					// The dialog sizes are scaled by Form1.sizef. For example, a Height factor of
+					// The dialog sizes are scaled by Form1.dpi_scale. For example, a Height factor of
 					// 1.25 makes 230 into 288 after rounding.
-					My.MyProject.Forms.Dialog_Vlist.TextBox1.Height = (int)(Math.Round(230 * My.MyProject.Forms.Form1.sizef.Height));
-					My.MyProject.Forms.Dialog_Vlist.Width = (int)(Math.Round(760 * My.MyProject.Forms.Form1.sizef.Width));
-					My.MyProject.Forms.Dialog_Vlist.Height = (int)(Math.Round(340 * My.MyProject.Forms.Form1.sizef.Height));
+					My.MyProject.Forms.Dialog_Vlist.TextBox1.Height = (int)(Math.Round(230 * My.MyProject.Forms.Form1.dpi_scale.Height));
+					My.MyProject.Forms.Dialog_Vlist.Width = (int)(Math.Round(760 * My.MyProject.Forms.Form1.dpi_scale.Width));
+					My.MyProject.Forms.Dialog_Vlist.Height = (int)(Math.Round(340 * My.MyProject.Forms.Form1.dpi_scale.Height));
 				} else if ((s.Substring(s.Length - 1) == "$")) {
 					string str1 = "";
 					string str2 = "";
@@ -644,9 +644,9 @@ namespace VB2010_MPC_Monitor
 					My.MyProject.Forms.Dialog_Vlist.TextBox1.Text = cmd + "\r\n" + str1 + "\r\n" + str2 +
 						"\r\n" + "\r\n" + "LEN=" + buf;
 					My.MyProject.Forms.Dialog_Vlist.TextBox1.ScrollBars = System.Windows.Forms.ScrollBars.Horizontal;
-					My.MyProject.Forms.Dialog_Vlist.TextBox1.Height = (int)(Math.Round(150 * My.MyProject.Forms.Form1.sizef.Height));
-					My.MyProject.Forms.Dialog_Vlist.Width = (int)(Math.Round(760 * My.MyProject.Forms.Form1.sizef.Height));
-					My.MyProject.Forms.Dialog_Vlist.Height = (int)(Math.Round(260 * My.MyProject.Forms.Form1.sizef.Height));
+					My.MyProject.Forms.Dialog_Vlist.TextBox1.Height = (int)(Math.Round(150 * My.MyProject.Forms.Form1.dpi_scale.Height));
+					My.MyProject.Forms.Dialog_Vlist.Width = (int)(Math.Round(760 * My.MyProject.Forms.Form1.dpi_scale.Height));
+					My.MyProject.Forms.Dialog_Vlist.Height = (int)(Math.Round(260 * My.MyProject.Forms.Form1.dpi_scale.Height));
 				} else {
                     cmd = "PRINT " + s + " : PRX " + s;
                     if ((Telnet.StreamWriteRead1((cmd + "\r"), ref buf) == WRS.ERROR))
@@ -657,9 +657,9 @@ namespace VB2010_MPC_Monitor
                     buf = buf.Replace("\n", "\n" + "&H");
 					My.MyProject.Forms.Dialog_Vlist.TextBox1.Text = cmd + "\r\n" + buf;
 					My.MyProject.Forms.Dialog_Vlist.TextBox1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-					My.MyProject.Forms.Dialog_Vlist.TextBox1.Height = (int)(Math.Round(80 * My.MyProject.Forms.Form1.sizef.Height));
-					My.MyProject.Forms.Dialog_Vlist.Width = (int)(Math.Round(400 * My.MyProject.Forms.Form1.sizef.Height));
-					My.MyProject.Forms.Dialog_Vlist.Height = (int)(Math.Round(200 * My.MyProject.Forms.Form1.sizef.Height));
+					My.MyProject.Forms.Dialog_Vlist.TextBox1.Height = (int)(Math.Round(80 * My.MyProject.Forms.Form1.dpi_scale.Height));
+					My.MyProject.Forms.Dialog_Vlist.Width = (int)(Math.Round(400 * My.MyProject.Forms.Form1.dpi_scale.Height));
+					My.MyProject.Forms.Dialog_Vlist.Height = (int)(Math.Round(200 * My.MyProject.Forms.Form1.dpi_scale.Height));
 				}
 			} catch (Exception ex) {
 				MessageBox.Show(ex.Message + "\r\n" + cmd, "MPC Monitor");
