@@ -600,7 +600,7 @@ namespace VB2010_MPC_Monitor
             }
         }
 
-        private delegate void MyDelegate(string str);
+        private delegate void RichDispDelegate(string str);
 
         public struct POINTAPI
         {

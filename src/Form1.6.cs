@@ -829,7 +829,7 @@ namespace VB2010_MPC_Monitor
 					BKP_Mode = true;
 				// The text box belongs to the UI thread, so the received text is handed to
 				// RichDisp through BeginInvoke instead of being written from here.
-				BeginInvoke(new MyDelegate(RichDisp), new object[] { serial_readBuffer });
+				BeginInvoke(new RichDispDelegate(RichDisp), new object[] { serial_readBuffer });
 				BeginInvoke(new MethodInvoker(() => ToolStripStatusLabel3.Text = ""));
 			}
 			catch (Exception exp)

@@ -26,7 +26,7 @@ namespace VB2010_MPC_Monitor
 		/// This holds the list that was last right-clicked. The copy menu item copies that list's
 		/// first selected item.
 		/// </summary>
-		private System.Windows.Forms.ListView listview;
+		private System.Windows.Forms.ListView clicked_listview;
 
 		private void FormVlist_Load(object sender, EventArgs e)
 		{
@@ -455,7 +455,7 @@ namespace VB2010_MPC_Monitor
 			// normally does.
 			if ((e.Button == System.Windows.Forms.MouseButtons.Right))
 			{
-				listview = (System.Windows.Forms.ListView)sender;
+				clicked_listview = (System.Windows.Forms.ListView)sender;
 
 				var p = System.Windows.Forms.Cursor.Position;
 
@@ -471,7 +471,7 @@ namespace VB2010_MPC_Monitor
 		{
 			if ((e.Button == System.Windows.Forms.MouseButtons.Right))
 			{
-				listview = (System.Windows.Forms.ListView)sender;
+				clicked_listview = (System.Windows.Forms.ListView)sender;
 
 				var p = Cursor.Position;
 
@@ -485,7 +485,7 @@ namespace VB2010_MPC_Monitor
 		{
 			if ((e.Button == System.Windows.Forms.MouseButtons.Right))
 			{
-				listview = (System.Windows.Forms.ListView)sender;
+				clicked_listview = (System.Windows.Forms.ListView)sender;
 
 				var p = Cursor.Position;
 
@@ -500,9 +500,9 @@ namespace VB2010_MPC_Monitor
 			ListViewItem w;
 
 			// Nothing is copied when the right-clicked list has no selection.
-			if (listview.SelectedItems.Count == 0)
+			if (clicked_listview.SelectedItems.Count == 0)
 				return;
-			w = listview.SelectedItems[0];
+			w = clicked_listview.SelectedItems[0];
 			Clipboard.SetText(w.Text);
 		}
 

@@ -17,7 +17,7 @@ namespace VB2010_MPC_Monitor
             FormClosed += new System.Windows.Forms.FormClosedEventHandler(FormVlist_FormClosed);
             // This is only a starting value. The right-click handlers replace it with whichever
             // list was clicked, and the copy menu reads from it.
-            listview = new System.Windows.Forms.ListView();
+            clicked_listview = new System.Windows.Forms.ListView();
 
             // Assigning each designer property goes through the setters below. Those setters are
             // what attach the event handlers, so the controls must be created here and not
