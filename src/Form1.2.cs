@@ -17,9 +17,9 @@ namespace VB2010_MPC_Monitor
             // Only column 0 of the three variable lists is widened by the scale factor; e.g. at
             // dpi_scale.Width 1.25 a 100-pixel column becomes 125. Running this twice would scale the
             // width again.
-            VB2010_MPC_Monitor.My.MyProject.Forms.FormVlist.ListView_Constants.Columns[0].Width = checked((int)global::System.Math.Round((double)(VB2010_MPC_Monitor.My.MyProject.Forms.FormVlist.ListView_Constants.Columns[0].Width * this.dpi_scale.Width)));
-            VB2010_MPC_Monitor.My.MyProject.Forms.FormVlist.ListView_Valiables.Columns[0].Width = checked((int)global::System.Math.Round((double)(VB2010_MPC_Monitor.My.MyProject.Forms.FormVlist.ListView_Valiables.Columns[0].Width * this.dpi_scale.Width)));
-            VB2010_MPC_Monitor.My.MyProject.Forms.FormVlist.ListView_Array.Columns[0].Width = checked((int)global::System.Math.Round((double)(VB2010_MPC_Monitor.My.MyProject.Forms.FormVlist.ListView_Array.Columns[0].Width * this.dpi_scale.Width)));
+            VB2010_MPC_Monitor.My.MyProject.Forms.FormVlist.ListView_Constants.Columns[0].Width = checked((int)global::System.Math.Round(VB2010_MPC_Monitor.My.MyProject.Forms.FormVlist.ListView_Constants.Columns[0].Width * this.dpi_scale.Width));
+            VB2010_MPC_Monitor.My.MyProject.Forms.FormVlist.ListView_Valiables.Columns[0].Width = checked((int)global::System.Math.Round(VB2010_MPC_Monitor.My.MyProject.Forms.FormVlist.ListView_Valiables.Columns[0].Width * this.dpi_scale.Width));
+            VB2010_MPC_Monitor.My.MyProject.Forms.FormVlist.ListView_Array.Columns[0].Width = checked((int)global::System.Math.Round(VB2010_MPC_Monitor.My.MyProject.Forms.FormVlist.ListView_Array.Columns[0].Width * this.dpi_scale.Width));
             string name = global::System.Windows.Forms.Application.ExecutablePath;
             name = global::System.IO.Path.GetFileNameWithoutExtension(name);
             // The language is chosen by the executable's own file name. Only a file named
@@ -262,10 +262,10 @@ namespace VB2010_MPC_Monitor
                 withBlock.Columns.Add("Step");
                 withBlock.Columns.Add("Status");
                 withBlock.Columns.Add(" Line");
-                withBlock.Columns[0].Width = checked((int)global::System.Math.Round((double)(50f * this.dpi_scale.Width)));
-                withBlock.Columns[1].Width = checked((int)global::System.Math.Round((double)(80f * this.dpi_scale.Width)));
-                withBlock.Columns[2].Width = checked((int)global::System.Math.Round((double)(70f * this.dpi_scale.Width)));
-                withBlock.Columns[3].Width = checked((int)global::System.Math.Round((double)(60f * this.dpi_scale.Width)));
+                withBlock.Columns[0].Width = checked((int)global::System.Math.Round(50f * this.dpi_scale.Width));
+                withBlock.Columns[1].Width = checked((int)global::System.Math.Round(80f * this.dpi_scale.Width));
+                withBlock.Columns[2].Width = checked((int)global::System.Math.Round(70f * this.dpi_scale.Width));
+                withBlock.Columns[3].Width = checked((int)global::System.Math.Round(60f * this.dpi_scale.Width));
             }
 
             // Column widths are already multiplied by dpi_scale above. Scale here adjusts the
@@ -290,7 +290,7 @@ namespace VB2010_MPC_Monitor
                     // Buttons are positioned from each item's Bounds, which are only valid after
                     // the item has been added, so the Items.Add calls must come first.
                     position = this.ListView_task.Items[num5].Position;
-                    position.X = checked((int)global::System.Math.Round((double)(210f * this.dpi_scale.Width)));
+                    position.X = checked((int)global::System.Math.Round(210f * this.dpi_scale.Width));
                     position.Y = checked(this.ListView_task.Items[num5].Bounds.Top + 1);
                     button.Location = position;
                     button.Size = new global::System.Drawing.Size(40, checked(this.ListView_task.Items[num5].Bounds.Size.Height - 2));
@@ -317,7 +317,7 @@ namespace VB2010_MPC_Monitor
             {
                 var withBlock = this.ListView_pnt;
                 withBlock.View = global::System.Windows.Forms.View.Details;
-                withBlock.Location = new global::System.Drawing.Point(145, checked((int)global::System.Math.Round((double)(num5 / (double)this.dpi_scale.Height))));
+                withBlock.Location = new global::System.Drawing.Point(145, checked((int)global::System.Math.Round(num5 / (double)this.dpi_scale.Height)));
                 withBlock.Size = new global::System.Drawing.Size(529, 150);
                 withBlock.HeaderStyle = global::System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
                 withBlock.CheckBoxes = false;
@@ -336,12 +336,12 @@ namespace VB2010_MPC_Monitor
                 // has no sub-item and holds the per-row button instead.
                 withBlock.Columns.Add(" SETP");
                 
-                withBlock.Columns[0].Width = checked((int)global::System.Math.Round((double)(60f * this.dpi_scale.Width)));
-                withBlock.Columns[1].Width = checked((int)global::System.Math.Round((double)(100f * this.dpi_scale.Width)));
-                withBlock.Columns[2].Width = checked((int)global::System.Math.Round((double)(100f * this.dpi_scale.Width)));
-                withBlock.Columns[3].Width = checked((int)global::System.Math.Round((double)(100f * this.dpi_scale.Width)));
-                withBlock.Columns[4].Width = checked((int)global::System.Math.Round((double)(100f * this.dpi_scale.Width)));
-                withBlock.Columns[5].Width = checked((int)global::System.Math.Round((double)(60f * this.dpi_scale.Width)));
+                withBlock.Columns[0].Width = checked((int)global::System.Math.Round(60f * this.dpi_scale.Width));
+                withBlock.Columns[1].Width = checked((int)global::System.Math.Round(100f * this.dpi_scale.Width));
+                withBlock.Columns[2].Width = checked((int)global::System.Math.Round(100f * this.dpi_scale.Width));
+                withBlock.Columns[3].Width = checked((int)global::System.Math.Round(100f * this.dpi_scale.Width));
+                withBlock.Columns[4].Width = checked((int)global::System.Math.Round(100f * this.dpi_scale.Width));
+                withBlock.Columns[5].Width = checked((int)global::System.Math.Round(60f * this.dpi_scale.Width));
             }            
 
             this.ListView_pnt.Scale(this.dpi_scale);
@@ -362,7 +362,7 @@ namespace VB2010_MPC_Monitor
                     button2 = new global::System.Windows.Forms.Button();
                     button2.Click += new global::System.EventHandler(this.pnt_btn_Click);
                     position2 = this.ListView_pnt.Items[num6].Position;
-                    position2.X = checked((int)global::System.Math.Round((double)(470f * this.dpi_scale.Width)));
+                    position2.X = checked((int)global::System.Math.Round(470f * this.dpi_scale.Width));
                     position2.Y = checked(this.ListView_pnt.Items[num6].Bounds.Top + 1);
                     button2.Location = position2;
                     button2.Size = new global::System.Drawing.Size(40, checked(this.ListView_pnt.Items[num6].Bounds.Size.Height - 2));
@@ -398,9 +398,9 @@ namespace VB2010_MPC_Monitor
                 withBlock.Columns.Add("    Variable");
                 withBlock.Columns.Add("Value");
                 withBlock.Columns.Add(" Mod");
-                withBlock.Columns[0].Width = checked((int)global::System.Math.Round((double)(140f * this.dpi_scale.Width)));
-                withBlock.Columns[1].Width = checked((int)global::System.Math.Round((double)(485f * this.dpi_scale.Width)));
-                withBlock.Columns[2].Width = checked((int)global::System.Math.Round((double)(50f * this.dpi_scale.Width)));
+                withBlock.Columns[0].Width = checked((int)global::System.Math.Round(140f * this.dpi_scale.Width));
+                withBlock.Columns[1].Width = checked((int)global::System.Math.Round(485f * this.dpi_scale.Width));
+                withBlock.Columns[2].Width = checked((int)global::System.Math.Round(50f * this.dpi_scale.Width));
             }
 
             this.ListView_vari.Scale(this.dpi_scale);
@@ -417,7 +417,7 @@ namespace VB2010_MPC_Monitor
                 button3 = new global::System.Windows.Forms.Button();
                 button3.Click += new global::System.EventHandler(this.vari_btn_Click);
                 position3 = this.ListView_vari.Items[num7].Position;
-                position3.X = checked((int)global::System.Math.Round((double)(631f * this.dpi_scale.Width)));
+                position3.X = checked((int)global::System.Math.Round(631f * this.dpi_scale.Width));
                 position3.Y = checked(this.ListView_vari.Items[num7].Bounds.Top + 1);
                 button3.Location = position3;
                 button3.Size = new global::System.Drawing.Size(40, checked(this.ListView_vari.Items[num7].Bounds.Size.Height - 2));
@@ -534,9 +534,9 @@ namespace VB2010_MPC_Monitor
                 withBlock.Columns.Add("MBK(n)");
                 withBlock.Columns.Add("Value");
                 withBlock.Columns.Add(" Mod");
-                withBlock.Columns[0].Width = checked((int)global::System.Math.Round((double)(70f * this.dpi_scale.Width)));
-                withBlock.Columns[1].Width = checked((int)global::System.Math.Round((double)(135f * this.dpi_scale.Width)));
-                withBlock.Columns[2].Width = checked((int)global::System.Math.Round((double)(50f * this.dpi_scale.Width)));
+                withBlock.Columns[0].Width = checked((int)global::System.Math.Round(70f * this.dpi_scale.Width));
+                withBlock.Columns[1].Width = checked((int)global::System.Math.Round(135f * this.dpi_scale.Width));
+                withBlock.Columns[2].Width = checked((int)global::System.Math.Round(50f * this.dpi_scale.Width));
             }
 
             this.ListView_mbk.Scale(this.dpi_scale);
@@ -550,7 +550,7 @@ namespace VB2010_MPC_Monitor
                 global::System.Windows.Forms.Button button4 = new global::System.Windows.Forms.Button();
                 button4.Click += new global::System.EventHandler(this.mbk_btn_Click);
                 global::System.Drawing.Point position4 = this.ListView_mbk.Items[num9].Position;
-                position4.X = checked((int)global::System.Math.Round((double)(210f * this.dpi_scale.Width)));
+                position4.X = checked((int)global::System.Math.Round(210f * this.dpi_scale.Width));
                 position4.Y = checked(this.ListView_mbk.Items[num9].Bounds.Top + 1);
                 button4.Location = position4;
                 button4.Size = new global::System.Drawing.Size(40, checked(this.ListView_mbk.Items[num9].Bounds.Size.Height - 2));
