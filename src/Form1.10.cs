@@ -361,7 +361,7 @@ namespace VB2010_MPC_Monitor
 
             try
             {
-                if (Telnet.StreamWriteRead(data + "\r", ref strLine) == 0)
+                if (Telnet.StreamWriteRead(data + "\r", ref strLine) == WRS.ERROR)
                     return;
             }
             catch (Exception exception)

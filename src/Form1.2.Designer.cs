@@ -43,7 +43,7 @@ namespace VB2010_MPC_Monitor
                                 temp = "PR MBK(" + withBlock.Items[i].Text + "~Wrd)";
                             if (RadioButton_mbkdt_Lng.Checked)
                                 temp = "PR MBK(" + withBlock.Items[i].Text + "~Lng)";
-                            if (Telnet.StreamWriteRead1(temp + "\r", ref an0) == 0)
+                            if (Telnet.StreamWriteRead1(temp + "\r", ref an0) == WRS.ERROR)
                                 return;
                             ren0 = an0.Split(' ');
                             if (ren0.Count() != 1)
@@ -422,7 +422,7 @@ namespace VB2010_MPC_Monitor
                     str = "SETP " + TextBox_setp_num.Text + " " + TextBox_setp_x.Text + " " + TextBox_setp_y.Text + " " + TextBox_setp_u.Text + " " + TextBox_setp_z.Text;
                     try
                     {
-                        if (Telnet.StreamWriteRead(str + "\r", ref ans) == 0)
+                        if (Telnet.StreamWriteRead(str + "\r", ref ans) == WRS.ERROR)
                             return;
                     }
                     catch (Exception ex)
@@ -448,7 +448,7 @@ namespace VB2010_MPC_Monitor
             {
                 try
                 {
-                    if (Telnet.StreamWriteRead(str + "\r", ref ans) == 0)
+                    if (Telnet.StreamWriteRead(str + "\r", ref ans) == WRS.ERROR)
                         return;
                 }
                 catch (Exception ex)
@@ -629,7 +629,7 @@ namespace VB2010_MPC_Monitor
             i;
             int bank = VScrollBar_mbkio.Value * 100 + 70000;
             temp = "PR IN(" + bank.ToString() + "~Wrd)";
-            if (Telnet.StreamWriteRead1(temp + "\r", ref an0) == 0)
+            if (Telnet.StreamWriteRead1(temp + "\r", ref an0) == WRS.ERROR)
                 return;
             try
             {

@@ -125,10 +125,10 @@ namespace VB2010_MPC_Monitor
 
             try {
                 cmd = "PR RR(X_A)";
-                if (Telnet.StreamWriteRead(cmd + "\r" , ref res) != 0 && res.CompareTo("0") == 0) {
+                if (Telnet.StreamWriteRead(cmd + "\r" , ref res) != WRS.ERROR && res.CompareTo("0") == 0) {
                     //　以下モータ動作
                     cmd = "ACCEL X_A " + ComboBox_JogFeed.Text;
-                    if (Telnet.StreamWriteRead(cmd + "\r" , ref res) != 0) {
+                    if (Telnet.StreamWriteRead(cmd + "\r" , ref res) != WRS.ERROR) {
                         cmd = "RMVS X_A " + ComboBox_JogDistan.Text;
                         Telnet.StreamWriteRead(cmd + "\r", ref res);
                     }
@@ -165,11 +165,11 @@ namespace VB2010_MPC_Monitor
 
             try {
                 cmd = "PR RR(X_A)";
-                if (Telnet.StreamWriteRead(cmd + "\r" , ref res) != 0 && res.CompareTo("0") == 0) {
+                if (Telnet.StreamWriteRead(cmd + "\r" , ref res) != WRS.ERROR && res.CompareTo("0") == 0) {
                     //　以下モータ動作
 
                     cmd = "ACCEL X_A " + ComboBox_JogFeed.Text;
-                    if (Telnet.StreamWriteRead(cmd + "\r" , ref res) != 0) {
+                    if (Telnet.StreamWriteRead(cmd + "\r" , ref res) != WRS.ERROR) {
                         cmd = "RMVS X_A -" + ComboBox_JogDistan.Text;
                         Telnet.StreamWriteRead(cmd + "\r", ref res);
                     }
@@ -206,10 +206,10 @@ namespace VB2010_MPC_Monitor
 
             try {
                 cmd = "PR RR(Y_A)";
-                if (Telnet.StreamWriteRead(cmd + "\r" , ref res) != 0 && res.CompareTo("0") == 0) {
+                if (Telnet.StreamWriteRead(cmd + "\r" , ref res) != WRS.ERROR && res.CompareTo("0") == 0) {
                     //　以下モータ動作
                     cmd = "ACCEL Y_A " + ComboBox_JogFeed.Text;
-                    if (Telnet.StreamWriteRead(cmd + "\r", ref res) != 0) {
+                    if (Telnet.StreamWriteRead(cmd + "\r", ref res) != WRS.ERROR) {
                         cmd = "RMVS Y_A " + ComboBox_JogDistan.Text.Trim();
                         Telnet.StreamWriteRead(cmd + "\r", ref res);
                     }
@@ -246,10 +246,10 @@ namespace VB2010_MPC_Monitor
 
             try {
                 cmd = "PR RR(Y_A)";
-                if (Telnet.StreamWriteRead(cmd + "\r" , ref res) != 0 && res.CompareTo("0") == 0) {
+                if (Telnet.StreamWriteRead(cmd + "\r" , ref res) != WRS.ERROR && res.CompareTo("0") == 0) {
                     //　以下モータ動作
                     cmd = "ACCEL Y_A " + ComboBox_JogFeed.Text;
-                    if (Telnet.StreamWriteRead(cmd + "\r" , ref res) != 0) {
+                    if (Telnet.StreamWriteRead(cmd + "\r" , ref res) != WRS.ERROR) {
                         cmd = "RMVS Y_A -" + ComboBox_JogDistan.Text.Trim();
                         Telnet.StreamWriteRead(cmd + "\r" , ref res);
                     }
@@ -287,10 +287,10 @@ namespace VB2010_MPC_Monitor
 
             try {
                 cmd = "PR RR(U_A)";
-                if (Telnet.StreamWriteRead(cmd + "\r" , ref res) != 0 && res.CompareTo("0") == 0) {
+                if (Telnet.StreamWriteRead(cmd + "\r" , ref res) != WRS.ERROR && res.CompareTo("0") == 0) {
                     //　以下モータ動作
                     cmd = "ACCEL U_A " + ComboBox_JogFeed.Text;
-                    if (Telnet.StreamWriteRead(cmd + "\r", ref res) != 0) {
+                    if (Telnet.StreamWriteRead(cmd + "\r", ref res) != WRS.ERROR) {
                         cmd = "RMVS U_A " + ComboBox_JogDistan.Text.Trim();
                         Telnet.StreamWriteRead(cmd + "\r", ref res);
                     }
@@ -327,10 +327,10 @@ namespace VB2010_MPC_Monitor
 
             try {
                 cmd = "PR RR(U_A)";
-                if (Telnet.StreamWriteRead(cmd + "\r" , ref res) != 0 && res.CompareTo("0") == 0) {
+                if (Telnet.StreamWriteRead(cmd + "\r" , ref res) != WRS.ERROR && res.CompareTo("0") == 0) {
                     //　以下モータ動作
                     cmd = "ACCEL U_A " + ComboBox_JogFeed.Text;
-                    if (Telnet.StreamWriteRead(cmd + "\r", ref res) != 0) {
+                    if (Telnet.StreamWriteRead(cmd + "\r", ref res) != WRS.ERROR) {
                         cmd = "RMVS U_A -" + ComboBox_JogDistan.Text.Trim();
                         Telnet.StreamWriteRead(cmd + "\r", ref res);
                     }
@@ -367,10 +367,10 @@ namespace VB2010_MPC_Monitor
 
             try {
                 cmd = "PR RR(Z_A)";
-                if (Telnet.StreamWriteRead(cmd + "\r" , ref res) != 0 && res.CompareTo("0") == 0) {
+                if (Telnet.StreamWriteRead(cmd + "\r" , ref res) != WRS.ERROR && res.CompareTo("0") == 0) {
                     //　以下モータ動作
                     cmd = "ACCEL Z_A " + ComboBox_JogFeed.Text;
-                    if (Telnet.StreamWriteRead(cmd + "\r", ref res) != 0) {
+                    if (Telnet.StreamWriteRead(cmd + "\r", ref res) != WRS.ERROR) {
                         cmd = "RMVS Z_A " + ComboBox_JogDistan.Text.Trim();
                         Telnet.StreamWriteRead(cmd + "\r", ref res);
                     }
@@ -407,10 +407,10 @@ namespace VB2010_MPC_Monitor
 
             try {
                 cmd = "PR RR(Z_A)";
-                if (Telnet.StreamWriteRead(cmd + "\r" , ref res) != 0 && res.CompareTo("0") == 0) {
+                if (Telnet.StreamWriteRead(cmd + "\r" , ref res) != WRS.ERROR && res.CompareTo("0") == 0) {
                     //　以下モータ動作
                     cmd = "ACCEL Z_A " + ComboBox_JogFeed.Text;
-                    if (Telnet.StreamWriteRead(cmd + "\r" , ref res) != 0) {
+                    if (Telnet.StreamWriteRead(cmd + "\r" , ref res) != WRS.ERROR) {
                         cmd = "RMVS Z_A -" + ComboBox_JogDistan.Text.Trim();
                         Telnet.StreamWriteRead(cmd + "\r", ref res);
                     }
@@ -447,7 +447,7 @@ namespace VB2010_MPC_Monitor
             try {
                 if (Global_Dialog2.ShowDialog(this) == System.Windows.Forms.DialogResult.OK) {
                     cmd = "SETP " + Global_Dialog2.TextBox1.Text + " P(0)";
-                    if (Telnet.StreamWriteRead(cmd + "\r" , ref res) == 0)
+                    if (Telnet.StreamWriteRead(cmd + "\r" , ref res) == WRS.ERROR)
                         return;
                     System.Threading.Thread.Sleep(50);
                 }
@@ -490,7 +490,7 @@ namespace VB2010_MPC_Monitor
 
             try {
                 cmd = "STOP X_A STP_I";
-                if (Telnet.StreamWriteRead(cmd + "\r" , ref res) != 0)
+                if (Telnet.StreamWriteRead(cmd + "\r" , ref res) != WRS.ERROR)
                     System.Threading.Thread.Sleep(50);
             }
             catch (System.Exception f) {
@@ -524,7 +524,7 @@ namespace VB2010_MPC_Monitor
 
             try {
                 cmd = "STOP Y_A STP_I";
-                if (Telnet.StreamWriteRead(cmd + "\r" , ref res) != 0)
+                if (Telnet.StreamWriteRead(cmd + "\r" , ref res) != WRS.ERROR)
                     System.Threading.Thread.Sleep(50);
             }
             catch (System.Exception f) {
@@ -558,7 +558,7 @@ namespace VB2010_MPC_Monitor
 
             try {
                 cmd = "STOP U_A STP_I";
-                if (Telnet.StreamWriteRead(cmd + "\r" , ref res) != 0)
+                if (Telnet.StreamWriteRead(cmd + "\r" , ref res) != WRS.ERROR)
                     System.Threading.Thread.Sleep(50);
             }
             catch (System.Exception f) {
@@ -592,7 +592,7 @@ namespace VB2010_MPC_Monitor
 
             try {
                 cmd = "STOP Z_A STP_I";
-                if (Telnet.StreamWriteRead(cmd + "\r" , ref res) != 0)
+                if (Telnet.StreamWriteRead(cmd + "\r" , ref res) != WRS.ERROR)
                     System.Threading.Thread.Sleep(50);
             }
             catch (System.Exception f) {

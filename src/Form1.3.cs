@@ -591,7 +591,7 @@ namespace VB2010_MPC_Monitor
 				cmdstr = "PR IN(" + banknumber.ToString() + ")";
 
 				// A zero return means no reply, so the previous display is left unchanged.
-				if(Telnet.StreamWriteRead1(cmdstr + "\r", ref chstr) == 0) return;
+				if(Telnet.StreamWriteRead1(cmdstr + "\r", ref chstr) == WRS.ERROR) return;
 				if(string.Compare(chstr.Trim(), "") == 0)  return;
 				
 				// Bank 96 only carries bits 3-6. They are shown in slots 0-3, and the status value
@@ -650,7 +650,7 @@ namespace VB2010_MPC_Monitor
 			try {
 				cmdstr = "PR IN(" + banknumber.ToString() + ")";
 				
-				if(Telnet.StreamWriteRead1(cmdstr + "\r", ref chstr) == 0) return;
+				if(Telnet.StreamWriteRead1(cmdstr + "\r", ref chstr) == WRS.ERROR) return;
 				if(string.Compare(chstr.Trim(), "") == 0)  return;
 
 				ch = int.Parse(chstr);
@@ -682,7 +682,7 @@ namespace VB2010_MPC_Monitor
 			
 			try {
 				cmdstr = "PR IN(" + banknumber.ToString() + ")";
-				if(Telnet.StreamWriteRead1(cmdstr + "\r", ref chstr) == 0) return;
+				if(Telnet.StreamWriteRead1(cmdstr + "\r", ref chstr) == WRS.ERROR) return;
 				if(string.Compare(chstr.Trim(), "") == 0)  return;
 				
 				ch = int.Parse(chstr);
@@ -718,7 +718,7 @@ namespace VB2010_MPC_Monitor
 			banknumber = VScrollBar_cu_in.Value + 2000;
 			cmdstr = "PR IN(" + banknumber.ToString() + ")";
 			
-			if(Telnet.StreamWriteRead1(cmdstr + "\r", ref chstr) == 0) return;
+			if(Telnet.StreamWriteRead1(cmdstr + "\r", ref chstr) == WRS.ERROR) return;
 			
 			try {
 				ch = int.Parse(chstr);
@@ -749,7 +749,7 @@ namespace VB2010_MPC_Monitor
 			banknumber = VScrollBar_cu_out.Value + 2000;
 			cmdstr = "PR IN(" + banknumber.ToString() + ")";
 			
-			if(Telnet.StreamWriteRead1(cmdstr + "\r", ref chstr) == 0) return;
+			if(Telnet.StreamWriteRead1(cmdstr + "\r", ref chstr) == WRS.ERROR) return;
 			
 			try {
 				ch = int.Parse(chstr);
@@ -796,7 +796,7 @@ namespace VB2010_MPC_Monitor
 					cmdstr = "PR P(" + ListView_pnt.Items[i].Text + ")";
 					
 					// 応答が無かったら抜ける
-					if(Telnet.StreamWriteRead1(cmdstr + "\r", ref chstr) == 0)
+					if(Telnet.StreamWriteRead1(cmdstr + "\r", ref chstr) == WRS.ERROR)
 						break;
 					
 					rary = chstr.Split(' ');

@@ -36,7 +36,7 @@ namespace VB2010_MPC_Monitor
                     command_send = "PR MBK(" + tstep_addr + MBK + ") TASK(" + tasknum + ")";
                     // A zero result from the read ends the whole scan, so rows after this one keep
                     // the values from the last pass.
-                    if (Telnet.StreamWriteRead1(command_send + "\r", ref command_ans) == 0) break;
+                    if (Telnet.StreamWriteRead1(command_send + "\r", ref command_ans) == WRS.ERROR) break;
                     array = command_ans.Split(' ');
                     // The reply must be exactly two space-separated fields, which fill sub-items 1
                     // and 2. Any other count counts as one error and ends the scan for this pass.
@@ -156,11 +156,11 @@ namespace VB2010_MPC_Monitor
                                     // one.
                                     if (a[0].IndexOf('$') >= 0)
                                     {
-                                        if (Telnet.StreamWriteRead_str1(req + "\r", ref command_ans) == 0) return;
+                                        if (Telnet.StreamWriteRead_str1(req + "\r", ref command_ans) == WRS.ERROR) return;
                                     }
                                     else
                                     {
-                                        if (Telnet.StreamWriteRead1(req + "\r", ref command_ans) == 0) return;
+                                        if (Telnet.StreamWriteRead1(req + "\r", ref command_ans) == WRS.ERROR) return;
                                     }
 
                                     if (a[0].IndexOf('$') >= 0)
@@ -414,7 +414,7 @@ namespace VB2010_MPC_Monitor
                                 // PRA takes the variable name and the task number as two separate
                                 // arguments.
                                 req = "PRA " + a[0] + " " + a[1];
-                                if (Telnet.StreamWriteRead1(req + "\r", ref command_ans) == 0) return;
+                                if (Telnet.StreamWriteRead1(req + "\r", ref command_ans) == WRS.ERROR) return;
                                 arry = command_ans.Split(' ');
                                 for (int i1 = 0, loopTo1 = arry.Length - 1; i1 <= loopTo1; i1++)
                                 {

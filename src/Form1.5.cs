@@ -220,7 +220,7 @@ namespace VB2010_MPC_Monitor
             {
                 while (true)
                 {
-                    if ((Telnet.StreamWriteRead1("PR MBK(8053)\r", ref str) != 0) && Versioned.IsNumeric(str))
+                    if ((Telnet.StreamWriteRead1("PR MBK(8053)\r", ref str) != WRS.ERROR) && Versioned.IsNumeric(str))
                     {
                         break;
                     }
@@ -297,12 +297,12 @@ namespace VB2010_MPC_Monitor
                 try
                 {
                     str = "PG " + this.selected_pg;
-                    if (Telnet.StreamWriteRead1(str + "\r", ref str2) == 0)
+                    if (Telnet.StreamWriteRead1(str + "\r", ref str2) == WRS.ERROR)
                     {
                         return;
                     }
                     str = "PR P(0)";
-                    if (Telnet.StreamWriteRead1(str + "\r", ref str2) == 0)
+                    if (Telnet.StreamWriteRead1(str + "\r", ref str2) == WRS.ERROR)
                     {
                         return;
                     }
@@ -326,7 +326,7 @@ namespace VB2010_MPC_Monitor
                         }
                     }
                     str = "PR " + this.ComboBox_RR.Text.Trim();
-                    if (Telnet.StreamWriteRead1(str + "\r", ref str2) == 0)
+                    if (Telnet.StreamWriteRead1(str + "\r", ref str2) == WRS.ERROR)
                     {
                         return;
                     }
@@ -351,7 +351,7 @@ namespace VB2010_MPC_Monitor
                         int num5;
                         int num6;
                         str = "PR LMT(0) HPT(0)";
-                        if (Telnet.StreamWriteRead1(str + "\r", ref str2) == 0)
+                        if (Telnet.StreamWriteRead1(str + "\r", ref str2) == WRS.ERROR)
                         {
                             return;
                         }
@@ -443,7 +443,7 @@ namespace VB2010_MPC_Monitor
                         if (this.CheckBox_CounterEnable.Checked)
                         {
                             str = "PR X(-1) Y(-1) U(-1) Z(-1)";
-                            if (Telnet.StreamWriteRead1(str + "\r", ref str2) != 0)
+                            if (Telnet.StreamWriteRead1(str + "\r", ref str2) != WRS.ERROR)
                             {
                                 strArray = str2.Split(new char[] {' '});
                                 if ((Versioned.IsNumeric(strArray[0]) & Versioned.IsNumeric(strArray[1])) &

@@ -384,10 +384,10 @@ namespace VB2010_MPC_Monitor
 
                 // A return value of 0 is taken as a timeout; the exception skips the remaining
                 // steps, and "CMD$ 0" is then sent from the catch if CMD$ went through.
-                if (Telnet.StreamWriteRead("CMD$\r", ref rx) == 0) throw new Exception("Timeout (CMD$ @ MON)");
+                if (Telnet.StreamWriteRead("CMD$\r", ref rx) == WRS.ERROR) throw new Exception("Timeout (CMD$ @ MON)");
                 bMonEnable = true;
 
-                if (Telnet.StreamWriteRead("MON\r", ref rx) == 0) throw new Exception("Timeout (MON @ MON)");
+                if (Telnet.StreamWriteRead("MON\r", ref rx) == WRS.ERROR) throw new Exception("Timeout (MON @ MON)");
                 RichTextBox_print_remove(200, 20);
                 RichTextBox_print.AppendText("\r\t" + rx + "\r#");
                 if (BKP_Mode) RichTextBox_print.SelectedText = "?";
@@ -398,7 +398,7 @@ namespace VB2010_MPC_Monitor
                 Application.DoEvents();
 
                 bMonEnable = false;
-                if (Telnet.StreamWriteRead("CMD$ 0\r", ref rx) == 0) throw new Exception("Timeout (CMD$ 0 @ MON)");
+                if (Telnet.StreamWriteRead("CMD$ 0\r", ref rx) == WRS.ERROR) throw new Exception("Timeout (CMD$ 0 @ MON)");
             }
             catch (Exception ex)
             {
