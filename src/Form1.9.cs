@@ -783,9 +783,8 @@ namespace VB2010_MPC_Monitor
 
                 RichTextBox_print.AppendText("PR DATE$(0) TIME$(0)");
                 string zero = "0";
-                // 7 is SB_BOTTOM, so the print box scrolls to its end before the PR command's
-                // reply arrives.
-                SendMessage(RichTextBox_print.Handle, WM_VSCROLL, 7, ref zero);
+                // The print box scrolls to its end before the PR command's reply arrives.
+                SendMessage(RichTextBox_print.Handle, WM_VSCROLL, (int)SB_BOTTMOM, ref zero);
 
                 // MPC Command
                 s = "PR DATE$(0) TIME$(0)";
