@@ -1,827 +1,677 @@
-#pragma warning disable 1591
-
-using System.Runtime.CompilerServices;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using System;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using static Microsoft.VisualBasic.Conversion;
 
 namespace VB2010_MPC_Monitor
 {
-	partial class FormVlist 
-    {
-        /// <summary>
-        /// Handlers are hooked up before InitializeComponent runs, so Load, Shown and FormClosed
-        /// are already wired when the designer code builds the controls.
-        /// </summary>
-        public FormVlist()
-        {
-            Load += new System.EventHandler(FormVlist_Load);
-            Shown += new System.EventHandler(FormVlist_Shown);
-            FormClosed += new System.Windows.Forms.FormClosedEventHandler(FormVlist_FormClosed);
-            // This is only a starting value. The right-click handlers replace it with whichever
-            // list was clicked, and the copy menu reads from it.
-            clicked_listview = new System.Windows.Forms.ListView();
+	[DesignerGenerated()]
+	public partial class FormVlist : System.Windows.Forms.Form
+	{
+		/// <summary>
+		/// The saved selection index and top-visible index for each list are written when OK closes
+		/// the dialog. They are used again in FormVlist_Shown when the same form instance is shown
+		/// again.
+		/// </summary>
+		private int ListView_Valiables_idx;
+		private int ListView_Constants_idx;
+		private int ListView_Array_idx;
+		private int ListView_Valiables_topidx;
+		private int ListView_Constants_topidx;
+		private int ListView_Array_topidx;
+		/// <summary>
+		/// This holds the list that was last right-clicked. The copy menu item copies that list's
+		/// first selected item.
+		/// </summary>
+		private System.Windows.Forms.ListView clicked_listview;
 
-            // Assigning each designer property goes through the setters below. Those setters are
-            // what attach the event handlers, so the controls must be created here and not
-            // assigned to the backing fields directly.
-            InitializeComponent();
-        }
+		private void FormVlist_Load(object sender, EventArgs e)
+		{
+			// The size is cut to 1x1 rather than setting Visible = false, so the button stays a
+			// clickable control inside Panel1.
+			Button_Start.Width = 1;
+			Button_Start.Height = 1;
+		}
 
-        //Form は Dispose をオーバーライドして、コンポーネント一覧をクリーンアップします。
-        [System.Diagnostics.DebuggerNonUserCode()]
-        protected override void Dispose(bool disposing)
-        {
-            // The finally block runs base.Dispose even if disposing the component container
-            // throws, so the form's own handle is still released.
-            try
-            {
-                // The container only holds components that were given this.components, such as the
-                // context menu. Child controls are disposed by the base class.
-                if (disposing && components != null)
-                {
-                    components.Dispose();
-                }
-            }
-            finally
-            {
-                base.Dispose(disposing);
-            }
-        }
+		/// <summary>
+		/// Clicking a header switches between ascending and descending. The header text shows the
+		/// current direction. An unsorted list (None) switches to ascending first.
+		/// </summary>
+		private void ListView_Constants_ColumnClick(object sender, ColumnClickEventArgs e)
+		{
+			if ((ListView_Constants.Sorting == SortOrder.Ascending)) {
+				ListView_Constants.Sorting = System.Windows.Forms.SortOrder.Descending;
+				ListView_Constants.Columns[0].Text = "Constants (ZtoA)";
+			}
+			else {
+				ListView_Constants.Sorting = System.Windows.Forms.SortOrder.Ascending;
+				ListView_Constants.Columns[0].Text = "Constants (AtoZ)";
+			}
+		}
 
-        //必要なデザイナ変数です。
-        private System.ComponentModel.IContainer components;
+		private void ListView_Valiables_ColumnClick(object sender, ColumnClickEventArgs e)
+		{
+			if ((ListView_Valiables.Sorting == SortOrder.Ascending)) {
+				ListView_Valiables.Sorting = System.Windows.Forms.SortOrder.Descending;
+				ListView_Valiables.Columns[0].Text = "Valiables (ZtoA)";
+			}
+			else {
+				ListView_Valiables.Sorting = System.Windows.Forms.SortOrder.Ascending;
+				ListView_Valiables.Columns[0].Text = "Valiables (AtoZ)";
+			}
+		}
 
-        /// <summary>
-        /// The Constants list gets the same four handlers as the Variables list. Its double-click
-        /// handler does nothing, so reading a value is available only for variables.
-        /// </summary>
-        internal virtual System.Windows.Forms.ListView ListView_Constants
-        {
-            get
-            {
-                return withEventsField_ListView_Constants;
-            }
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            set
-            {
-                // Each handler delegate is rebuilt on every set. Removing an equal delegate still
-                // works, because delegate equality compares target and method, not the instance.
-                System.Windows.Forms.ColumnClickEventHandler ListView_Constants_ColumnClickEventHandler = null;
-                ListView_Constants_ColumnClickEventHandler = ListView_Constants_ColumnClick;
-                System.Windows.Forms.ColumnWidthChangingEventHandler ListView_Constants_ColumnWidthChangingEventHandler = null;
-                ListView_Constants_ColumnWidthChangingEventHandler = ListView_Constants_ColumnWidthChanging;
-                System.Windows.Forms.MouseEventHandler ListView_Constants_MouseDoubleClickEventHandler = null;
-                ListView_Constants_MouseDoubleClickEventHandler = ListView_Constants_MouseDoubleClick;
-                System.Windows.Forms.MouseEventHandler ListView_Constants_MouseClickEventHandler = null;
-                ListView_Constants_MouseClickEventHandler = ListView_Constants_MouseClick;
-                // The old control's handlers are detached before the field is replaced. Without
-                // this, a replaced list would keep firing into this form.
-                if (withEventsField_ListView_Constants != null)
-                {
-                    withEventsField_ListView_Constants.ColumnClick -= ListView_Constants_ColumnClickEventHandler;
-                    withEventsField_ListView_Constants.ColumnWidthChanging -= ListView_Constants_ColumnWidthChangingEventHandler;
-                    withEventsField_ListView_Constants.MouseDoubleClick -= ListView_Constants_MouseDoubleClickEventHandler;
-                    withEventsField_ListView_Constants.MouseClick -= ListView_Constants_MouseClickEventHandler;
-                }
-                // A null assignment is allowed. It leaves the property with no control and no
-                // handlers.
-                withEventsField_ListView_Constants = value;
-                if (withEventsField_ListView_Constants != null)
-                {
-                    withEventsField_ListView_Constants.ColumnClick += ListView_Constants_ColumnClickEventHandler;
-                    withEventsField_ListView_Constants.ColumnWidthChanging += ListView_Constants_ColumnWidthChangingEventHandler;
-                    withEventsField_ListView_Constants.MouseDoubleClick += ListView_Constants_MouseDoubleClickEventHandler;
-                    withEventsField_ListView_Constants.MouseClick += ListView_Constants_MouseClickEventHandler;
-                }
-            }
-        }
+		private void ListView_Array_ColumnClick(object sender, ColumnClickEventArgs e)
+		{
+			if ((ListView_Array.Sorting == SortOrder.Ascending)) {
+				ListView_Array.Sorting = System.Windows.Forms.SortOrder.Descending;
+				ListView_Array.Columns[0].Text = "Arrays (ZtoA)";
+			}
+			else {
+				ListView_Array.Sorting = System.Windows.Forms.SortOrder.Ascending;
+				ListView_Array.Columns[0].Text = "Arrays (AtoZ)";
+			}
+		}
 
-        /// <summary>
-        /// Column headers, labels and panels raise no events handled here, so their setters only
-        /// store the value.
-        /// </summary>
-        internal virtual System.Windows.Forms.ColumnHeader Constants
-        {
-            get
-            {
-                return withEventsField_Constants;
-            }
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            set
-            {
-                withEventsField_Constants = value;
-            }
-        }
+		/// <summary>
+		/// Cancelling and restoring the current width locks every column at its designer width.
+		/// </summary>
+		private void ListView_Constants_ColumnWidthChanging(object sender, ColumnWidthChangingEventArgs e)
+		{
+			e.NewWidth = ListView_Constants.Columns[e.ColumnIndex].Width;
+			e.Cancel = true;
+		}
 
-        internal virtual System.Windows.Forms.Label Label_Constants
-        {
-            get
-            {
-                return withEventsField_Label_Constants;
-            }
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            set
-            {
-                withEventsField_Label_Constants = value;
-            }
-        }
+		private void ListView_Valiables_ColumnWidthChanging(object sender, ColumnWidthChangingEventArgs e)
+		{
+			e.NewWidth = ListView_Valiables.Columns[e.ColumnIndex].Width;
+			e.Cancel = true;
+		}
 
-        /// <summary>
-        /// The Variables list is the only one wired for double-click. That double-click is what
-        /// opens the value dialog.
-        /// </summary>
-        internal virtual System.Windows.Forms.ListView ListView_Valiables
-        {
-            get
-            {
-                return withEventsField_ListView_Valiables;
-            }
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            set
-            {
-                System.Windows.Forms.ColumnClickEventHandler ListView_Valiables_ColumnClickEventHandler = null;
-                ListView_Valiables_ColumnClickEventHandler = ListView_Valiables_ColumnClick;
-                System.Windows.Forms.ColumnWidthChangingEventHandler ListView_Valiables_ColumnWidthChangingEventHandler = null;
-                ListView_Valiables_ColumnWidthChangingEventHandler = ListView_Valiables_ColumnWidthChanging;
-                System.Windows.Forms.MouseEventHandler ListView_Valiables_MouseDoubleClickEventHandler = null;
-                ListView_Valiables_MouseDoubleClickEventHandler = ListView_Valiables_MouseDoubleClick;
-                System.Windows.Forms.MouseEventHandler ListView_Valiables_MouseClickEventHandler = null;
-                ListView_Valiables_MouseClickEventHandler = ListView_Valiables_MouseClick;
-                if (withEventsField_ListView_Valiables != null)
-                {
-                    withEventsField_ListView_Valiables.ColumnClick -= ListView_Valiables_ColumnClickEventHandler;
-                    withEventsField_ListView_Valiables.ColumnWidthChanging -= ListView_Valiables_ColumnWidthChangingEventHandler;
-                    withEventsField_ListView_Valiables.MouseDoubleClick -= ListView_Valiables_MouseDoubleClickEventHandler;
-                    withEventsField_ListView_Valiables.MouseClick -= ListView_Valiables_MouseClickEventHandler;
-                }
-                withEventsField_ListView_Valiables = value;
-                if (withEventsField_ListView_Valiables != null)
-                {
-                    withEventsField_ListView_Valiables.ColumnClick += ListView_Valiables_ColumnClickEventHandler;
-                    withEventsField_ListView_Valiables.ColumnWidthChanging += ListView_Valiables_ColumnWidthChangingEventHandler;
-                    withEventsField_ListView_Valiables.MouseDoubleClick += ListView_Valiables_MouseDoubleClickEventHandler;
-                    withEventsField_ListView_Valiables.MouseClick += ListView_Valiables_MouseClickEventHandler;
-                }
-            }
-        }
+		private void ListView_Array_ColumnWidthChanging(object sender, ColumnWidthChangingEventArgs e)
+		{
+			e.NewWidth = ListView_Array.Columns[e.ColumnIndex].Width;
+			e.Cancel = true;
+		}
 
-        internal virtual System.Windows.Forms.ColumnHeader ColumnHeader1
-        {
-            get
-            {
-                return withEventsField_ColumnHeader1;
-            }
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            set
-            {
-                withEventsField_ColumnHeader1 = value;
-            }
-        }
+		/// <summary>
+		/// Indices are recorded only for lists that have a selection. A list with nothing selected
+		/// keeps the values from an earlier close, or 0.
+		/// </summary>
+		private void OK_Button_Click(object sender, EventArgs e)
+		{
+			ListViewItem w;
 
-        internal virtual System.Windows.Forms.Label Label_Valiables
-        {
-            get
-            {
-                return withEventsField_Label_Valiables;
-            }
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            set
-            {
-                withEventsField_Label_Valiables = value;
-            }
-        }
+			if ((ListView_Constants.SelectedItems.Count > 0)) {
+				w = ListView_Constants.SelectedItems[0];
+				ListView_Constants_idx = w.Index;
+				ListView_Constants_topidx = ListView_Constants.TopItem.Index;
+			}
+			if ((ListView_Valiables.SelectedItems.Count > 0)) {
+				w = ListView_Valiables.SelectedItems[0];
+				ListView_Valiables_idx = w.Index;
+				ListView_Valiables_topidx = ListView_Valiables.TopItem.Index;
+			}
+			if ((ListView_Array.SelectedItems.Count > 0)) {
+				w = ListView_Array.SelectedItems[0];
+				ListView_Array_idx = w.Index;
+				ListView_Array_topidx = ListView_Array.TopItem.Index;
+			}
 
-        internal virtual System.Windows.Forms.Label Label_Array
-        {
-            get
-            {
-                return withEventsField_Label_Array;
-            }
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            set
-            {
-                withEventsField_Label_Array = value;
-            }
-        }
+			this.Close();
+		}
 
-        /// <summary>
-        /// The Array list has no double-click handler. Its entries can only be sorted, copied or
-        /// right-clicked.
-        /// </summary>
-        internal virtual System.Windows.Forms.ListView ListView_Array
-        {
-            get
-            {
-                return withEventsField_ListView_Array;
-            }
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            set
-            {
-                System.Windows.Forms.ColumnClickEventHandler ListView_Array_ColumnClickEventHandler = null;
-                ListView_Array_ColumnClickEventHandler = ListView_Array_ColumnClick;
-                System.Windows.Forms.ColumnWidthChangingEventHandler ListView_Array_ColumnWidthChangingEventHandler = null;
-                ListView_Array_ColumnWidthChangingEventHandler = ListView_Array_ColumnWidthChanging;
-                System.Windows.Forms.MouseEventHandler ListView_Array_MouseClickEventHandler = null;
-                ListView_Array_MouseClickEventHandler = ListView_Array_MouseClick;
-                if (withEventsField_ListView_Array != null)
-                {
-                    withEventsField_ListView_Array.ColumnClick -= ListView_Array_ColumnClickEventHandler;
-                    withEventsField_ListView_Array.ColumnWidthChanging -= ListView_Array_ColumnWidthChangingEventHandler;
-                    withEventsField_ListView_Array.MouseClick -= ListView_Array_MouseClickEventHandler;
-                }
-                withEventsField_ListView_Array = value;
-                if (withEventsField_ListView_Array != null)
-                {
-                    withEventsField_ListView_Array.ColumnClick += ListView_Array_ColumnClickEventHandler;
-                    withEventsField_ListView_Array.ColumnWidthChanging += ListView_Array_ColumnWidthChangingEventHandler;
-                    withEventsField_ListView_Array.MouseClick += ListView_Array_MouseClickEventHandler;
-                }
-            }
-        }
+		private void ListView_Constants_MouseDoubleClick(object sender, MouseEventArgs e)
+		{
+			
+		}
 
-        internal virtual System.Windows.Forms.ColumnHeader ColumnHeader2
-        {
-            get
-            {
-                return withEventsField_ColumnHeader2;
-            }
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            set
-            {
-                withEventsField_ColumnHeader2 = value;
-            }
-        }
+		/// <summary>
+		/// The value dialog opens only when ReadValue returned true. A failed read or a failed
+		/// command has already shown its message or returned without one.
+		/// </summary>
+		private void ListView_Valiables_MouseDoubleClick(object sender, MouseEventArgs e)
+		{
+			if (ReadValue())
+			{
+				My.MyProject.Forms.Dialog_Vlist.ShowDialog();
+			}
+		}
 
-        internal virtual System.Windows.Forms.TableLayoutPanel TableLayoutPanel1
-        {
-            get
-            {
-                return withEventsField_TableLayoutPanel1;
-            }
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            set
-            {
-                withEventsField_TableLayoutPanel1 = value;
-            }
-        }
+		/// <summary>
+		/// The watch list is treated as exactly 8 slots, indexes 0 to 7. A name already in a slot,
+		/// compared after trimming spaces, is rejected before any empty slot is looked for.
+		/// </summary>
+		private void Button_AddWatch_Click(object sender, EventArgs e)
+		{
+			int i;
+			ListViewItem w;
 
-        /// <summary>
-        /// OK is also the form's Accept and Cancel button. Enter and Escape both go through
-        /// OK_Button_Click, which saves the list positions before closing.
-        /// </summary>
-        internal virtual System.Windows.Forms.Button OK_Button
-        {
-            get
-            {
-                return withEventsField_OK_Button;
-            }
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            set
-            {
-                System.EventHandler OK_Button_ClickEventHandler = null;
-                OK_Button_ClickEventHandler = OK_Button_Click;
-                if (withEventsField_OK_Button != null)
-                {
-                    withEventsField_OK_Button.Click -= OK_Button_ClickEventHandler;
-                }
-                withEventsField_OK_Button = value;
-                if (withEventsField_OK_Button != null)
-                {
-                    withEventsField_OK_Button.Click += OK_Button_ClickEventHandler;
-                }
-            }
-        }
+			// Focus moves to OK first, so Enter afterwards closes the dialog instead of pressing
+			// this button again.
+			OK_Button.Focus();
 
-        internal virtual System.Windows.Forms.ContextMenuStrip ContextMenuStrip_Valiables
-        {
-            get
-            {
-                return withEventsField_ContextMenuStrip_Valiables;
-            }
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            set
-            {
-                withEventsField_ContextMenuStrip_Valiables = value;
-            }
-        }
+			if ((ListView_Valiables.SelectedItems.Count == 0)) {
+				if ((My.MyProject.Forms.Form1.english==false))
+				{
+					MessageBox.Show("項目が選択されていません");
+				} else
+				{
+					MessageBox.Show("Item is not selected");
+				}
+				return;
+			}
 
-        /// <summary>
-        /// The designer sets this button to Visible = false. The context menu's Add Watch item is
-        /// the visible way to add a watch.
-        /// </summary>
-        internal virtual System.Windows.Forms.Button Button_AddWatch
-        {
-            get
-            {
-                return withEventsField_Button_AddWatch;
-            }
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            set
-            {
-                System.EventHandler Button_AddWatch_ClickEventHandler = null;
-                Button_AddWatch_ClickEventHandler = Button_AddWatch_Click;
-                if (withEventsField_Button_AddWatch != null)
-                {
-                    withEventsField_Button_AddWatch.Click -= Button_AddWatch_ClickEventHandler;
-                }
-                withEventsField_Button_AddWatch = value;
-                if (withEventsField_Button_AddWatch != null)
-                {
-                    withEventsField_Button_AddWatch.Click += Button_AddWatch_ClickEventHandler;
-                }
-            }
-        }
+			w = ListView_Valiables.SelectedItems[0];
+			i = 0;
+			do
+			{
+				if ((My.MyProject.Forms.Form1.ListView_vari.Items[i].Text.Trim() == w.Text.Trim())) {
+					if ((My.MyProject.Forms.Form1.english==false))
+					{
+						MessageBox.Show("既に登録されています");
+					} else
+					{
+						MessageBox.Show("Already registered");
+					}
+					return;
+				}
+				i = (i + 1);
+			} while ((i <= 7));
 
-        /// <summary>
-        /// This text box sits outside the client area and is hidden before use. It serves only as a
-        /// buffer for building the clipboard text.
-        /// </summary>
-        internal virtual System.Windows.Forms.TextBox TextBox_Vlist
-        {
-            get
-            {
-                return withEventsField_TextBox_Vlist;
-            }
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            set
-            {
-                withEventsField_TextBox_Vlist = value;
-            }
-        }
+			i = 0;
+			do
+			{
+				if ((My.MyProject.Forms.Form1.ListView_vari.Items[i].Text == "")) {
+					My.MyProject.Forms.Form1.ListView_vari.Items[i].Text = w.Text;
+					break;
+				}
+				i = (i + 1);
+			} while ((i <= 7));
 
-        internal virtual System.Windows.Forms.Button Button_CopyToClipboard
-        {
-            get
-            {
-                return withEventsField_Button_CopyToClipboard;
-            }
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            set
-            {
-                System.EventHandler Button_CopyToClipboard_ClickEventHandler = null;
-                Button_CopyToClipboard_ClickEventHandler = Button_CopyToClipboard_Click;
-                if (withEventsField_Button_CopyToClipboard != null)
-                {
-                    withEventsField_Button_CopyToClipboard.Click -= Button_CopyToClipboard_ClickEventHandler;
-                }
-                withEventsField_Button_CopyToClipboard = value;
-                if (withEventsField_Button_CopyToClipboard != null)
-                {
-                    withEventsField_Button_CopyToClipboard.Click += Button_CopyToClipboard_ClickEventHandler;
-                }
-            }
-        }
+			// i goes past 7 only when neither loop found a match or an empty slot, which means all
+			// 8 slots are full.
+			if (i > 7)
+			{
+				if ((My.MyProject.Forms.Form1.english==false))
+				{
+					MessageBox.Show("これ以上登録できません");
+				} else
+				{
+					MessageBox.Show("Can not register any more");
+				}
+			}
+		}
 
-        internal virtual System.Windows.Forms.Panel Panel1
-        {
-            get
-            {
-                return withEventsField_Panel1;
-            }
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            set
-            {
-                withEventsField_Panel1 = value;
-            }
-        }
+		/// <summary>
+		/// Sections are written in the order Constants, Variables, Arrays. Each uses its current
+		/// header text, so the sort direction appears in the copied text.
+		/// </summary>
+		private void Button_CopyToClipboard_Click(object sender, EventArgs e)
+		{
+			int i;
 
-        internal virtual System.Windows.Forms.Label Label1
-        {
-            get
-            {
-                return withEventsField_Label1;
-            }
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            set
-            {
-                withEventsField_Label1 = value;
-            }
-        }
+			// The text box is hidden while it is filled. Each SelectedText assignment inserts at
+			// the caret, which appends because the box starts out cleared.
+			TextBox_Vlist.Hide();
+			TextBox_Vlist.Clear();
 
-        /// <summary>
-        /// Reread runs the full VLIST fetch again. Sort order and selection are reset to the
-        /// defaults that VlistRead sets.
-        /// </summary>
-        internal virtual System.Windows.Forms.Button Button_ReRead
-        {
-            get
-            {
-                return withEventsField_Button_ReRead;
-            }
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            set
-            {
-                System.EventHandler Button_ReRead_ClickEventHandler = null;
-                Button_ReRead_ClickEventHandler = Button_ReRead_Click;
-                if (withEventsField_Button_ReRead != null)
-                {
-                    withEventsField_Button_ReRead.Click -= Button_ReRead_ClickEventHandler;
-                }
-                withEventsField_Button_ReRead = value;
-                if (withEventsField_Button_ReRead != null)
-                {
-                    withEventsField_Button_ReRead.Click += Button_ReRead_ClickEventHandler;
-                }
-            }
-        }
+			TextBox_Vlist.SelectedText = "--- " + ListView_Constants.Columns[0].Text + " ---\r\n";
+			for (i = 0; i <= ListView_Constants.Items.Count - 1; i++)
+			{
+				TextBox_Vlist.SelectedText = ListView_Constants.Items[i].Text + "\r\n";
+			}
 
-        internal virtual System.Windows.Forms.Label Label2
-        {
-            get
-            {
-                return withEventsField_Label2;
-            }
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            set
-            {
-                withEventsField_Label2 = value;
-            }
-        }
+			TextBox_Vlist.SelectedText = "\r\n--- " + ListView_Valiables.Columns[0].Text + " ---\r\n";
+			for (i = 0; i <= ListView_Valiables.Items.Count - 1; i++)
+			{
+				TextBox_Vlist.SelectedText = ListView_Valiables.Items[i].Text + "\r\n";
+			}
 
-        internal virtual System.Windows.Forms.ToolStripMenuItem CopyToolStripMenuItem
-        {
-            get
-            {
-                return withEventsField_CopyToolStripMenuItem;
-            }
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            set
-            {
-                System.EventHandler CopyToolStripMenuItem_ClickEventHandler = null;
-                CopyToolStripMenuItem_ClickEventHandler = CopyToolStripMenuItem_Click;
-                if (withEventsField_CopyToolStripMenuItem != null)
-                {
-                    withEventsField_CopyToolStripMenuItem.Click -= CopyToolStripMenuItem_ClickEventHandler;
-                }
-                withEventsField_CopyToolStripMenuItem = value;
-                if (withEventsField_CopyToolStripMenuItem != null)
-                {
-                    withEventsField_CopyToolStripMenuItem.Click += CopyToolStripMenuItem_ClickEventHandler;
-                }
-            }
-        }
+			TextBox_Vlist.SelectedText = "\r\n--- " + ListView_Array.Columns[0].Text + " ---\r\n";
+			for (i = 0; i <= ListView_Array.Items.Count - 1; i++)
+			{
+				TextBox_Vlist.SelectedText = ListView_Array.Items[i].Text + "\r\n";
+			}
 
-        /// <summary>
-        /// This menu item is shown only when the right-click came from the Variables list. The
-        /// other lists hide it before showing the menu.
-        /// </summary>
-        internal virtual System.Windows.Forms.ToolStripMenuItem AddWatchToolStripMenuItem
-        {
-            get
-            {
-                return withEventsField_AddWatchToolStripMenuItem;
-            }
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            set
-            {
-                System.EventHandler AddWatchToolStripMenuItem_ClickEventHandler = null;
-                AddWatchToolStripMenuItem_ClickEventHandler = AddWatchToolStripMenuItem_Click;
-                if (withEventsField_AddWatchToolStripMenuItem != null)
-                {
-                    withEventsField_AddWatchToolStripMenuItem.Click -= AddWatchToolStripMenuItem_ClickEventHandler;
-                }
-                withEventsField_AddWatchToolStripMenuItem = value;
-                if (withEventsField_AddWatchToolStripMenuItem != null)
-                {
-                    withEventsField_AddWatchToolStripMenuItem.Click += AddWatchToolStripMenuItem_ClickEventHandler;
-                }
-            }
-        }
+			// Mono's SelectAll selects nothing after SelectedText inserts unless the caret is moved first.
+			TextBox_Vlist.SelectionStart = 0;
+			TextBox_Vlist.SelectAll();
+			TextBox_Vlist.Copy();
 
-        /// <summary>
-        /// Button_Start is shrunk to 1x1 on Load, so it can barely be seen but still calls
-        /// Form1.Stop_Proc when clicked.
-        /// </summary>
-        internal virtual System.Windows.Forms.Button Button_Start
-        {
-            get
-            {
-                return withEventsField_Button_Start;
-            }
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            set
-            {
-                System.EventHandler Button_Start_ClickEventHandler = null;
-                Button_Start_ClickEventHandler = Button_Start_Click;
-                if (withEventsField_Button_Start != null)
-                {
-                    withEventsField_Button_Start.Click -= Button_Start_ClickEventHandler;
-                }
-                withEventsField_Button_Start = value;
-                if (withEventsField_Button_Start != null)
-                {
-                    withEventsField_Button_Start.Click += Button_Start_ClickEventHandler;
-                }
-            }
-        }
+			OK_Button.Focus();
+		}
 
-        //メモ: 以下のプロシージャは Windows フォーム デザイナで必要です。
-        //変更するには、Windows フォーム デザイナを使用してください。 
-        //コード エディタは使わないでください。
-        [System.Diagnostics.DebuggerStepThrough()]
-        private void InitializeComponent()
-        {
-            this.components = new System.ComponentModel.Container();
-            this.ListView_Constants = new System.Windows.Forms.ListView();
-            this.Constants = new System.Windows.Forms.ColumnHeader();
-            this.Label_Constants = new System.Windows.Forms.Label();
-            this.ListView_Valiables = new System.Windows.Forms.ListView();
-            this.ColumnHeader1 = new System.Windows.Forms.ColumnHeader();
-            this.ContextMenuStrip_Valiables = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.CopyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.AddWatchToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.Label_Valiables = new System.Windows.Forms.Label();
-            this.Label_Array = new System.Windows.Forms.Label();
-            this.ListView_Array = new System.Windows.Forms.ListView();
-            this.ColumnHeader2 = new System.Windows.Forms.ColumnHeader();
-            this.TableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
-            this.Button_CopyToClipboard = new System.Windows.Forms.Button();
-            this.Button_ReRead = new System.Windows.Forms.Button();
-            this.OK_Button = new System.Windows.Forms.Button();
-            this.Button_AddWatch = new System.Windows.Forms.Button();
-            this.TextBox_Vlist = new System.Windows.Forms.TextBox();
-            this.Panel1 = new System.Windows.Forms.Panel();
-            this.Button_Start = new System.Windows.Forms.Button();
-            this.Label2 = new System.Windows.Forms.Label();
-            this.Label1 = new System.Windows.Forms.Label();
-            this.ContextMenuStrip_Valiables.SuspendLayout();
-            this.TableLayoutPanel1.SuspendLayout();
-            this.Panel1.SuspendLayout();
-            this.SuspendLayout();
-            // 
-            // ListView_Constants
-            // 
-            this.ListView_Constants.BackColor = System.Drawing.SystemColors.Window;
-            this.ListView_Constants.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-            this.Constants});
-            this.ListView_Constants.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.ListView_Constants.GridLines = true;
-            this.ListView_Constants.Location = new System.Drawing.Point(18, 3);
-            this.ListView_Constants.Name = "ListView_Constants";
-            this.ListView_Constants.Size = new System.Drawing.Size(200, 331);
-            this.ListView_Constants.TabIndex = 3;
-            this.ListView_Constants.TabStop = false;
-            this.ListView_Constants.UseCompatibleStateImageBehavior = false;
-            this.ListView_Constants.View = System.Windows.Forms.View.Details;
-            // 
-            // Constants
-            // 
-            this.Constants.Text = "Constants";
-            this.Constants.Width = 170;
-            // 
-            // Label_Constants
-            // 
-            this.Label_Constants.Font = new System.Drawing.Font("MS UI Gothic", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.Label_Constants.Location = new System.Drawing.Point(18, 337);
-            this.Label_Constants.Name = "Label_Constants";
-            this.Label_Constants.Size = new System.Drawing.Size(200, 14);
-            this.Label_Constants.TabIndex = 4;
-            this.Label_Constants.Text = "Counts=99999";
-            this.Label_Constants.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-            // 
-            // ListView_Valiables
-            // 
-            this.ListView_Valiables.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-            this.ColumnHeader1});
-            this.ListView_Valiables.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.ListView_Valiables.GridLines = true;
-            this.ListView_Valiables.Location = new System.Drawing.Point(236, 3);
-            this.ListView_Valiables.Name = "ListView_Valiables";
-            this.ListView_Valiables.Size = new System.Drawing.Size(200, 331);
-            this.ListView_Valiables.TabIndex = 5;
-            this.ListView_Valiables.TabStop = false;
-            this.ListView_Valiables.UseCompatibleStateImageBehavior = false;
-            this.ListView_Valiables.View = System.Windows.Forms.View.Details;
-            // 
-            // ColumnHeader1
-            // 
-            this.ColumnHeader1.Text = "Valiables";
-            this.ColumnHeader1.Width = 170;
-            // 
-            // ContextMenuStrip_Valiables
-            // 
-            this.ContextMenuStrip_Valiables.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.CopyToolStripMenuItem,
-            this.AddWatchToolStripMenuItem});
-            this.ContextMenuStrip_Valiables.Name = "ContextMenuStrip_Valiables";
-            this.ContextMenuStrip_Valiables.Size = new System.Drawing.Size(141, 48);
-            // 
-            // CopyToolStripMenuItem
-            // 
-            this.CopyToolStripMenuItem.Name = "CopyToolStripMenuItem";
-            this.CopyToolStripMenuItem.Size = new System.Drawing.Size(140, 22);
-            this.CopyToolStripMenuItem.Text = "Label Copy";
-            // 
-            // AddWatchToolStripMenuItem
-            // 
-            this.AddWatchToolStripMenuItem.Name = "AddWatchToolStripMenuItem";
-            this.AddWatchToolStripMenuItem.Size = new System.Drawing.Size(140, 22);
-            this.AddWatchToolStripMenuItem.Text = "Add Watch";
-            // 
-            // Label_Valiables
-            // 
-            this.Label_Valiables.Font = new System.Drawing.Font("MS UI Gothic", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.Label_Valiables.Location = new System.Drawing.Point(236, 335);
-            this.Label_Valiables.Name = "Label_Valiables";
-            this.Label_Valiables.Size = new System.Drawing.Size(197, 16);
-            this.Label_Valiables.TabIndex = 6;
-            this.Label_Valiables.Text = "Counts=55555";
-            this.Label_Valiables.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-            // 
-            // Label_Array
-            // 
-            this.Label_Array.Font = new System.Drawing.Font("MS UI Gothic", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.Label_Array.Location = new System.Drawing.Point(453, 335);
-            this.Label_Array.Name = "Label_Array";
-            this.Label_Array.Size = new System.Drawing.Size(200, 16);
-            this.Label_Array.TabIndex = 7;
-            this.Label_Array.Text = "Counts=88888";
-            this.Label_Array.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-            // 
-            // ListView_Array
-            // 
-            this.ListView_Array.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-            this.ColumnHeader2});
-            this.ListView_Array.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.ListView_Array.GridLines = true;
-            this.ListView_Array.Location = new System.Drawing.Point(453, 3);
-            this.ListView_Array.Name = "ListView_Array";
-            this.ListView_Array.Size = new System.Drawing.Size(200, 331);
-            this.ListView_Array.TabIndex = 8;
-            this.ListView_Array.TabStop = false;
-            this.ListView_Array.UseCompatibleStateImageBehavior = false;
-            this.ListView_Array.View = System.Windows.Forms.View.Details;
-            // 
-            // ColumnHeader2
-            // 
-            this.ColumnHeader2.Text = "Arrays";
-            this.ColumnHeader2.Width = 170;
-            // 
-            // TableLayoutPanel1
-            // 
-            this.TableLayoutPanel1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.TableLayoutPanel1.ColumnCount = 3;
-            this.TableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 100F));
-            this.TableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 100F));
-            this.TableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 121F));
-            this.TableLayoutPanel1.Controls.Add(this.Button_CopyToClipboard, 0, 0);
-            this.TableLayoutPanel1.Controls.Add(this.Button_ReRead, 1, 0);
-            this.TableLayoutPanel1.Controls.Add(this.OK_Button, 2, 0);
-            this.TableLayoutPanel1.Location = new System.Drawing.Point(332, 396);
-            this.TableLayoutPanel1.Name = "TableLayoutPanel1";
-            this.TableLayoutPanel1.RowCount = 1;
-            this.TableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.TableLayoutPanel1.Size = new System.Drawing.Size(321, 34);
-            this.TableLayoutPanel1.TabIndex = 9;
-            // 
-            // Button_CopyToClipboard
-            // 
-            this.Button_CopyToClipboard.Anchor = System.Windows.Forms.AnchorStyles.None;
-            this.Button_CopyToClipboard.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.Button_CopyToClipboard.Location = new System.Drawing.Point(10, 3);
-            this.Button_CopyToClipboard.Name = "Button_CopyToClipboard";
-            this.Button_CopyToClipboard.Size = new System.Drawing.Size(80, 28);
-            this.Button_CopyToClipboard.TabIndex = 12;
-            this.Button_CopyToClipboard.Text = "Copy";
-            this.Button_CopyToClipboard.UseVisualStyleBackColor = true;
-            // 
-            // Button_ReRead
-            // 
-            this.Button_ReRead.Anchor = System.Windows.Forms.AnchorStyles.None;
-            this.Button_ReRead.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.Button_ReRead.Location = new System.Drawing.Point(110, 3);
-            this.Button_ReRead.Name = "Button_ReRead";
-            this.Button_ReRead.Size = new System.Drawing.Size(80, 28);
-            this.Button_ReRead.TabIndex = 13;
-            this.Button_ReRead.Text = "Reread";
-            this.Button_ReRead.UseVisualStyleBackColor = true;
-            // 
-            // OK_Button
-            // 
-            this.OK_Button.Anchor = System.Windows.Forms.AnchorStyles.None;
-            this.OK_Button.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.OK_Button.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.OK_Button.Location = new System.Drawing.Point(220, 3);
-            this.OK_Button.Name = "OK_Button";
-            this.OK_Button.Size = new System.Drawing.Size(80, 28);
-            this.OK_Button.TabIndex = 0;
-            this.OK_Button.Text = "OK";
-            // 
-            // Button_AddWatch
-            // 
-            this.Button_AddWatch.Font = new System.Drawing.Font("MS UI Gothic", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.Button_AddWatch.Location = new System.Drawing.Point(162, 396);
-            this.Button_AddWatch.Name = "Button_AddWatch";
-            this.Button_AddWatch.Size = new System.Drawing.Size(97, 22);
-            this.Button_AddWatch.TabIndex = 10;
-            this.Button_AddWatch.Text = "Add Watch";
-            this.Button_AddWatch.UseVisualStyleBackColor = true;
-            this.Button_AddWatch.Visible = false;
-            // 
-            // TextBox_Vlist
-            // 
-            this.TextBox_Vlist.Location = new System.Drawing.Point(717, 36);
-            this.TextBox_Vlist.Multiline = true;
-            this.TextBox_Vlist.Name = "TextBox_Vlist";
-            this.TextBox_Vlist.Size = new System.Drawing.Size(230, 326);
-            this.TextBox_Vlist.TabIndex = 11;
-            // 
-            // Panel1
-            // 
-            this.Panel1.Controls.Add(this.Button_Start);
-            this.Panel1.Controls.Add(this.Label2);
-            this.Panel1.Controls.Add(this.ListView_Constants);
-            this.Panel1.Controls.Add(this.ListView_Valiables);
-            this.Panel1.Controls.Add(this.TableLayoutPanel1);
-            this.Panel1.Controls.Add(this.Button_AddWatch);
-            this.Panel1.Controls.Add(this.ListView_Array);
-            this.Panel1.Controls.Add(this.Label_Array);
-            this.Panel1.Controls.Add(this.Label_Constants);
-            this.Panel1.Controls.Add(this.Label_Valiables);
-            this.Panel1.Location = new System.Drawing.Point(1, 3);
-            this.Panel1.Name = "Panel1";
-            this.Panel1.Size = new System.Drawing.Size(661, 436);
-            this.Panel1.TabIndex = 13;
-            // 
-            // Button_Start
-            // 
-            this.Button_Start.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.Button_Start.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.Button_Start.Location = new System.Drawing.Point(3, 401);
-            this.Button_Start.Name = "Button_Start";
-            this.Button_Start.Size = new System.Drawing.Size(54, 32);
-            this.Button_Start.TabIndex = 12;
-            this.Button_Start.TabStop = false;
-            this.Button_Start.Text = "Stop";
-            this.Button_Start.UseVisualStyleBackColor = true;
-            // 
-            // Label2
-            // 
-            this.Label2.Location = new System.Drawing.Point(242, 351);
-            this.Label2.Name = "Label2";
-            this.Label2.Size = new System.Drawing.Size(191, 12);
-            this.Label2.TabIndex = 11;
-            this.Label2.Text = "<Double Click で値参照>";
-            this.Label2.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-            // 
-            // Label1
-            // 
-            this.Label1.AutoSize = true;
-            this.Label1.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.Label1.Location = new System.Drawing.Point(268, 74);
-            this.Label1.Name = "Label1";
-            this.Label1.Size = new System.Drawing.Size(107, 16);
-            this.Label1.TabIndex = 14;
-            this.Label1.Text = "Reading VLIST";
-            // 
-            // FormVlist
-            // 
-            this.AcceptButton = this.OK_Button;
-            this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-            this.CancelButton = this.OK_Button;
-            this.ClientSize = new System.Drawing.Size(670, 442);
-            this.Controls.Add(this.Panel1);
-            this.Controls.Add(this.TextBox_Vlist);
-            this.Controls.Add(this.Label1);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.Name = "FormVlist";
-            this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "MPC Monitor";
-            this.ContextMenuStrip_Valiables.ResumeLayout(false);
-            this.TableLayoutPanel1.ResumeLayout(false);
-            this.Panel1.ResumeLayout(false);
-            this.ResumeLayout(false);
-            this.PerformLayout();
+		/// <summary>
+		/// The watch list on the main form is disabled while this dialog is open.
+		/// FormVlist_FormClosed turns it back on.
+		/// </summary>
+		private void FormVlist_Shown(object sender, EventArgs e)
+		{
+			System.Windows.Forms.SortOrder s = default(System.Windows.Forms.SortOrder);
+
+			My.MyProject.Forms.Form1.ListView_vari.Enabled = false;
+
+			// 初回
+			if ((ListView_Constants.Items.Count == 0)) {
+				VlistRead();
+			}
+			// 2回目
+			else {
+				// Setting Sorting to None and then back to its old value forces the list to sort
+				// again with the same order.
+				s = ListView_Constants.Sorting;
+				ListView_Constants.Sorting = System.Windows.Forms.SortOrder.None;
+				ListView_Constants.Sorting = s;
+				// Scrolling to the last item first and then to the saved top index makes the saved
+				// top row appear near the top of the view, not just somewhere on screen.
+				ListView_Constants.EnsureVisible(ListView_Constants.Items.Count - 1);
+				ListView_Constants.EnsureVisible(ListView_Constants_topidx);
+				// The saved indices are used without a range check. The Constants block expects
+				// that list to have at least that many items.
+				ListView_Constants.Items[ListView_Constants_idx].Focused = true;
+
+				s = ListView_Valiables.Sorting;
+				ListView_Valiables.Sorting = System.Windows.Forms.SortOrder.None;
+				ListView_Valiables.Sorting = s;
+				// A program may have no variables (or no arrays), so those lists are checked for
+				// being empty before their saved indices are used.
+				if (ListView_Valiables.Items.Count > 0)
+				{
+					ListView_Valiables.EnsureVisible(ListView_Valiables.Items.Count - 1);
+					ListView_Valiables.EnsureVisible(ListView_Valiables_topidx);
+					ListView_Valiables.Items[ListView_Valiables_idx].Focused = true;
+				}
+
+				s = ListView_Array.Sorting;
+				ListView_Array.Sorting = System.Windows.Forms.SortOrder.None;
+				ListView_Array.Sorting = s;
+				if (ListView_Array.Items.Count > 0)
+				{
+					ListView_Array.EnsureVisible(ListView_Array.Items.Count - 1);
+					ListView_Array.EnsureVisible(ListView_Array_topidx);
+					ListView_Array.Items[ListView_Array_idx].Focused = true;
+				}
+
+				ListView_Valiables.Focus();
+			}
+		}
+
+		/// <summary>
+		/// This sends VLIST, splits the reply at the three section headings, and fills one list per
+		/// section. A word goes into a list only if it is not empty and has no ':' in it.
+		/// </summary>
+		private void VlistRead()
+		{
+			string buf = "";
+			string[] pbuf;
+			string[] cbuf;
+			int ps, ps1, ps2;
+			string cons, val, arr;
+			string constants = "Constants list";
+			string valiables = "Valiables list";
+			string arrays = "Array list";
+			string cmd = "VLIST";
+
+			// The panel is hidden and DoEvents is called so the "Reading VLIST" label behind it is
+			// painted before the blocking read.
+			Panel1.Visible = false;
+			Application.DoEvents();
+
+			// The serial read timeout is saved here and restored in finally, whether the read
+			// succeeds or throws.
+			int sti = My.MyProject.Forms.Form1.SerialPort1.ReadTimeout;
+			try {
+				// No answer in time (WRS.ERROR) is treated as failure. The dialog closes without
+				// showing a message.
+				if ((Telnet.StreamWriteRead1((cmd + "\r"), ref buf) == WRS.ERROR)) {
+					this.Close();
+					return;
+				}
+
+				// VLISTの表示
+				My.MyProject.Forms.Dialog_Vlist.TextBox1.Text = buf;
+
+				// The result of this Replace is not assigned, so tabs stay in buf.
+				buf.Replace("\t", "");
+				// Putting a space before each type tag splits a tag joined to a name into its own
+				// word, which the ':' filter then drops. For example, "CNTI:" becomes "CNT" and
+				// "I:".
+				buf = buf.Replace("I:", " I:");		// INTEGER  型（16 ビット整数）
+				buf = buf.Replace("S:", " S:");		// STRING   型（文字列）
+				buf = buf.Replace("L:", " L:");		// LONG     型（32 ビット整数）
+
+				// If the reply contains the ■ mark, the Japanese section headings are searched for
+				// instead of the English ones.
+				if (!(buf.IndexOf("■") < 0))
+				{
+					constants = "■定数リスト";
+					valiables = "■変数リスト";
+					arrays = "■配列リスト";
+				}
+
+				ps = buf.IndexOf(constants);
+				ps1 = buf.IndexOf(valiables);
+				ps2 = buf.IndexOf(arrays);
+
+				// The + 2 skips the heading and the two characters after it. The headings must
+				// appear in the order constants, variables, arrays, or Substring gets a negative
+				// length and the catch block closes the dialog.
+				cons = buf.Substring((ps + constants.Length + 2), (ps1 - (ps + constants.Length + 2)));
+				val = buf.Substring((ps1 + valiables.Length + 2), (ps2 - (ps1 + valiables.Length + 2)));
+				arr = buf.Substring((ps2 + arrays.Length + 2));
+
+				// Constants List
+				ListView_Constants.Items.Clear();
+				ListView_Constants.Sorting = System.Windows.Forms.SortOrder.Ascending;
+				ListView_Constants.Columns[0].Text = "Constants (AtoZ)";
+
+				cons = cons.Trim();
+				pbuf = cons.Split('\n');
+				for (ps = 0; ps <= pbuf.Count() - 1; ps++)
+				{
+					cbuf = pbuf[ps].Split(' ');
+					// The last word of each line is never added, because the loop stops at Count -
+					// 2.
+					for (ps1 = 0; ps1 <= cbuf.Count() - 2; ps1++)
+					{
+						buf = cbuf[ps1].Trim();
+						if (buf.Length != 0 & buf.IndexOf(":") < 0)
+							ListView_Constants.Items.Add(buf);
+					}
+				}
+				Label_Constants.Text = "";
+
+				// Valiables List
+				ListView_Valiables.Items.Clear();
+				ListView_Valiables.Sorting = System.Windows.Forms.SortOrder.Ascending;
+				ListView_Valiables.Columns[0].Text = "Valiables (AtoZ)";
+
+				val = val.Trim();
+				pbuf = val.Split('\n');
+				for (ps = 0; ps <= pbuf.Count() - 1; ps++)
+				{
+					// Only variable lines get a space added at the end, so their last real word is
+					// kept even though the loop skips the final element.
+					pbuf[ps] = pbuf[ps].Trim() + " ";
+					cbuf = pbuf[ps].Split(' ');
+					for (ps1 = 0; ps1 <= cbuf.Count() - 2; ps1++)
+					{
+						buf = cbuf[ps1].Trim();
+						if (buf.Length != 0 & buf.IndexOf(":") < 0)
+							ListView_Valiables.Items.Add(buf);
+					}
+				}
+				Label_Valiables.Text = "";
+
+				// Array List
+				ListView_Array.Items.Clear();
+				ListView_Array.Sorting = System.Windows.Forms.SortOrder.Ascending;
+				ListView_Array.Columns[0].Text = "Arrays (AtoZ)";
+
+				arr = arr.Trim();
+				pbuf = arr.Split('\n');
+				for (ps = 0; ps <= pbuf.Count() - 1; ps++)
+				{
+					cbuf = pbuf[ps].Split(' ');
+					for (ps1 = 0; ps1 <= cbuf.Count() - 2; ps1++)
+					{
+						buf = cbuf[ps1].Trim();
+						if (buf.Length != 0 & buf.IndexOf(":") < 0)
+							ListView_Array.Items.Add(buf);
+					}
+				}
+				Label_Array.Text = "";
+			} catch (Exception) {
+				MessageBox.Show("Faild to get VLIST" + "\r\n", "MPC Monitor");
+				Close();
+			} finally {
+				My.MyProject.Forms.Form1.SerialPort1.ReadTimeout = sti;
+				Panel1.Visible = true;
+				// Under Mono the item area of a list filled while hidden lies over its column header
+				// when shown; setting the view again brings the header and its clicks back.
+				ListView_Constants.View = View.List;
+				ListView_Constants.View = View.Details;
+				ListView_Valiables.View = View.List;
+				ListView_Valiables.View = View.Details;
+				ListView_Array.View = View.List;
+				ListView_Array.View = View.Details;
+				ListView_Valiables.Focus();
+			}
 
 		}
 
-        /// <summary>
-        /// These backing fields must only be assigned through their properties. Writing a field
-        /// directly skips attaching and detaching the event handlers.
-        /// </summary>
-        private System.Windows.Forms.ListView withEventsField_ListView_Constants;
-        private System.Windows.Forms.ColumnHeader withEventsField_Constants;
-        private System.Windows.Forms.Label withEventsField_Label_Constants;
-        private System.Windows.Forms.ListView withEventsField_ListView_Valiables;
-        private System.Windows.Forms.ColumnHeader withEventsField_ColumnHeader1;
-        private System.Windows.Forms.Label withEventsField_Label_Valiables;
-        private System.Windows.Forms.Label withEventsField_Label_Array;
-        private System.Windows.Forms.ListView withEventsField_ListView_Array;
-        private System.Windows.Forms.ColumnHeader withEventsField_ColumnHeader2;
-        private System.Windows.Forms.TableLayoutPanel withEventsField_TableLayoutPanel1;
-        private System.Windows.Forms.Button withEventsField_OK_Button;
-        private System.Windows.Forms.ContextMenuStrip withEventsField_ContextMenuStrip_Valiables;
-        private System.Windows.Forms.Button withEventsField_Button_AddWatch;
-        private System.Windows.Forms.TextBox withEventsField_TextBox_Vlist;
-        private System.Windows.Forms.Button withEventsField_Button_CopyToClipboard;
-        private System.Windows.Forms.Panel withEventsField_Panel1;
-        private System.Windows.Forms.Label withEventsField_Label1;
-        private System.Windows.Forms.Button withEventsField_Button_ReRead;
-        private System.Windows.Forms.Label withEventsField_Label2;
-        private System.Windows.Forms.ToolStripMenuItem withEventsField_CopyToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem withEventsField_AddWatchToolStripMenuItem;
-        private System.Windows.Forms.Button withEventsField_Button_Start;
-    }
+		private void Button_ReRead_Click(object sender, EventArgs e)
+		{
+			VlistRead();
+		}
+
+		private void ListView_Valiables_MouseClick(object sender, MouseEventArgs e)
+		{
+			// Only right-clicks open the menu. Left-clicks just select an item, as the ListView
+			// normally does.
+			if ((e.Button == System.Windows.Forms.MouseButtons.Right))
+			{
+				clicked_listview = (System.Windows.Forms.ListView)sender;
+
+				var p = System.Windows.Forms.Cursor.Position;
+
+				// Add Watch is shown only for variables, because both Add Watch handlers always
+				// read from ListView_Valiables.
+				AddWatchToolStripMenuItem.Visible = true;
+
+				ContextMenuStrip_Valiables.Show(p);
+			}
+		}
+
+		private void ListView_Constants_MouseClick(object sender, MouseEventArgs e)
+		{
+			if ((e.Button == System.Windows.Forms.MouseButtons.Right))
+			{
+				clicked_listview = (System.Windows.Forms.ListView)sender;
+
+				var p = Cursor.Position;
+
+				AddWatchToolStripMenuItem.Visible = false;
+
+				ContextMenuStrip_Valiables.Show(p);
+			}
+		}
+
+		private void ListView_Array_MouseClick(object sender, MouseEventArgs e)
+		{
+			if ((e.Button == System.Windows.Forms.MouseButtons.Right))
+			{
+				clicked_listview = (System.Windows.Forms.ListView)sender;
+
+				var p = Cursor.Position;
+
+				AddWatchToolStripMenuItem.Visible = false;
+
+				ContextMenuStrip_Valiables.Show(p);
+			}
+		}
+
+		private void CopyToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			ListViewItem w;
+
+			// Nothing is copied when the right-clicked list has no selection.
+			if (clicked_listview.SelectedItems.Count == 0)
+				return;
+			w = clicked_listview.SelectedItems[0];
+			Clipboard.SetText(w.Text);
+		}
+
+		/// <summary>
+		/// This does the same as Button_AddWatch_Click, minus the focus change: the same 8-slot
+		/// duplicate check, the fill of the first empty slot, and the "full" message.
+		/// </summary>
+		private void AddWatchToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			int i;
+			ListViewItem w;
+
+			if ((ListView_Valiables.SelectedItems.Count == 0)) {
+				if ((My.MyProject.Forms.Form1.english==false))
+				{
+					MessageBox.Show("項目が選択されていません");
+				} else
+				{
+					MessageBox.Show("Item is not selected");
+				}
+				return;
+			}
+
+			w = ListView_Valiables.SelectedItems[0];
+			i = 0;
+			do
+			{
+				if ((My.MyProject.Forms.Form1.ListView_vari.Items[i].Text.Trim() == w.Text.Trim())) {
+					if ((My.MyProject.Forms.Form1.english==false))
+					{
+						MessageBox.Show("既に登録されています");
+					} else
+					{
+						MessageBox.Show("Already registered");
+					}
+					return;
+				}
+				i = (i + 1);
+			} while ((i <= 7));
+
+			i = 0;
+			do
+			{
+				if ((My.MyProject.Forms.Form1.ListView_vari.Items[i].Text == "")) {
+					My.MyProject.Forms.Form1.ListView_vari.Items[i].Text = w.Text;
+					break;
+				}
+				i = (i + 1);
+			} while ((i <= 7));
+
+			if (i > 7)
+			{
+				if ((My.MyProject.Forms.Form1.english==false))
+				{
+					MessageBox.Show("これ以上登録できません");
+				} else
+				{
+					MessageBox.Show("Can not register any more");
+				}
+			}
+		}
+
+		private void FormVlist_FormClosed(object sender, FormClosedEventArgs e)
+		{
+			My.MyProject.Forms.Form1.ListView_vari.Enabled = true;
+		}
+
+		/// <summary>
+		/// This picks the command from the last character of the name: "_" means an array (PRA),
+		/// "$" means a string (PRINT plus LEN), and anything else is a number (PRINT plus PRX). It
+		/// then fills and sizes Dialog_Vlist. It returns false on any failure.
+		/// </summary>
+		public bool ReadValue()
+		{
+			string buf = "";
+			string cmd = "";
+			try {
+				ListViewItem w;
+
+				// If nothing is selected, this throws. The catch block shows the message and
+				// returns false.
+				w = ListView_Valiables.SelectedItems[0];
+				string s = w.Text;
+
+				// An empty name would make Substring throw here, which ends in the catch block.
+				if ((s.Substring(s.Length - 1) == "_")) {
+                    cmd = "PRA " + s;
+                    // 配列リストエクスポート
+                    if ((Telnet.StreamWriteRead1((cmd + "\r"), ref buf) == WRS.ERROR))
+					    return false;
+
+					My.MyProject.Forms.Dialog_Vlist.TextBox1.Text = cmd + "\r\n    " + buf;
+					My.MyProject.Forms.Dialog_Vlist.TextBox1.ScrollBars = System.Windows.Forms.ScrollBars.None;
+					// The dialog sizes are scaled by Form1.dpi_scale. For example, a Height factor of
+					// 1.25 makes 230 into 288 after rounding.
+					My.MyProject.Forms.Dialog_Vlist.TextBox1.Height = (int)(Math.Round(230 * My.MyProject.Forms.Form1.dpi_scale.Height));
+					My.MyProject.Forms.Dialog_Vlist.Width = (int)(Math.Round(760 * My.MyProject.Forms.Form1.dpi_scale.Width));
+					My.MyProject.Forms.Dialog_Vlist.Height = (int)(Math.Round(340 * My.MyProject.Forms.Form1.dpi_scale.Height));
+				} else if ((s.Substring(s.Length - 1) == "$")) {
+					string str1 = "";
+					string str2 = "";
+					cmd = "PRINT " + s;
+					if ((Telnet.StreamWriteRead_str1((cmd + "\r"), ref buf) == WRS.ERROR)) {
+						return false;
+					}
+					// The first character of the reply is dropped before the characters are
+					// rendered.
+					string buf1 = buf.Substring(1);
+					for (int i = 0; i <= (buf1.Length - 1); i++)
+					{
+						// A character that takes one byte in Shift_JIS is written as {XX} when its
+						// Asc code is 27 or less, or 224 or more. Other characters are kept as
+						// they are.
+						if (System.Text.Encoding.GetEncoding("Shift_JIS").GetByteCount(Conversions.ToString(buf1[i])) == 1 & (Strings.Asc(buf1[i]) <= 27 | Strings.Asc(buf1[i]) >= 224))
+							str1 = str1 + "{" + string.Format("{0:X2}", Strings.Asc(buf1[i])) + "}";
+						else
+							str1 = str1 + Conversions.ToString(buf1[i]);
+					}
+
+					str2 = "\r\n";
+					for (int i = 0; i <= (buf1.Length - 1); i++)
+					{
+						// The Shift_JIS code, as Asc gives it on a Shift_JIS system: negative for a
+						// double-byte character, which formats as 8 hex digits. Substring(4) keeps
+						// the last four, giving for example {82A0}.
+						byte[] code = Telnet.Enc.GetBytes(buf1.Substring(i, 1));
+						string temp = string.Format("{0:X2}", code.Length == 1 ? code[0] : (int)(short)(code[0] << 8 | code[1]));
+						if (temp.Length == 2)
+							str2 = str2 + "{" + temp + "}";
+						else
+							str2 = str2 + "{" + temp.Substring(4) + "}";
+					}
+
+					string cmd2 = "PRINT LEN(" + s + ")";
+					if ((Telnet.StreamWriteRead1((cmd2 + "\r"), ref buf) == WRS.ERROR)) {
+						return false;
+					}
+
+					My.MyProject.Forms.Dialog_Vlist.TextBox1.Text = cmd + "\r\n" + str1 + "\r\n" + str2 +
+						"\r\n" + "\r\n" + "LEN=" + buf;
+					My.MyProject.Forms.Dialog_Vlist.TextBox1.ScrollBars = System.Windows.Forms.ScrollBars.Horizontal;
+					My.MyProject.Forms.Dialog_Vlist.TextBox1.Height = (int)(Math.Round(150 * My.MyProject.Forms.Form1.dpi_scale.Height));
+					My.MyProject.Forms.Dialog_Vlist.Width = (int)(Math.Round(760 * My.MyProject.Forms.Form1.dpi_scale.Height));
+					My.MyProject.Forms.Dialog_Vlist.Height = (int)(Math.Round(260 * My.MyProject.Forms.Form1.dpi_scale.Height));
+				} else {
+                    cmd = "PRINT " + s + " : PRX " + s;
+                    if ((Telnet.StreamWriteRead1((cmd + "\r"), ref buf) == WRS.ERROR))
+					    return false;
+
+                    // Each line after the first gets &H in front, marking the PRX output as
+                    // hexadecimal in the displayed text.
+                    buf = buf.Replace("\n", "\n" + "&H");
+					My.MyProject.Forms.Dialog_Vlist.TextBox1.Text = cmd + "\r\n" + buf;
+					My.MyProject.Forms.Dialog_Vlist.TextBox1.ScrollBars = System.Windows.Forms.ScrollBars.None;
+					My.MyProject.Forms.Dialog_Vlist.TextBox1.Height = (int)(Math.Round(80 * My.MyProject.Forms.Form1.dpi_scale.Height));
+					My.MyProject.Forms.Dialog_Vlist.Width = (int)(Math.Round(400 * My.MyProject.Forms.Form1.dpi_scale.Height));
+					My.MyProject.Forms.Dialog_Vlist.Height = (int)(Math.Round(200 * My.MyProject.Forms.Form1.dpi_scale.Height));
+				}
+			} catch (Exception ex) {
+				MessageBox.Show(ex.Message + "\r\n" + cmd, "MPC Monitor");
+				return false;
+			}
+
+			return true;
+		}
+
+		private void Button_Start_Click(object sender, EventArgs e)
+		{
+			My.MyProject.Forms.Form1.Stop_Proc();
+		}
+	}
 }
