@@ -21,7 +21,7 @@ namespace VB2010_MPC_Monitor
 	/// command line with "\r\n", the output lines each ending in "\r\n", and the prompt "#"
 	/// ("#?" while stopped at a breakpoint), all in one write. Commands arrive with their
 	/// terminator already added, except for MPC_Command1_Telnet. The program, point and MBK
-	/// transfers are in Telnet.2.cs.
+	/// transfers are in Telnet.Transfers.cs.
 	/// </summary>
 	internal static partial class Telnet
 	{
